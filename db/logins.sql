@@ -1,0 +1,7 @@
+-- Databases and the logins named by the connection strings in the code.
+CREATE DATABASE IF NOT EXISTS ProgramadorBBB CHARACTER SET utf8mb4;
+CREATE USER IF NOT EXISTS 'NWT46'@'%' IDENTIFIED BY 'YOUR_DB_PASSWORD';
+CREATE USER IF NOT EXISTS 'DB_USER_PLACEHOLDER'@'%' IDENTIFIED BY 'DB_PASSWORD_PLACEHOLDER';
+CREATE USER IF NOT EXISTS '<usuario>'@'%' IDENTIFIED BY '<senha>';
+CREATE USER IF NOT EXISTS '<db-user>'@'%' IDENTIFIED BY '<db-password>';
+GRANT ALL ON ProgramadorBBB.* TO 'NWT46'@'%', 'DB_USER_PLACEHOLDER'@'%', '<usuario>'@'%', '<db-user>'@'%';

@@ -1,0 +1,27 @@
+#!/bin/bash
+# ./run.sh test     installs what is missing, starts the database, builds and runs the tests
+# ./run.sh start    starts the database and the stand-ins, then the program
+# ./run.sh example  runs the example of the library parts
+set -e
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+need=""
+for p in mono-devel libmono-system-windows-forms4.0-cil libmono-system-windows-forms-datavisualization4.0a-cil \
+         xvfb xauth mariadb-server socat vsftpd; do
+  dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
+done
+if [ -n "$need" ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
+fi
+bash db/setup.sh
+case "${1:-test}" in
+  test)
+    xvfb-run -a dotnet test tests/ProgramadorBBB.Tests ;;
+  start)
+    dotnet build 010_ProgramadorBBB/ProgramadorBBB.csproj -nologo -v q
+    cd 010_ProgramadorBBB/bin/Debug/net48
+    if [ -n "$DISPLAY" ]; then mono ProgramadorBBB.exe; else xvfb-run -a mono ProgramadorBBB.exe; fi ;;
+  example)
+    echo "no example yet" ;;
+esac
