@@ -146,6 +146,7 @@ namespace ProgramadorBBB
                 updatBds(ref bdsAneis, "PPSelAreas", "");
                 dtgAneis.Enabled = true;
                 btnAltA.Enabled = false;
+                bNovo = false;
                 btnAddA.Enabled = true;
                 btnAddA.Enabled = bdsAneis.Count < 4;
             }
@@ -156,7 +157,7 @@ namespace ProgramadorBBB
             Clmsg.frmP.sMsg = "Confirma Exclusão??";
             if (Clmsg.frmP.bConf)
             {
-                cmdBd.ExecmdProc("PPUpdAreas", lblIDArea.Text);
+                cmdBd.ExecmdProc("PPDelAreas", lblIDArea.Text);
                 if (Clmsg.exibResut(cmdBd.SError, false))
                 {
                     updatBds(ref bdsAneis, "PPSelAreas", "");

@@ -326,12 +326,12 @@ namespace ProgramadorBBB
                         for (int b = 0; b < linhaGDG; b++)
                         {
 
+                            // Group rows carry their own IDAnel; only the current ring's are
+                            // imported, as this block runs inside the ring loop.
+                            if (dsGDG.Tables[0].Rows[b]["IDAnel"].ToString() != idAnel) continue;
                             string idGDetGeral = dsGDG.Tables[0].Rows[b]["IDGrupoDet"].ToString();
                             if (idGDetGeral != IDGrupoDetGeral)
                             {
-                                // Group rows carry their own IDAnel, so they are not filtered by
-                                // the current ring. Because this block runs inside the ring loop,
-                                // it runs once per ring.
                                 param = "'" + idControlador + "','" + Literal(idGDetGeral) + "',";
                                 param = param + "'" + Literal(dsGDG.Tables[0].Rows[b]["IDAnel"]) + "',";
                                 param = param + "'" + Literal(dsGDG.Tables[0].Rows[b]["IDEstagio"]) + "',";
@@ -601,7 +601,7 @@ namespace ProgramadorBBB
                             if (cmdBd.SError != null)
                             {
                                 Clmsg = new ClsMessagens();
-                                Clmsg.frmA.sMsg = "Erro Importação Planos";
+                                Clmsg.frmA.sMsg = "Erro Importação Conflitos Verdes";
                                 cmdBd.ControlaTran(2);
                                 return;
                             }
@@ -617,6 +617,7 @@ namespace ProgramadorBBB
             }
             catch (Exception ex)
             {
+                cmdBd.ControlaTran(2);
                 MessageBox.Show("Erro:\r\n" + ex.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

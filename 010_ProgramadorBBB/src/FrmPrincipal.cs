@@ -448,7 +448,7 @@ namespace ProgramadorBBB {
         private void mnUpdate_Click(object sender, EventArgs e) {
             // Starts the installer that sits next to the executable and then exits. FormClosing
             // still runs, so the closing audit entry is still written.
-            string exe = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\RenraRexInstall.exe";
+            string exe = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "RenraRexInstall.exe");
             Process.Start(exe, "RenraRex-Programador");
             System.Windows.Forms.Application.Exit();
         }

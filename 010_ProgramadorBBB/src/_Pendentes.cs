@@ -1,0 +1,41 @@
+// TEMPORARY placeholders, not part of the program: the forms below are opened by FrmPrincipal and
+// FrmAssistente but are written (or brought into the build) by other helpers. Each holds only the
+// members those callers set, so that the main screens compile before the real forms land.
+// Whoever lands the real form DELETES its line here in the same commit; the last one deletes this file
+// (and its Compile item in ProgramadorBBB.csproj, "inicio" group).
+using System.Windows.Forms;
+using ClassDados;
+
+namespace ProgramadorBBB
+{
+    public class FrmPendente : Form
+    {
+        public ClasseDml cmdBd, cmdw;
+        public Label lblId = new Label();
+        public string sTitulo, sCodUsuario, sNomControlador, sDomTipo, sIDControlador, sNome, sIPControlador, sPortaControlador;
+        public bool bProgramador, bCentral;
+    }
+    public class FrmControladores : FrmPendente { }
+    public class FrmContrAneis : FrmPendente { }
+    public class FrmAneisEstagios : FrmPendente { }
+    public class FrmAneisEstagiosG : FrmPendente { }
+    public class FrmAneisGrupos : FrmPendente { }
+    public class FrmEstagiosGrupos : FrmPendente { }
+    public class FrmConflitoVerde : FrmPendente { }
+    public class FrmTransicoesProibidas : FrmPendente { }
+    public class FrmEntreverdesVP : FrmPendente { }
+    public class FrmAneisDetetores : FrmPendente { }
+    public class FrmAneisPlanos : FrmPendente { }
+    public class FrmAneisPlanosEspecial : FrmPendente { }
+    public class FrmAneisEventos : FrmPendente { }
+    public class FrmAneisDetetoresGrupos : FrmPendente { }
+    public class FrmExportaDados : FrmPendente { }
+    public class FrmCentralOn : FrmPendente { }
+    public class FrmCentralOnR : FrmPendente { }
+    public class FrmEmuladorV2 : FrmPendente { }
+    public class FrmMonitor : FrmPendente { }
+}
+namespace EmuladoBBB47
+{
+    public class FrmEmuladorNT : ProgramadorBBB.FrmPendente { public string sNomeControlador; public bool bSimulacaoXml; }
+}
