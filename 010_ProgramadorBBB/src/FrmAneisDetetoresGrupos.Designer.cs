@@ -298,6 +298,7 @@ namespace ProgramadorBBB
             this.ck1a.TabIndex = 5;
             this.ck1a.Text = "Dom";
             this.ck1a.UseVisualStyleBackColor = true;
+            this.ck1a.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ck2a_MouseClick);
             // 
             // ck7a
             // 
@@ -308,6 +309,7 @@ namespace ProgramadorBBB
             this.ck7a.TabIndex = 4;
             this.ck7a.Text = "Sab";
             this.ck7a.UseVisualStyleBackColor = true;
+            this.ck7a.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ck2a_MouseClick);
             // 
             // ckTodos
             // 
@@ -328,6 +330,7 @@ namespace ProgramadorBBB
             this.ck6a.TabIndex = 3;
             this.ck6a.Text = "6a";
             this.ck6a.UseVisualStyleBackColor = true;
+            this.ck6a.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ck2a_MouseClick);
             // 
             // ck4a
             // 
@@ -338,6 +341,7 @@ namespace ProgramadorBBB
             this.ck4a.TabIndex = 2;
             this.ck4a.Text = "4a";
             this.ck4a.UseVisualStyleBackColor = true;
+            this.ck4a.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ck2a_MouseClick);
             // 
             // ck3a
             // 
@@ -348,6 +352,7 @@ namespace ProgramadorBBB
             this.ck3a.TabIndex = 1;
             this.ck3a.Text = "3a";
             this.ck3a.UseVisualStyleBackColor = true;
+            this.ck3a.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ck2a_MouseClick);
             // 
             // ck5a
             // 
@@ -358,6 +363,7 @@ namespace ProgramadorBBB
             this.ck5a.TabIndex = 2;
             this.ck5a.Text = "5a";
             this.ck5a.UseVisualStyleBackColor = true;
+            this.ck5a.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ck2a_MouseClick);
             // 
             // ck2a
             // 
@@ -368,6 +374,7 @@ namespace ProgramadorBBB
             this.ck2a.TabIndex = 0;
             this.ck2a.Text = "2a";
             this.ck2a.UseVisualStyleBackColor = true;
+            this.ck2a.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ck2a_MouseClick);
             // 
             // HorInicio
             // 

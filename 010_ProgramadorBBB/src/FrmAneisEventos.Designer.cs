@@ -142,7 +142,6 @@ namespace ProgramadorBBB
             this.groupBox1.TabIndex = 7;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Aneis";
-            this.groupBox1.Visible = false;
             // 
             // dtgAneis
             // 
@@ -214,7 +213,7 @@ namespace ProgramadorBBB
             this.groupBox3.Controls.Add(this.lblDatevento);
             this.groupBox3.Font = new System.Drawing.Font("Calibri", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.groupBox3.ForeColor = System.Drawing.Color.White;
-            this.groupBox3.Location = new System.Drawing.Point(4, 3);
+            this.groupBox3.Location = new System.Drawing.Point(440, 3);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(469, 419);
             this.groupBox3.TabIndex = 10;
@@ -531,14 +530,14 @@ namespace ProgramadorBBB
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.BackgroundImage = global::ProgramadorBBB.Properties.Resources.FundoC;
-            this.ClientSize = new System.Drawing.Size(480, 427);
+            this.ClientSize = new System.Drawing.Size(916, 427);
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.ForeColor = System.Drawing.Color.Black;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
-            this.MinimumSize = new System.Drawing.Size(496, 466);
+            this.MinimumSize = new System.Drawing.Size(932, 466);
             this.Name = "FrmAneisEventos";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "FrmContrAneis";

@@ -95,12 +95,12 @@ namespace ProgramadorBBB
             dtgAneis.AutoGenerateColumns = false;
             dtgAneis.DataSource = bdsAneis;
             
-            updatBds(ref bdsPlano, "PPSelPlanosEv", lblId.Text);
+            updatBds(ref bdsPlano, "PPSelPlanosEv", lblIDAnel.Text);
             bdsPlano.Filter = "IDPlano not in ('PN97')";
             cboPlanos.DataSource = bdsPlano;
             cboPlanos.DisplayMember = "IDPlano"; cboPlanos.ValueMember = "CodPLano";
 
-            updatBds(ref bdsEventos, "PPSelEventosEv", lblId.Text);
+            updatBds(ref bdsEventos, "PPSelEventosEv", lblIDAnel.Text);
             cmfw.CriaGrid(ref dtgEventos, "EV", "DomEvento", 40, System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter);
             cmfw.CriaGrid(ref dtgEventos, "Dias", "DiaSemana", 80);
             cmfw.CriaGrid(ref dtgEventos, "Inicio", "HorInicio", 70);
@@ -126,7 +126,7 @@ namespace ProgramadorBBB
         private void lblIDAnel_TextChanged(object sender, EventArgs e)
         {
             updatBds(ref bdsPlano, "PPSelPlanosEv", lblIDAnel.Text);
-            updatBds(ref bdsEventos, "PPSelEventosEv", lblId.Text);
+            updatBds(ref bdsEventos, "PPSelEventosEv", lblIDAnel.Text);
         }
 
         private void DiaSemana_TextChanged(object sender, EventArgs e)
@@ -197,7 +197,7 @@ namespace ProgramadorBBB
                     if (Clmsg.exibResut(cmdBd.SError, true))
                     {
                         btnAddE.Enabled = true; dtgEventos.Enabled = true; btnAltE.Enabled = false;
-                        updatBds(ref bdsEventos, "PPSelEventosEv", lblId.Text);
+                        updatBds(ref bdsEventos, "PPSelEventosEv", lblIDAnel.Text);
                     }
                 }
                 else { Clmsg.frmP.sMsg = "Confirma Alteração??";
@@ -207,7 +207,7 @@ namespace ProgramadorBBB
                         if (Clmsg.exibResut(cmdBd.SError, false))
                         {
                             dtgEventos.Enabled = true; btnAltE.Enabled = false;
-                            updatBds(ref bdsEventos, "PPSelEventosEv", lblId.Text);
+                            updatBds(ref bdsEventos, "PPSelEventosEv", lblIDAnel.Text);
                         }
                     }
                     else
