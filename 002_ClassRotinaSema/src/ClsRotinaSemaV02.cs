@@ -13,18 +13,6 @@ namespace ClassRotinaSema
 { 
 	public partial class ClsRotinaSemaV02 : IDisposable 
 	{ 
-		#region Delegates 
-		public delegate void EstagioHandler(string sEstagio, int Sender); 
-		public delegate void FimEstagioAtmc(string sEstagio, int Sender); 
-		public delegate void EstagioAtmcHandler(string sEstagio, string sOrigem, int Sender); 
-		public delegate void CicloHandler(int sCiclo, int Sender); 
-		public delegate void VerdeHandler(int Grupo, string Estagio, int Sender); 
-		public delegate void ETVHandler(int Grupo, string Estagio, int Sender); 
-		public delegate void PlanoHandler(string Plano, int Sender); 
-		public delegate void DemandaHandler(string Plano, int Sender); 
-		public delegate void ErroHandler(string sErro, int Sender); 
-		public delegate void GpIOHandler(int Anel, bool Falha); 
-		#endregion 
 
 		#region Variaveis
 
