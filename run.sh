@@ -23,5 +23,7 @@ case "${1:-test}" in
     cd 010_ProgramadorBBB/bin/Debug/net48
     if [ -n "$DISPLAY" ]; then mono ProgramadorBBB.exe; else xvfb-run -a mono ProgramadorBBB.exe; fi ;;
   example)
-    echo "no example yet" ;;
+    dotnet build example/Exemplo.csproj -nologo -v q
+    cd example/bin/Debug/net48
+    if [ -n "$DISPLAY" ]; then mono Exemplo.exe "${@:2}"; else xvfb-run -a mono Exemplo.exe "${@:2}"; fi ;;
 esac
