@@ -1092,7 +1092,7 @@ namespace ClassRotinaSema
                                 if (iTVSFalta > 0)
                                 {
                                     iContaFaltaTVS++;
-                                    OnErro("Aviso - Corrigindo " + iContaFaltaTVS.ToString() + "a vez TVS em: " + iTVSFalta.ToString() + "seg - Estágio: " + sEstagioDes, oAnel);
+                                    if (OnErro != null) OnErro("Aviso - Corrigindo " + iContaFaltaTVS.ToString() + "a vez TVS em: " + iTVSFalta.ToString() + "seg - Estágio: " + sEstagioDes, oAnel);
                                     string sCounter = iErroCountInterno.ToString();
                                     setIncrementoVd(sEstagioOrg, iTVSFalta);
                                     for (int x = 0; x < iTVSFalta; x++)
@@ -2038,7 +2038,7 @@ namespace ClassRotinaSema
                                     bPedFalse2 = bDemandaGL1 || bDemandaGL2 || bDemandaGL3 || bDemandaGL4;
                                     // In ATMC the vehicle demand flag sent to the display is
                                     // always false.
-                                    if (sModo != "ATMC")
+                                    if (sDomModoPlano != "ATMC")
                                     {
                                         if (OnEstagio != null)
                                             OnEstagio(sEstagioDes, iTempo + iTempoEntreverde, oAnel, bPedFalse1, bPedFalse2);
@@ -2749,7 +2749,7 @@ namespace ClassRotinaSema
                                     bool verif = (bDemandaG1 || bDemandaG2 || bDemandaG3 || bDemandaG4);
 
                                     bool reed = (bDemandaGL1 || bDemandaGL2 || bDemandaGL3 || bDemandaGL4);
-                                    OnEstagio(sDomModoPlano, 0, oAnel, verif, reed);
+                                    if (OnEstagio != null) OnEstagio(sDomModoPlano, 0, oAnel, verif, reed);
                                     sIDPlanoF = sIDPlano;
                                 }
 

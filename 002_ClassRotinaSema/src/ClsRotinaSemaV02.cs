@@ -238,6 +238,8 @@ namespace ClassRotinaSema
 							catch 
 							{ 
 							}; 
+							// The log is closed too, so a new engine of the same ring can open it.
+							if (swLog != null) swLog.Close(); 
 						} 
 				} 
 			 this.disposed = true; 
