@@ -5,3 +5,5 @@ CREATE USER IF NOT EXISTS 'DB_USER_PLACEHOLDER'@'%' IDENTIFIED BY 'DB_PASSWORD_P
 CREATE USER IF NOT EXISTS '<usuario>'@'%' IDENTIFIED BY '<senha>';
 CREATE USER IF NOT EXISTS '<db-user>'@'%' IDENTIFIED BY '<db-password>';
 GRANT ALL ON ProgramadorBBB.* TO 'NWT46'@'%', 'DB_USER_PLACEHOLDER'@'%', '<usuario>'@'%', '<db-user>'@'%';
+-- The anonymous ''@'localhost' account of a fresh data folder would take the place of the logins above.
+DROP USER IF EXISTS ''@'localhost';
