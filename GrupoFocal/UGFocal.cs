@@ -94,7 +94,3 @@ namespace GrupoFocal
         }
     }
 }
-
-namespace GrupoFocal.Class
-{
-}

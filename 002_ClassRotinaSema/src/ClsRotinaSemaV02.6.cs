@@ -688,7 +688,3 @@ namespace ClassRotinaSema
         #endregion
     }
 }
-
-namespace VelviNo
-{
-}
