@@ -24,11 +24,6 @@ namespace ProgramadorBBB
     public class FrmConflitoVerde : FrmPendente { }
     public class FrmTransicoesProibidas : FrmPendente { }
     public class FrmEntreverdesVP : FrmPendente { }
-    public class FrmAneisDetetores : FrmPendente { }
-    public class FrmAneisPlanos : FrmPendente { }
-    public class FrmAneisPlanosEspecial : FrmPendente { }
-    public class FrmAneisEventos : FrmPendente { }
-    public class FrmAneisDetetoresGrupos : FrmPendente { }
     public class FrmExportaDados : FrmPendente { }
     public class FrmCentralOn : FrmPendente { }
     public class FrmCentralOnR : FrmPendente { }
