@@ -157,7 +157,7 @@ namespace ProgramadorBBB
             Clmsg.frmP.sMsg = "Confirma Exclusão??";
             if (Clmsg.frmP.bConf)
             {
-                cmdBd.ExecmdProc("PPDelAreas", lblIDArea.Text);
+                cmdBd.ExecmdProc("PPUpdAreas", lblIDArea.Text);
                 if (Clmsg.exibResut(cmdBd.SError, false))
                 {
                     updatBds(ref bdsAneis, "PPSelAreas", "");

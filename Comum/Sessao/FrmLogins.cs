@@ -58,7 +58,7 @@ namespace Comum.Sessao
             frm.bCentral = bCentral;
             frm.sCodUsuario = dr["CodUsuario"].ToString();
             frm.sNome = dr["NomUsuario"].ToString();
-            frm.sGrupoUsr = dr["GrupoUsuario"].ToString();
+            frm.sGrupoUsr = dr["GrupoUsr"].ToString();
             frm.FormClosed += (s, a) => Close();
             Hide();
             frm.Show();

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassDados;
+using ClosedXML.Excel;
+using Comum.Sessao;
+using Messagens;
+using Xunit;
+
+namespace ProgramadorBBB.Tests
+{
+    // The start and the main screens (issue 5): login, XML import, areas, Assistente checks, XLSX.
+    public class InicioTests
+    {
+        const BindingFlags BF = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static ClasseDml Conexao()
+        {
+            var c = new ClasseDml();
+            c.sqlConnectionString = "Data Source=" + ConfigurationManager.AppSettings["Servidor-Sql"] + ";Initial Catalog=" +
+                ConfigurationManager.AppSettings["Banco-SQL"] + ";Password=YOUR_DB_PASSWORD;User ID=NWT46";
+            c.abreConn();
+            Assert.Null(c.SError);
+            return c;
+        }
+
+        static T Campo<T>(object o, string n) => (T)o.GetType().GetField(n, BF).GetValue(o);
+        static void Clica(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { null, EventArgs.Empty });
+
+        // Runs act and answers every dialog it opens (Messagens' FrmAviso: Sim/OK or Não; any
+        // other modal form is closed); returns the texts they showed.
+        static List<string> Responde(Action act, bool bSim = true)
+        {
+            var msgs = new List<string>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || !f.Modal) continue;
+                    if (f is FrmAviso a)
+                    {
+                        msgs.Add(a.sMsg);
+                        ((Button)a.Controls[bSim ? "btnSim" : "btnNao"]).PerformClick();
+                    }
+                    else { msgs.Add(f.Text); f.Close(); }
+                }
+            };
+            t.Start();
+            try { act(); } finally { t.Stop(); t.Dispose(); }
+            return msgs;
+        }
+
+        static void Xml(string pasta, string proc, string colunas, params object[][] linhas)
+        {
+            var ds = new DataSet();
+            var dt = ds.Tables.Add("Table");
+            foreach (var c in colunas.Split(',')) dt.Columns.Add(c);
+            foreach (var l in linhas) dt.Rows.Add(l);
+            ds.WriteXml(Path.Combine(pasta, proc + ".xml"), XmlWriteMode.WriteSchema);
+        }
+
+        // A controller of two rings as the export writes it; ring 2 stays without stages when
+        // bCompleto is false. Files with no rows of interest carry only the IDAnel column.
+        static string Pasta(string nome, bool bCompleto = true)
+        {
+            string p = Path.Combine(Path.GetTempPath(), nome);
+            Directory.CreateDirectory(p);
+            Xml(p, "PPSelControladoresPG", "NomControlador,Localizacao,NSMEE,NumLatitude,NumLogitude,NSMEECJ1,NSMEECJ2,NSMEECJ3,ModControlador,FirmwareControlador,NumPortaCentral",
+                new object[] { nome, "AV TESTE X RUA TESTE", "1001", "-23.5", "-46.6", "", "", "", "NT", "1", "48431" });
+            Xml(p, "PPSelAneisPG", "IDAnel,Localizacao,CLAIntersecao,NSMEE,NumLatitude,NumLongitude,DomManual,DomPlanoEspecial",
+                new object[] { "AN01", "AV TESTE", "C1", "1001", "-23.5", "-46.6", "False", "False" },
+                new object[] { "AN02", "RUA TESTE", "C2", "1001", "-23.5", "-46.6", "False", "False" });
+            var est = new List<object[]> { new object[] { "AN01", "ES01", "False", "10" }, new object[] { "AN01", "ES02", "False", "10" } };
+            if (bCompleto) est.Add(new object[] { "AN02", "ES01", "False", "10" });
+            Xml(p, "PPSelEstagiosPG", "IDAnel,IDEstagio,DPrioritaria,TMPE", est.ToArray());
+            Xml(p, "PPSelDetetoresPG", "IDAnel,IDDetetor,DomTipo,DPrioritaria,DomFalha,NumTempoFalhaSim,NumTempoFalhaNao,IDEstagio",
+                new object[] { "AN01", "DT01", "DV", "False", "False", "0", "0", "ES01" },
+                new object[] { "AN02", "DT01", "DV", "False", "False", "0", "0", "ES01" });
+            Xml(p, "PPSelDetetoresGrupoPG", "IDGrupoDet,IDAnel,IDEstagio,NumPesoG,IDDetetor,NumHW,NumPeso,HorInicio,DiaSemana",
+                new object[] { "GD001", "AN01", "ES01", "1", "DT01", "1,5", "1", "06:00:00", "XXXXXXX" },
+                new object[] { "GD002", "AN02", "ES01", "1", "DT01", "1,5", "1", "06:00:00", "XXXXXXX" });
+            foreach (var f in new[] { "PPSelGruposPG", "PPSelAtrasoGruposPG", "PPSelEstagioGruposPG", "PPSelPlanosPG", "PPSelPlanoEstagioPG",
+                "PPSelPlanoGruposPG", "PPSelEventosPG", "PPSelTransicaoProibidaPG", "PPSelEstaAlternativoPG", "PPSelEntreVerdesVT1PG",
+                "PPSelEntreVerdesPT1PG", "PPSelEntreVerdesVT2PG", "PPSelEntreVerdesPT2PG", "PPSelConflitoVerdePG" })
+                Xml(p, f, "IDAnel");
+            return p;
+        }
+
+        static List<string> Importa(ClasseDml cmdBd, string pasta, bool bSim = true)
+        {
+            using (var frm = new FrmImportarXML { cmdBd = cmdBd })
+            {
+                frm.Show();
+                Campo<TextBox>(frm, "txtLocal").Text = pasta;
+                return Responde(() => Clica(frm, "button1_Click"), bSim);
+            }
+        }
+
+        static string CodControlador(ClasseDml cmdBd, string nome) => cmdBd.Exevalue("PPSelChecaControladorXML", "'" + nome + "'");
+        static int Linhas(ClasseDml cmdBd, string proc, string cod) => cmdBd.Excsel(proc, cod).Tables[0].Rows.Count;
+
+        static FrmAssistente Assistente(ClasseDml cmdBd, string cod, string nome)
+        {
+            var principal = new FrmPrincipal { cmdBd = cmdBd };
+            var frm = new FrmAssistente { cmdBd = cmdBd, frm = principal, sIDControlador = cod, sNomControlador = nome, sGrupoUsr = "15" };
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        [Fact]
+        public void LoginRecusaSenhaErradaEAbreAJanelaComASenhaCerta()
+        {
+            using (var frm = new FrmLogins(null))
+            {
+                frm.Show();
+                Campo<TextBox>(frm, "txtLogin").Text = "admin";
+                Campo<TextBox>(frm, "txtSenha").Text = "errada";
+                var msgs = Responde(() => Clica(frm, "btnEntrar_Click"));
+                Assert.Equal(new[] { "Login ou Senha Inválidos!" }, msgs);
+                Assert.True(frm.Visible);
+                Assert.Empty(Application.OpenForms.OfType<FrmPrincipal>());
+
+                Campo<TextBox>(frm, "txtSenha").Text = "admin";
+                Clica(frm, "btnEntrar_Click");
+                var principal = Application.OpenForms.OfType<FrmPrincipal>().Single();
+                Assert.Equal("15", principal.sGrupoUsr);
+                Assert.False(frm.Visible);
+                principal.Close();
+            }
+        }
+
+        [Fact]
+        public void ImportaPastaXmlEReimportaControladorExistente()
+        {
+            var cmdBd = Conexao();
+            string nome = "IMP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            string pasta = Pasta(nome);
+
+            Assert.Equal(new[] { "Operação realizada com sucesso!" }, Importa(cmdBd, pasta));
+            string cod = CodControlador(cmdBd, nome);
+            Assert.Equal(2, Linhas(cmdBd, "PPSelAneisPG", cod));
+            Assert.Equal(3, Linhas(cmdBd, "PPSelEstagiosPG", cod));
+            // each detector group once, in its own ring
+            Assert.Equal(2, Linhas(cmdBd, "PPSelDetetoresGrupoPG", cod));
+
+            // again, for the existing controller: refused keeps it, confirmed replaces it
+            Assert.Equal(new[] { "Controlador Já Existe, Atualizar??" }, Importa(cmdBd, pasta, false));
+            Assert.Equal(cod, CodControlador(cmdBd, nome));
+            Assert.Equal(new[] { "Controlador Já Existe, Atualizar??", "Operação realizada com sucesso!" }, Importa(cmdBd, pasta));
+            string cod2 = CodControlador(cmdBd, nome);
+            Assert.Equal(3, Linhas(cmdBd, "PPSelEstagiosPG", cod2));
+            Assert.Equal(2, Linhas(cmdBd, "PPSelDetetoresGrupoPG", cod2));
+        }
+
+        [Fact]
+        public void ImportacaoQueFalhaNoMeioDesfazTudo()
+        {
+            var cmdBd = Conexao();
+            string nome = "IMP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            string pasta = Pasta(nome);
+            File.Delete(Path.Combine(pasta, "PPSelPlanosPG.xml"));
+
+            Assert.Equal(new[] { "Erro" }, Importa(cmdBd, pasta));
+            Assert.Equal("0", CodControlador(cmdBd, nome));
+            // the connection is out of the transaction: what runs next is kept
+            Importa(cmdBd, Pasta(nome + "B"));
+            Assert.NotEqual("0", Conexao().Exevalue("PPSelChecaControladorXML", "'" + nome + "B'"));
+        }
+
+        [Fact]
+        public void AreaSalvaAlteraEExclui()
+        {
+            var cmdBd = Conexao();
+            string nome = "AREA " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Func<int> conta = () => cmdBd.Excsel("PPSelAreas", "").Tables[0].Select("NomArea LIKE '" + nome + "%'").Length;
+            using (var frm = new FrmAreaControlador { cmdBd = cmdBd })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Clica(frm, "btnAddA_Click");
+                frm.txtArea.Text = nome;
+                frm.txtCor.Text = "-16776961";
+                Assert.Equal(new[] { "Operação realizada com sucesso!" }, Responde(() => Clica(frm, "btnAltP_Click")));
+                Assert.Equal(1, conta());
+
+                // the saved area is edited, not added again
+                var bds = Campo<BindingSource>(frm, "bdsAneis");
+                bds.Position = bds.Find("NomArea", nome);
+                frm.txtArea.Text = nome + " B";
+                Responde(() => Clica(frm, "btnAltP_Click"));
+                Assert.Equal(1, conta());
+
+                bds.Position = bds.Find("NomArea", nome + " B");
+                Assert.Equal(new[] { "Confirma Exclusão??" }, Responde(() => Clica(frm, "btnDelA_Click")));
+                Assert.Equal(0, conta());
+            }
+        }
+
+        [Fact]
+        public void VerificacaoQueDizNaoBloqueiaExportacao()
+        {
+            var cmdBd = Conexao();
+            string nome = "ASS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Importa(cmdBd, Pasta(nome, false));
+            using (var frm = Assistente(cmdBd, CodControlador(cmdBd, nome), nome))
+            {
+                Assert.True(Campo<GroupBox>(frm, "gp2").Visible);
+                Assert.Equal("não", Campo<Label>(frm, "LblQtEst02").Text == "0" ? "não" : "");
+                Assert.False(Campo<Button>(frm, "btnExportar").Enabled);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void ProgramacaoGravaXlsxComOsDadosDoAssistente()
+        {
+            var cmdBd = Conexao();
+            string nome = "XLS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Importa(cmdBd, Pasta(nome));
+            using (var frm = Assistente(cmdBd, CodControlador(cmdBd, nome), nome))
+            {
+                frm.btnProg_Click(null, EventArgs.Empty);
+                frm.Close();
+            }
+            string sArq = Path.Combine("output", nome + " - Programacao Semaforica.xlsx");
+            using (var wb = new XLWorkbook(sArq))
+                Assert.Equal(nome, wb.Worksheet("D401").Cell("V5").GetString());
+        }
+    }
+}
