@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using MySqlConnector;
 
@@ -17,6 +18,7 @@ namespace ClassDados
 
         private MySqlConnection conn;
         private MySqlTransaction tran;
+        private Dictionary<string, int> qtParam = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 
         public void abreConn()
         {
@@ -41,9 +43,44 @@ namespace ClassDados
             tran = null;
         }
 
+        /// <summary>
+        /// The callers were written for procedures whose trailing parameters have defaults (e.g. a
+        /// delete that passes only the key): the parameters they leave out are passed as NULL.
+        /// </summary>
         private MySqlCommand criaCmd(string sProc, string sParam)
         {
-            return new MySqlCommand("CALL " + sProc + "(" + sParam + ")", conn, tran);
+            string sArgs = sParam ?? "";
+            int iFalta = contaParam(sProc) - contaArgs(sArgs);
+            for (int i = 0; i < iFalta; i++)
+                sArgs += (sArgs.Trim() == "" && i == 0) ? "NULL" : ",NULL";
+            return new MySqlCommand("CALL " + sProc + "(" + sArgs + ")", conn, tran);
+        }
+
+        private int contaParam(string sProc)
+        {
+            int iQt;
+            if (qtParam.TryGetValue(sProc, out iQt)) return iQt;
+            using (MySqlCommand cmd = new MySqlCommand("SELECT COUNT(*) FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @proc AND ROUTINE_TYPE = 'PROCEDURE'", conn, tran))
+            {
+                cmd.Parameters.AddWithValue("@proc", sProc);
+                iQt = Convert.ToInt32(cmd.ExecuteScalar());
+            }
+            qtParam[sProc] = iQt;
+            return iQt;
+        }
+
+        /// <summary>Counts the values of a parameter string: commas outside quotes.</summary>
+        private static int contaArgs(string sArgs)
+        {
+            if (sArgs.Trim() == "") return 0;
+            int iQt = 1;
+            bool bTexto = false;
+            foreach (char c in sArgs)
+            {
+                if (c == '\'') bTexto = !bTexto;
+                else if (c == ',' && !bTexto) iQt++;
+            }
+            return iQt;
         }
 
         public DataSet Excsel(string sProc, string sParam)

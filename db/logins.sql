@@ -7,3 +7,5 @@ CREATE USER IF NOT EXISTS '<db-user>'@'%' IDENTIFIED BY '<db-password>';
 GRANT ALL ON ProgramadorBBB.* TO 'NWT46'@'%', 'DB_USER_PLACEHOLDER'@'%', '<usuario>'@'%', '<db-user>'@'%';
 -- The anonymous ''@'localhost' account of a fresh data folder would take the place of the logins above.
 DROP USER IF EXISTS ''@'localhost';
+-- Values convert as on the server the code was written for ('' -> 0 for a number, no error).
+SET GLOBAL sql_mode = 'NO_ENGINE_SUBSTITUTION';
