@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ClassRotinaSema;
+using EmuladoBBB47;
 using GrupoFocal;
 using Xunit;
 
@@ -257,6 +259,65 @@ namespace ProgramadorBBB.Tests
                 r.Espera(() => r.estagios.Count >= 5);
                 // The pedestrian demand brings E2 in once; in the next cycle E2 is skipped.
                 Assert.Equal(new[] { "E1/6", "E2/9", "E3/9", "E1/9", "E3/10" }, r.estagios.Take(5));
+            }
+        }
+
+        static T Campo<T>(object o, string sNome)
+        {
+            return (T)o.GetType().GetField(sNome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Clica(Form f, string sMetodo)
+        {
+            f.GetType().GetMethod(sMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EmuladorRodaUmMotorPorAnelComSeusGruposFocais()
+        {
+            Programacao p = DoisEstagios().Estagio("AN01", "PN01", "E1", 1, 6).Estagio("AN01", "PN01", "E2", 2, 4)
+                .Grupo("AN02", "GF03", "E1", 3).Grupo("AN02", "GF04", "E2", 3)
+                .Add("EntreVerdesVT1", "AN02", "E1", "E2", "GF03", "3", "2").Add("EntreVerdesVT1", "AN02", "E2", "E1", "GF04", "3", "1")
+                .Plano("AN02", "PN01", "TFIS", 1, "GF03", "GF04").Estagio("AN02", "PN01", "E1", 1, 6).Estagio("AN02", "PN01", "E2", 2, 4);
+            p.Grava();
+            using (FrmEmuladorNT f = new FrmEmuladorNT { sNomeControlador = p.sNome, bSimulacaoXml = true })
+            {
+                f.Show();
+                Clica(f, "btnIniciar_Click");
+                ListBox lbx = Campo<ListBox>(f, "lbxEventos");
+                DateTime dLimite = DateTime.Now.AddSeconds(10);
+                Func<string, bool> bTem = s => lbx.Items.Cast<string>().Any(i => i.EndsWith(s));
+                while (!(bTem("Anel 1: Sequência de Start: 1") && bTem("Anel 2: Sequência de Start: 2")) && DateTime.Now < dLimite)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Thread.Sleep(200);
+                Application.DoEvents();
+                Control[] aAneis = Campo<FlowLayoutPanel>(f, "pnlAneis").Controls.Cast<Control>().ToArray();
+                Assert.Equal(2, aAneis.Length);
+                Assert.Equal(new[] { "GF01:010", "GF02:010" }, aAneis[0].Controls.OfType<UGFocal>().Select(g => g.sIDGrupo + ":" + g.sStatus));
+                Assert.Equal(new[] { "GF03:010", "GF04:010" }, aAneis[1].Controls.OfType<UGFocal>().Select(g => g.sIDGrupo + ":" + g.sStatus));
+                Assert.True(bTem("Anel 1: Sequência de Start: 1") && bTem("Anel 2: Sequência de Start: 2"));
+                Clica(f, "btnParar_Click");
+                Assert.EndsWith("Emulação parada", (string)lbx.Items[0]);
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void EmuladorAcusaArquivoFaltandoENaoRoda()
+        {
+            Programacao p = DoisEstagios().Estagio("AN01", "PN01", "E1", 1, 6).Estagio("AN01", "PN01", "E2", 2, 4);
+            File.Delete(Path.Combine(p.Grava(), "PPSelPlanoEstagioPG.xml"));
+            using (FrmEmuladorNT f = new FrmEmuladorNT { sNomeControlador = p.sNome, bSimulacaoXml = true })
+            {
+                f.Show();
+                Clica(f, "btnIniciar_Click");
+                Assert.Contains("Erro: arquivo de programação faltando em .\\Xml\\" + p.sNome, (string)Campo<ListBox>(f, "lbxEventos").Items[0]);
+                Assert.Empty(Campo<FlowLayoutPanel>(f, "pnlAneis").Controls);
+                Assert.False(Campo<Button>(f, "btnParar").Enabled);
+                f.Close();
             }
         }
     }
