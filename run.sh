@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 need=""
 for p in mono-devel libmono-system-windows-forms4.0-cil libmono-system-windows-forms-datavisualization4.0a-cil \
-         xvfb xauth mariadb-server socat vsftpd; do
+         xvfb xauth mariadb-server socat vsftpd perl gcc libc6-dev; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
@@ -15,11 +15,16 @@ if [ -n "$need" ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi
 bash db/setup.sh
+# the serial "NT Portátil" of the controller stand-in is a pty: see stubs/ControladorExporta/ptyserial.c
+so=stubs/ControladorExporta/bin/ptyserial.so
+[ -f "$so" ] || { mkdir -p "$(dirname "$so")"; gcc -shared -fPIC -O2 -o "$so" stubs/ControladorExporta/ptyserial.c -ldl; }
+export LD_PRELOAD=$PWD/$so
 case "${1:-test}" in
   test)
     xvfb-run -a dotnet test tests/ProgramadorBBB.Tests ;;
   start)
     dotnet build 010_ProgramadorBBB/ProgramadorBBB.csproj -nologo -v q
+    bash stubs/ControladorExporta/controlador.sh start "$CONTROLADOR" 21
     cd 010_ProgramadorBBB/bin/Debug/net48
     if [ -n "$DISPLAY" ]; then mono ProgramadorBBB.exe; else xvfb-run -a mono ProgramadorBBB.exe; fi ;;
   example)

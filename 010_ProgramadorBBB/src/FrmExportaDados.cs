@@ -242,14 +242,15 @@ namespace ProgramadorBBB {
 
                     cmdBd.ExecmdProc("PPRegAuditoriaComandoCental", sParam);
 
-                    string sDirXml = @".\XML\" + sNomControlador + @"\";
+                    string sDirXml = @".\Xml\" + sNomControlador + @"\";
                     if (!System.IO.Directory.Exists(sDirXml )) System.IO.Directory.CreateDirectory(sDirXml);
                     string ftpurl = @"ftp://" + txtIPFtp.Text + @":2121/Hard Disk/RenraRex2017/Xml/";
                     var reqFTP = GetFtpDirectoryContents(new Uri(ftpurl), new NetworkCredential("root", "FTP_ROOT_PASSWORD"));
+                    pgb.Value = 0;
                     pgb.Maximum = reqFTP.Count;
                     lblMsg.Text = "Donwload arquivos: " + reqFTP.Count;
                    
-                    bool bErro = false;
+                    bool bErro = reqFTP.Count == 0;
                     for (int c = 0; c < reqFTP.Count; c++) {
                         if (reqFTP[c] != null) {
                             var sSplit = reqFTP[c].ToString().Split(' ');
@@ -262,7 +263,7 @@ namespace ProgramadorBBB {
                         pgb.Value++;
                     }
                     if (!bErro) MessageBox.Show("Sucesso Donwload!!", "Donwload", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    else  MessageBox.Show("Sucesso Donwload!!", "Donwload", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else  MessageBox.Show("Erro Donwload!!", "Donwload", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 } catch (Exception er) {
                     MessageBox.Show("Erro:\r\n" + er.Message, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -421,7 +422,7 @@ namespace ProgramadorBBB {
                 long iupdate = fi.Length / 10;
 
 
-                string path = ConfigurationManager.AppSettings["FTPBBB"].ToString();
+                string path = txtIPFtp.Text;
                 string ftpurl = "";
                 if (!bFtp21) {
                     path += ":2121";
@@ -526,7 +527,7 @@ namespace ProgramadorBBB {
                 
                 sFileHash.Close();
                 byte[] hashSenhaStore = md5Hasher.ComputeHash(File.ReadAllBytes(sPastaHash));
-                string sLinha2 = sProc + "," + Convert.ToBase64String(hashSenhaStore);
+                string sLinha2 = sNome + "," + Convert.ToBase64String(hashSenhaStore);
                 sPastaHash = sNomArqHash;
                 sFileHash = new StreamWriter(sPastaHash, true);
 

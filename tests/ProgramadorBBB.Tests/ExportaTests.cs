@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Threading;
+using System.Windows.Forms;
+using MySqlConnector;
+using Xunit;
+
+namespace ProgramadorBBB.Tests
+{
+    /// <summary>
+    /// Export to the controller (FrmExportaDados) through the form's own handlers, against the
+    /// controller stand-in of stubs/ControladorExporta (vsftpd on 2121/21, the serial unit on a pty).
+    /// </summary>
+    public class ExportaTests : IDisposable
+    {
+        const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=DB_USER_PLACEHOLDER;Password=DB_PASSWORD_PLACEHOLDER";
+        const string sDisco = "/tmp/programadorbbb-controlador/disco/Hard Disk/RenraRex2017/";
+        const string sPortatil = "/tmp/programadorbbb-controlador/portatil/";
+        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
+        readonly List<string> lMsgs = new List<string>();
+        readonly System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly string sNome = "EX" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+        readonly string sLogin, sSenha;
+        readonly int iCtrl, iUsr;
+        readonly FrmExportaDados frm;
+        bool bControlador;
+
+        static object Sql(string sSql, params object[] p)
+        {
+            using (var cn = new MySqlConnection(sConn))
+            using (var cmd = new MySqlCommand(sSql + "; SELECT LAST_INSERT_ID();", cn))
+            {
+                cn.Open();
+                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public ExportaTests()
+        {
+            cmdBd.abreConn();
+            iCtrl = Convert.ToInt32(Sql("INSERT INTO Controladores (NomControlador, Localizacao) VALUES (@p0, 'teste export')", sNome));
+            Sql("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1')", iCtrl);
+            sLogin = "u" + sNome.ToLower();
+            sSenha = "s" + sNome;
+            iUsr = Convert.ToInt32(Sql("INSERT INTO Usuarios (NomUsuario, TxtLogin, TxtSenha) VALUES ('Teste Export', @p0, @p1)", sLogin, sSenha));
+            // Answers every dialog (Messagens and MessageBox) and keeps "<title>: <text>".
+            tmr.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f == frm || !f.Visible) continue;
+                    if (f is Messagens.FrmAviso a)
+                    {
+                        lMsgs.Add(a.Text + ": " + a.sMsg);
+                        ((Button)a.Controls["btnSim"]).PerformClick();
+                    }
+                    else
+                    {
+                        var fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        lMsgs.Add(f.Text + ": " + fi?.GetValue(f));
+                        f.Close();
+                    }
+                }
+            };
+            tmr.Start();
+            frm = new FrmExportaDados { cmdBd = cmdBd, sIDControlador = iCtrl.ToString(), sCodUsuario = iUsr.ToString(),
+                sNomControlador = sNome, sNome = sLogin };
+            frm.Show();
+        }
+
+        public void Dispose()
+        {
+            tmr.Dispose();
+            frm.Dispose();
+            if (bControlador) Standin("stop");
+            try { Directory.Delete(Local, true); } catch { }
+            Sql("DELETE FROM Aneis WHERE CodControlador = @p0; DELETE FROM Controladores WHERE CodControlador = @p0; DELETE FROM Usuarios WHERE CodUsuario = @p1", iCtrl, iUsr);
+            cmdBd.fechaConn();
+        }
+
+        static void Standin(params string[] args)
+        {
+            string sDir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(sDir, "stubs"))) sDir = Path.GetDirectoryName(sDir.TrimEnd('/'));
+            var p = Process.Start(new ProcessStartInfo("bash", "stubs/ControladorExporta/controlador.sh " + string.Join(" ", args))
+            { WorkingDirectory = sDir, UseShellExecute = false });
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+        }
+
+        void Controlador(bool bPorta21 = false)
+        {
+            Standin("start", sNome, bPorta21 ? "21" : "");
+            bControlador = true;
+        }
+
+        // The export folder .\Xml\<controller>\ (the download writes .\XML\<controller>\, the same folder with MONO_IOMAP).
+        string Local => Path.Combine(Environment.CurrentDirectory, "Xml", sNome);
+
+        T Campo<T>(string sNome) => (T)typeof(FrmExportaDados).GetField(sNome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+
+        void Clica(string sHandler, string sBotao) =>
+            typeof(FrmExportaDados).GetMethod(sHandler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(frm, new object[] { Campo<Control>(sBotao), EventArgs.Empty });
+
+        static string Md5(string sArq) => Convert.ToBase64String(MD5.Create().ComputeHash(File.ReadAllBytes(sArq)));
+
+        // Every local file arrived in the controller's folder with the same bytes.
+        void ConfereChegada(string sPasta)
+        {
+            string[] arqs = Directory.GetFiles(Local);
+            Assert.NotEmpty(arqs);
+            foreach (string f in arqs)
+                Assert.Equal(File.ReadAllBytes(f), File.ReadAllBytes(Path.Combine(sPasta, Path.GetFileName(f))));
+        }
+
+        [Fact]
+        public void UploadExportaXmlEHashEEnviaComOLoginDaPasta()
+        {
+            Controlador();
+            Clica("button1_Click", "btnUPLoad");
+
+            // one file per procedure, the login stamp and Hash.txt; each Hash.txt line names its file and its MD5
+            var procs = cmdBd.Excsel("PPSelProcExportacao", "").Tables[0].Rows.Cast<DataRow>().Select(r => r["NomProcedure"].ToString());
+            var linhas = File.ReadAllLines(Path.Combine(Local, "Hash.txt")).Select(l => l.Split(',')).ToList();
+            Assert.Equal(procs.Concat(new[] { sLogin }).OrderBy(n => n), linhas.Select(l => l[0]).OrderBy(n => n));
+            foreach (var l in linhas) Assert.Equal(Md5(Path.Combine(Local, l[0] + ".xml")), l[1]);
+            Assert.Equal(linhas.Count + 1, Directory.GetFiles(Local).Length);
+            var ds = new DataSet();
+            ds.ReadXml(Path.Combine(Local, "PPSelAneisPG.xml"));
+            Assert.Equal(sNome, ds.Tables[0].Rows[0]["NomControlador"]);
+            Assert.Equal("AN01", ds.Tables[0].Rows[0]["IDAnel"]);
+
+            ConfereChegada(sDisco + "XmlTemp");
+            Assert.StartsWith("Sucesso", lMsgs.Last());
+        }
+
+        [Fact]
+        public void UploadPelaPorta21SemLogin()
+        {
+            Controlador(true);
+            Clica("button1_Click", "btnUPLoad");
+            ConfereChegada(sDisco + "XmlTemp");
+            Assert.Equal(new[] { "Sucesso" }, lMsgs.Select(m => m.Split(':')[0]));
+        }
+
+        [Fact]
+        public void DownloadTrazOsArquivosDoControlador()
+        {
+            Controlador();
+            Clica("button1_Click", "btnUPLoad");
+            // the controller takes what arrived in XmlTemp as its programming
+            foreach (string f in Directory.GetFiles(sDisco + "XmlTemp")) File.Move(f, sDisco + "Xml/" + Path.GetFileName(f));
+            Directory.Delete(Local, true);
+            lMsgs.Clear();
+
+            Campo<CheckBox>("ckDw").Checked = true;
+            Clica("button1_Click", "btnUPLoad");
+            ConfereChegada(sDisco + "Xml");
+            Assert.Equal(Directory.GetFiles(sDisco + "Xml").Length, Directory.GetFiles(Local).Length);
+            Assert.Equal(new[] { "Donwload: Sucesso Donwload!!" }, lMsgs);
+        }
+
+        [Fact]
+        public void HostErradoEhFalhaNoUploadENoDownload()
+        {
+            Controlador();
+            Campo<TextBox>("txtIPFtp").Text = "127.0.0.2";
+            Clica("button1_Click", "btnUPLoad");
+            Assert.Empty(Directory.GetFiles(sDisco + "XmlTemp"));
+            Assert.Contains("Falha: Erro Upload!", lMsgs);
+
+            lMsgs.Clear();
+            Campo<CheckBox>("ckDw").Checked = true;
+            Clica("button1_Click", "btnUPLoad");
+            Assert.DoesNotContain(lMsgs, m => m.Contains("Sucesso"));
+            Assert.Contains(lMsgs, m => m.Contains("Erro Donwload"));
+        }
+
+        [Fact]
+        public void PortatilRecebeListaDeUsuariosERelogio()
+        {
+            Controlador();
+            Campo<CheckBox>("ckESP").Checked = true;
+            Clica("btnHora_Click", "btnHora");
+            for (int i = 0; i < 50 && !File.Exists(sPortatil + "comandos.txt"); i++) Thread.Sleep(100);
+
+            Assert.Empty(lMsgs);
+            Assert.Equal(File.ReadAllBytes("Lista.usr"), File.ReadAllBytes(sPortatil + "Lista.usr"));
+            Assert.Contains("#" + sLogin + "#Teste Export#" + sSenha + "#", File.ReadAllLines(sPortatil + "Lista.usr"));
+            string sCmd = File.ReadAllLines(sPortatil + "comandos.txt").Single();
+            Assert.Matches("^#0013#[-0-9: ]{19}#[0-9A-F]{4}# ok$", sCmd);
+            DateTime dRelogio = DateTime.Parse(File.ReadAllText(sPortatil + "relogio.txt"));
+            Assert.True(Math.Abs((DateTime.Now - dRelogio).TotalMinutes) < 2);
+        }
+    }
+}
