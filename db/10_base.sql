@@ -54,3 +54,8 @@ BEGIN
 END//
 
 DELIMITER ;
+
+DELIMITER //
+CREATE OR REPLACE PROCEDURE PPSelUsuariosDisp()
+  SELECT TxtLogin, NomUsuario, TxtSenha FROM Usuarios WHERE DomAtivo = 'S' ORDER BY TxtLogin//
+DELIMITER ;
