@@ -472,8 +472,43 @@ namespace ClassRotinaSema
                         myEstagios[i].iTAm = 0;
                         myEstagios[i].iTVm = 0;
                         myEstagios[i].iTVd = iTempoVD;
+                        myEstagios[i].bAntecipa = false;
+                        myEstagios[i].bAntrasoVerde = false;
                     }
                 }
+                // Atraso de grupos na transição: o grupo do destino abre o verde NumTempo s depois (bAntrasoVerde)
+                // ou, com DomAntecipar, NumTempo s antes do fim do entreverde (bAntecipa).
+                int iEntreverde = result - iTempoVD;
+                bdsAtrasoGrupos.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDEstagioO = '" + sOrigem + "' and IDEstagioD = '" + sDestino + "'";
+                bdsAtrasoGrupos.MoveFirst();
+                for (int j = 0; j < bdsAtrasoGrupos.Count && sOrigem != sDestino; j++)
+                {
+                    string sGrupo = getsValor(ref bdsAtrasoGrupos, "IDComponente");
+                    int iAtraso = getiValor(ref bdsAtrasoGrupos, "NumTempo");
+                    bool bAntecipa = getsValor(ref bdsAtrasoGrupos, "DomAntecipar").Trim().ToLower() != "false";
+                    for (int i = 0; i < myEstagios.Length; i++)
+                    {
+                        if (myEstagios[i].IDEstagio != sDestino || myEstagios[i].IDGrupo != sGrupo || !myEstagios[i].bOK)
+                            continue;
+                        if (bAntecipa)
+                        {
+                            iAtraso = Math.Min(iAtraso, iEntreverde);
+                            myEstagios[i].bAntecipa = true;
+                            myEstagios[i].iTVm = iEntreverde - iAtraso;
+                            myEstagios[i].iTVd = iTempoVD + iAtraso;
+                            bImpEntreverde = true;
+                        }
+                        else
+                        {
+                            iAtraso = Math.Min(iAtraso, iTempoVD);
+                            myEstagios[i].bAntrasoVerde = true;
+                            myEstagios[i].iTVm = iAtraso;
+                            myEstagios[i].iTVd = iTempoVD - iAtraso;
+                        }
+                    }
+                    bdsAtrasoGrupos.MoveNext();
+                }
+                bdsAtrasoGrupos.Filter = null;
             }
             catch (Exception m)
             {

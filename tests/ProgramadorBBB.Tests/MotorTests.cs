@@ -262,6 +262,23 @@ namespace ProgramadorBBB.Tests
             }
         }
 
+        [Fact]
+        public void AtrasoDeGrupoAtrasaOuAntecipaOVerde()
+        {
+            // GF02 opens 1 s late in E2; GF01 opens 2 s before the end of the E2 -> E1 intergreen.
+            Programacao p = DoisEstagios().Estagio("AN01", "PN01", "E1", 1, 6).Estagio("AN01", "PN01", "E2", 2, 4)
+                .Add("AtrasoGrupos", "AN01", "GF02", "E1", "E2", "1", "False")
+                .Add("AtrasoGrupos", "AN01", "GF01", "E2", "E1", "2", "True");
+            using (Rodada r = new Rodada(p))
+            {
+                r.Espera(() => r.estagios.Count >= 4);
+                int i = r.tick.IndexOf("EV GF01:010 GF02:001");
+                Assert.Equal(new[] { "VD GF01:001 GF02:001", "VD GF01:001 GF02:100", "VD GF01:001 GF02:100", "VD GF01:001 GF02:100",
+                                     "EV GF01:001 GF02:010", "EV GF01:001 GF02:010", "EV GF01:100 GF02:010", "EV GF01:100 GF02:001",
+                                     "VD GF01:100 GF02:001" }, r.tick.Skip(i + 5).Take(9));
+            }
+        }
+
         static T Campo<T>(object o, string sNome)
         {
             return (T)o.GetType().GetField(sNome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
