@@ -308,7 +308,7 @@ namespace ClassRotinaSema
 			} 
 			catch (Exception ex) 
 			{ 
-				 if (sErro.ToLower().IndexOf("thread") == -1)
+				 if (sErro == null || sErro.ToLower().IndexOf("thread") == -1)
 				 {
 					sErro = "Erro ( AddLog): " + ex.Message; 
 					if (OnErro != null) OnErro(sErro, this.iIDAnel); 
