@@ -29,11 +29,6 @@ BEGIN
   FROM Estagios WHERE CodAnel = pCodAnel ORDER BY IDEstagio;
 END//
 
-CREATE OR REPLACE PROCEDURE PPSelComponentes()
-BEGIN
-  SELECT CodComponente, DesComponente, DomTipo FROM Componentes ORDER BY CodComponente;
-END//
-
 CREATE OR REPLACE PROCEDURE PPRegAuditoriaComandoCental(pCodControlador INT, pCodUsuario INT,
   pTxtMensagem VARCHAR(1000), pDomOrigem VARCHAR(2))
 BEGIN
