@@ -149,6 +149,8 @@ namespace ProgramadorBBB.Tests
             Clique("btnAltE");
             SemFalha();
             Assert.Equal("1|12", Valor("SELECT CONCAT_WS('|', DPrioritaria, TMPE) FROM Estagios WHERE CodAnel = @p0 AND IDEstagio = 'ES01'", iAnel2));
+            // the Assistente's check of the second ring sees the stage
+            Assert.Equal("sim", cmdBd.Exevalue("PPSelTMPEEstagios", iCtrl + ",2"));
             Texto("TMPE", "15");
             Clique("btnAltE");
             Assert.Equal("15", Valor("SELECT TMPE FROM Estagios WHERE CodAnel = @p0", iAnel2));
@@ -171,6 +173,7 @@ namespace ProgramadorBBB.Tests
             Texto("cboDomTipo", "GV");
             Clique("btnAltG");
             Assert.Equal("GV", Valor("SELECT c.DomTipo FROM Grupos g JOIN Componentes c ON c.CodComponente = g.CodComponente WHERE CodAnel = @p0", iAnel2));
+            Assert.Equal("sim", cmdBd.Exevalue("PPSelTVSGrupos", iCtrl + ",2"));
             Clique("btnDelG");
             SemFalha();
             Assert.Equal("0", Valor("SELECT COUNT(*) FROM Grupos WHERE CodAnel = @p0", iAnel2));
