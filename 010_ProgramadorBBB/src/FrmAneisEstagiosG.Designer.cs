@@ -34,7 +34,6 @@ namespace ProgramadorBBB
             this.tabCadastros.Controls.Add(this.tpGrupos);
             this.tabCadastros.Controls.Add(this.tpEstagiosGrupos);
             this.tabCadastros.Dock = DockStyle.Fill;
-            this.tabCadastros.Font = new Font("Calibri", 11.25F, FontStyle.Bold);
             this.tabCadastros.Name = "tabCadastros";
             this.tabCadastros.SelectedIndex = 0;
             this.tabCadastros.SelectedIndexChanged += new System.EventHandler(this.tabCadastros_SelectedIndexChanged);

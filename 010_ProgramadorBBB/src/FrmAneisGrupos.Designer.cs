@@ -128,11 +128,11 @@ namespace ProgramadorBBB
             this.ckPiscante.MouseClick += new MouseEventHandler(this.Campo_Changed);
             // label3
             this.label3.AutoSize = true;
-            this.label3.Location = new Point(235, 232);
+            this.label3.Location = new Point(245, 232);
             this.label3.Name = "label3";
             this.label3.Text = "TVS:";
             // TVS
-            this.TVS.Location = new Point(272, 229);
+            this.TVS.Location = new Point(282, 229);
             this.TVS.MaxLength = 3;
             this.TVS.Name = "TVS";
             this.TVS.Size = new Size(40, 26);
@@ -140,19 +140,19 @@ namespace ProgramadorBBB
             this.TVS.KeyPress += new KeyPressEventHandler(this.Campo_Changed);
             // label4
             this.label4.AutoSize = true;
-            this.label4.Location = new Point(130, 232);
+            this.label4.Location = new Point(138, 232);
             this.label4.Name = "label4";
             this.label4.Text = "Tipo:";
             // cboDomTipo
             this.cboDomTipo.Items.AddRange(new object[] { "GV", "GP" });
-            this.cboDomTipo.Location = new Point(172, 228);
+            this.cboDomTipo.Location = new Point(180, 228);
             this.cboDomTipo.Name = "cboDomTipo";
             this.cboDomTipo.Size = new Size(55, 26);
             this.cboDomTipo.TabIndex = 1;
             this.cboDomTipo.SelectionChangeCommitted += new System.EventHandler(this.Campo_Changed);
             // ckAIFRA
             this.ckAIFRA.AutoSize = true;
-            this.ckAIFRA.Location = new Point(330, 231);
+            this.ckAIFRA.Location = new Point(335, 231);
             this.ckAIFRA.Name = "ckAIFRA";
             this.ckAIFRA.TabIndex = 3;
             this.ckAIFRA.Text = "AIFRA";

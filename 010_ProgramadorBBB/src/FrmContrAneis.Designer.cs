@@ -158,7 +158,7 @@ namespace ProgramadorBBB
             this.btnAddA.ForeColor = Color.Black;
             this.btnAddA.Image = Properties.Resources.Novo;
             this.btnAddA.ImageAlign = ContentAlignment.TopCenter;
-            this.btnAddA.Location = new Point(310, 344);
+            this.btnAddA.Location = new Point(300, 340);
             this.btnAddA.Name = "btnAddA";
             this.btnAddA.Size = new Size(50, 60);
             this.btnAddA.TabIndex = 7;
@@ -170,7 +170,7 @@ namespace ProgramadorBBB
             this.btnAltA.ForeColor = Color.Black;
             this.btnAltA.Image = Properties.Resources.Salvar;
             this.btnAltA.ImageAlign = ContentAlignment.TopCenter;
-            this.btnAltA.Location = new Point(361, 344);
+            this.btnAltA.Location = new Point(351, 340);
             this.btnAltA.Name = "btnAltA";
             this.btnAltA.Size = new Size(60, 60);
             this.btnAltA.TabIndex = 8;
@@ -181,7 +181,7 @@ namespace ProgramadorBBB
             this.btnDelA.ForeColor = Color.Black;
             this.btnDelA.Image = Properties.Resources.Delete;
             this.btnDelA.ImageAlign = ContentAlignment.TopCenter;
-            this.btnDelA.Location = new Point(422, 344);
+            this.btnDelA.Location = new Point(412, 340);
             this.btnDelA.Name = "btnDelA";
             this.btnDelA.Size = new Size(50, 60);
             this.btnDelA.TabIndex = 9;

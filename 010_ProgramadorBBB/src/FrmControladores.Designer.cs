@@ -230,7 +230,7 @@ namespace ProgramadorBBB
             this.btnAddA.ForeColor = Color.Black;
             this.btnAddA.Image = Properties.Resources.Novo;
             this.btnAddA.ImageAlign = ContentAlignment.TopCenter;
-            this.btnAddA.Location = new Point(530, 404);
+            this.btnAddA.Location = new Point(520, 400);
             this.btnAddA.Name = "btnAddA";
             this.btnAddA.Size = new Size(50, 60);
             this.btnAddA.TabIndex = 11;
@@ -242,7 +242,7 @@ namespace ProgramadorBBB
             this.btnAltA.ForeColor = Color.Black;
             this.btnAltA.Image = Properties.Resources.Salvar;
             this.btnAltA.ImageAlign = ContentAlignment.TopCenter;
-            this.btnAltA.Location = new Point(581, 404);
+            this.btnAltA.Location = new Point(571, 400);
             this.btnAltA.Name = "btnAltA";
             this.btnAltA.Size = new Size(60, 60);
             this.btnAltA.TabIndex = 12;
@@ -253,7 +253,7 @@ namespace ProgramadorBBB
             this.btnDelA.ForeColor = Color.Black;
             this.btnDelA.Image = Properties.Resources.Delete;
             this.btnDelA.ImageAlign = ContentAlignment.TopCenter;
-            this.btnDelA.Location = new Point(642, 404);
+            this.btnDelA.Location = new Point(632, 400);
             this.btnDelA.Name = "btnDelA";
             this.btnDelA.Size = new Size(50, 60);
             this.btnDelA.TabIndex = 13;
