@@ -29,11 +29,6 @@ BEGIN
   FROM Estagios WHERE CodAnel = pCodAnel ORDER BY IDEstagio;
 END//
 
-CREATE OR REPLACE PROCEDURE PPSelComponentes()
-BEGIN
-  SELECT CodComponente, DesComponente, DomTipo FROM Componentes ORDER BY CodComponente;
-END//
-
 CREATE OR REPLACE PROCEDURE PPRegAuditoriaComandoCental(pCodControlador INT, pCodUsuario INT,
   pTxtMensagem VARCHAR(1000), pDomOrigem VARCHAR(2))
 BEGIN
@@ -53,4 +48,9 @@ BEGIN
   SELECT NumPortaCentral FROM Controladores WHERE NomControlador = pNomControlador;
 END//
 
+DELIMITER ;
+
+DELIMITER //
+CREATE OR REPLACE PROCEDURE PPSelUsuariosDisp()
+  SELECT TxtLogin, NomUsuario, TxtSenha FROM Usuarios WHERE DomAtivo = 'S' ORDER BY TxtLogin//
 DELIMITER ;
