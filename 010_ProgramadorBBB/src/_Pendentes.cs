@@ -15,22 +15,10 @@ namespace ProgramadorBBB
         public string sTitulo, sCodUsuario, sNomControlador, sDomTipo, sIDControlador, sNome, sIPControlador, sPortaControlador;
         public bool bProgramador, bCentral;
     }
-    public class FrmControladores : FrmPendente { }
-    public class FrmContrAneis : FrmPendente { }
-    public class FrmAneisEstagios : FrmPendente { }
-    public class FrmAneisEstagiosG : FrmPendente { }
-    public class FrmAneisGrupos : FrmPendente { }
-    public class FrmEstagiosGrupos : FrmPendente { }
     public class FrmConflitoVerde : FrmPendente { }
     public class FrmTransicoesProibidas : FrmPendente { }
     public class FrmEntreverdesVP : FrmPendente { }
-    public class FrmExportaDados : FrmPendente { }
     public class FrmCentralOn : FrmPendente { }
     public class FrmCentralOnR : FrmPendente { }
     public class FrmEmuladorV2 : FrmPendente { }
-    public class FrmMonitor : FrmPendente { }
-}
-namespace EmuladoBBB47
-{
-    public class FrmEmuladorNT : ProgramadorBBB.FrmPendente { public string sNomeControlador; public bool bSimulacaoXml; }
 }

@@ -65,29 +65,37 @@ namespace ProgramadorBBB.Tests
             ds.WriteXml(Path.Combine(pasta, proc + ".xml"), XmlWriteMode.WriteSchema);
         }
 
-        // A controller of two rings as the export writes it; ring 2 stays without stages when
-        // bCompleto is false. Files with no rows of interest carry only the IDAnel column.
+        // A controller of two rings as the export writes it, whose programming passes every check
+        // of the Assistente; with bCompleto false ring 2 has no stage. Files with no rows carry
+        // only the IDAnel column.
         static string Pasta(string nome, bool bCompleto = true)
         {
             string p = Path.Combine(Path.GetTempPath(), nome);
             Directory.CreateDirectory(p);
+            Func<object[][], object[][]> anel = ls => ls.Where(l => bCompleto || !l.Contains("AN02") || !l.Contains("ES01")).ToArray();
             Xml(p, "PPSelControladoresPG", "NomControlador,Localizacao,NSMEE,NumLatitude,NumLogitude,NSMEECJ1,NSMEECJ2,NSMEECJ3,ModControlador,FirmwareControlador,NumPortaCentral",
                 new object[] { nome, "AV TESTE X RUA TESTE", "1001", "-23.5", "-46.6", "", "", "", "NT", "1", "48431" });
             Xml(p, "PPSelAneisPG", "IDAnel,Localizacao,CLAIntersecao,NSMEE,NumLatitude,NumLongitude,DomManual,DomPlanoEspecial",
                 new object[] { "AN01", "AV TESTE", "C1", "1001", "-23.5", "-46.6", "False", "False" },
                 new object[] { "AN02", "RUA TESTE", "C2", "1001", "-23.5", "-46.6", "False", "False" });
-            var est = new List<object[]> { new object[] { "AN01", "ES01", "False", "10" }, new object[] { "AN01", "ES02", "False", "10" } };
-            if (bCompleto) est.Add(new object[] { "AN02", "ES01", "False", "10" });
-            Xml(p, "PPSelEstagiosPG", "IDAnel,IDEstagio,DPrioritaria,TMPE", est.ToArray());
+            Xml(p, "PPSelEstagiosPG", "IDAnel,IDEstagio,DPrioritaria,TMPE", anel(new[] {
+                new object[] { "AN01", "ES01", "False", "10" }, new object[] { "AN01", "ES02", "False", "10" }, new object[] { "AN02", "ES01", "False", "10" } }));
+            Xml(p, "PPSelGruposPG", "IDAnel,IDComponente,DomTipo,TVS,AIFRA,DomPiscante",
+                new object[] { "AN01", "GF01", "GV", "3", "False", "False" }, new object[] { "AN01", "GF02", "GV", "3", "False", "False" },
+                new object[] { "AN02", "GF03", "GV", "3", "False", "False" });
+            Xml(p, "PPSelEstagioGruposPG", "IDAnel,IDEstagio,IDComponente", anel(new[] {
+                new object[] { "AN01", "ES01", "GF01" }, new object[] { "AN01", "ES02", "GF02" }, new object[] { "AN02", "ES01", "GF03" } }));
+            Xml(p, "PPSelEntreVerdesVT1PG", "IDAnel,IDComponente,IDEstagioO,IDEstagioD,TAmarelo,TVermelhoL,DomTipo",
+                new object[] { "AN01", "GF01", "ES01", "ES02", "3", "2", "GV" }, new object[] { "AN01", "GF02", "ES02", "ES01", "3", "2", "GV" });
             Xml(p, "PPSelDetetoresPG", "IDAnel,IDDetetor,DomTipo,DPrioritaria,DomFalha,NumTempoFalhaSim,NumTempoFalhaNao,IDEstagio",
                 new object[] { "AN01", "DT01", "DV", "False", "False", "0", "0", "ES01" },
-                new object[] { "AN02", "DT01", "DV", "False", "False", "0", "0", "ES01" });
+                new object[] { "AN02", "DT01", "DV", "False", "False", "0", "0", "" });
             Xml(p, "PPSelDetetoresGrupoPG", "IDGrupoDet,IDAnel,IDEstagio,NumPesoG,IDDetetor,NumHW,NumPeso,HorInicio,DiaSemana",
                 new object[] { "GD001", "AN01", "ES01", "1", "DT01", "1,5", "1", "06:00:00", "XXXXXXX" },
-                new object[] { "GD002", "AN02", "ES01", "1", "DT01", "1,5", "1", "06:00:00", "XXXXXXX" });
-            foreach (var f in new[] { "PPSelGruposPG", "PPSelAtrasoGruposPG", "PPSelEstagioGruposPG", "PPSelPlanosPG", "PPSelPlanoEstagioPG",
-                "PPSelPlanoGruposPG", "PPSelEventosPG", "PPSelTransicaoProibidaPG", "PPSelEstaAlternativoPG", "PPSelEntreVerdesVT1PG",
-                "PPSelEntreVerdesPT1PG", "PPSelEntreVerdesVT2PG", "PPSelEntreVerdesPT2PG", "PPSelConflitoVerdePG" })
+                new object[] { "GD002", "AN02", "", "1", "DT01", "1,5", "1", "06:00:00", "XXXXXXX" });
+            foreach (var f in new[] { "PPSelAtrasoGruposPG", "PPSelPlanosPG", "PPSelPlanoEstagioPG", "PPSelPlanoGruposPG", "PPSelEventosPG",
+                "PPSelTransicaoProibidaPG", "PPSelEstaAlternativoPG", "PPSelEntreVerdesPT1PG", "PPSelEntreVerdesVT2PG", "PPSelEntreVerdesPT2PG",
+                "PPSelConflitoVerdePG" })
                 Xml(p, f, "IDAnel");
             return p;
         }
@@ -208,12 +216,22 @@ namespace ProgramadorBBB.Tests
         {
             var cmdBd = Conexao();
             string nome = "ASS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-            Importa(cmdBd, Pasta(nome, false));
+            Importa(cmdBd, Pasta(nome));
+            Importa(cmdBd, Pasta(nome + "N", false));
             using (var frm = Assistente(cmdBd, CodControlador(cmdBd, nome), nome))
             {
                 Assert.True(Campo<GroupBox>(frm, "gp2").Visible);
-                Assert.Equal("não", Campo<Label>(frm, "LblQtEst02").Text == "0" ? "não" : "");
+                Assert.Equal("sim", Campo<Label>(frm, "lblTmpe02").Text);
+                Assert.True(Campo<Button>(frm, "btnExportar").Enabled);
+                frm.Close();
+            }
+            // ring 2 without stages: its TMPE check says não, export is blocked and ring 2 marked
+            using (var frm = Assistente(cmdBd, CodControlador(cmdBd, nome + "N"), nome + "N"))
+            {
+                Assert.Equal("não", Campo<Label>(frm, "lblTmpe02").Text);
                 Assert.False(Campo<Button>(frm, "btnExportar").Enabled);
+                Assert.Equal(System.Drawing.Color.Salmon, Campo<GroupBox>(frm, "gp2").BackColor);
+                Assert.NotEqual(System.Drawing.Color.Salmon, Campo<GroupBox>(frm, "gp1").BackColor);
                 frm.Close();
             }
         }
