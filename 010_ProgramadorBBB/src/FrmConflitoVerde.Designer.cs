@@ -30,6 +30,7 @@ namespace ProgramadorBBB
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmConflitoVerde));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dtgConflito = new System.Windows.Forms.DataGridView();
             this.btnAltC = new System.Windows.Forms.Button();
@@ -116,6 +117,7 @@ namespace ProgramadorBBB
             this.ClientSize = new System.Drawing.Size(760, 427);
             this.Controls.Add(this.groupBox1);
             this.ForeColor = System.Drawing.Color.Black;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "FrmConflitoVerde";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

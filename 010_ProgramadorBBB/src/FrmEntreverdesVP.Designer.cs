@@ -32,6 +32,7 @@ namespace ProgramadorBBB
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmEntreverdesVP));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.dtgAneis = new System.Windows.Forms.DataGridView();
             this.lblId = new System.Windows.Forms.Label();
@@ -201,6 +202,7 @@ namespace ProgramadorBBB
             this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.groupBox1);
             this.ForeColor = System.Drawing.Color.Black;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.Name = "FrmEntreverdesVP";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
