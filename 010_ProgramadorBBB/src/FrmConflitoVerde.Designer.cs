@@ -78,7 +78,7 @@ namespace ProgramadorBBB
             this.dtgConflito.RowsDefaultCellStyle = dataGridViewCellStyle2;
             this.dtgConflito.Size = new System.Drawing.Size(677, 393);
             this.dtgConflito.TabIndex = 10;
-            this.dtgConflito.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgConflito_CellValueChanged);
+            this.dtgConflito.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dtgConflito_CellBeginEdit);
             // 
             // btnAltC
             // 

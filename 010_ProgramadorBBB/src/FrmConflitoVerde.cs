@@ -62,7 +62,7 @@ namespace ProgramadorBBB
             dtgConflito.DataSource = bdsConflito;
         }
 
-        private void dtgConflito_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void dtgConflito_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             btnAltC.Enabled = true;
         }

@@ -139,7 +139,7 @@ namespace ProgramadorBBB
             this.dtgEntreVerdes.RowsDefaultCellStyle = dataGridViewCellStyle4;
             this.dtgEntreVerdes.Size = new System.Drawing.Size(383, 365);
             this.dtgEntreVerdes.TabIndex = 10;
-            this.dtgEntreVerdes.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgEntreVerdes_CellValueChanged);
+            this.dtgEntreVerdes.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dtgEntreVerdes_CellBeginEdit);
             this.dtgEntreVerdes.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dtgEntreVerdes_DataError);
             // 
             // btnAltV

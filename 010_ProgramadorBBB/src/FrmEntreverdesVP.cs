@@ -77,13 +77,13 @@ namespace ProgramadorBBB
             cmfw.CriaGrid(ref dtgEntreVerdes, "Destino", "IDEstagioD", 60);
             // For pedestrian groups the first interval is the flashing red.
             cmfw.CriaGrid(ref dtgEntreVerdes, sDomTipo == "GP" ? "Verm Interm" : "Amarelo", "TAmarelo", 80, DataGridViewContentAlignment.MiddleRight);
-            cmfw.CriaGrid(ref dtgEntreVerdes, "Verm Limpeza", "TVermelhoL", 80, DataGridViewContentAlignment.MiddleRight);
+            cmfw.CriaGrid(ref dtgEntreVerdes, "Verm Limpeza", "TVermelhoL", 100, DataGridViewContentAlignment.MiddleRight);
             dtgEntreVerdes.Columns[0].ReadOnly = true;
             dtgEntreVerdes.Columns[1].ReadOnly = true;
             dtgEntreVerdes.Columns[2].ReadOnly = true;
+            carregaEntreVerdes();
             dtgEntreVerdes.AutoGenerateColumns = false;
             dtgEntreVerdes.DataSource = bdsEntreVerdes;
-            carregaEntreVerdes();
         }
 
         private void carregaEntreVerdes()
@@ -108,7 +108,7 @@ namespace ProgramadorBBB
             carregaEntreVerdes();
         }
 
-        private void dtgEntreVerdes_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void dtgEntreVerdes_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             btnAltV.Enabled = true;
         }

@@ -135,7 +135,7 @@ namespace ProgramadorBBB
             this.dtgTransicao.RowsDefaultCellStyle = dataGridViewCellStyle4;
             this.dtgTransicao.Size = new System.Drawing.Size(293, 393);
             this.dtgTransicao.TabIndex = 10;
-            this.dtgTransicao.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgTransicao_CellValueChanged);
+            this.dtgTransicao.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dtgTransicao_CellBeginEdit);
             this.dtgTransicao.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dtgTransicao_DataError);
             // 
             // btnAltT

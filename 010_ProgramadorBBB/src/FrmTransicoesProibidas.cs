@@ -77,9 +77,9 @@ namespace ProgramadorBBB
             cboAlternativo.DataPropertyName = "IDEstagioA";
             cboAlternativo.Width = 90;
             dtgTransicao.Columns.Add(cboAlternativo);
+            carregaTransicoes();
             dtgTransicao.AutoGenerateColumns = false;
             dtgTransicao.DataSource = bdsTransicao;
-            carregaTransicoes();
         }
 
         private void carregaTransicoes()
@@ -104,7 +104,7 @@ namespace ProgramadorBBB
             carregaTransicoes();
         }
 
-        private void dtgTransicao_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void dtgTransicao_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             btnAltT.Enabled = true;
         }
