@@ -77,7 +77,7 @@ namespace ProgramadorBBB
                 {
                     string sCol = dtgConflito.Columns[c].DataPropertyName;
                     bool bConf = lin[sCol] != DBNull.Value && Convert.ToBoolean(lin[sCol]);
-                    cmdBd.ExecmdProc("PPUpdConflitoVerde", lblId.Text + ",'" + lin["GFXX"] + "','" + sCol + "'," + (bConf ? "1" : "0"));
+                    cmdBd.ExecmdProc("PPUpdConflitoVerdeXML", lblId.Text + ",'" + lin["GFXX"] + "','" + sCol + "','" + (bConf ? "true" : "false") + "'");
                 }
                 if (cmdBd.SError != null) break;
             }

@@ -127,8 +127,8 @@ namespace ProgramadorBBB
             {
                 // Rows still without times are left out, so the table stays incomplete for the Assistente.
                 if (lin["TAmarelo"] == DBNull.Value || lin["TVermelhoL"] == DBNull.Value) continue;
-                cmdBd.ExecmdProc("PPUpdEntreVerdes", lblIDAnel.Text + "," + lin["CodGrupo"] + "," + lin["CodEstagioO"] + "," + lin["CodEstagioD"] + "," +
-                    lin["TAmarelo"] + "," + lin["TVermelhoL"] + "," + sTabela());
+                cmdBd.ExecmdProc("PPInsEntreVerdesXML", lblIDAnel.Text + ",'" + lin["IDComponente"] + "','" + lin["IDEstagioO"] + "','" + lin["IDEstagioD"] + "','" +
+                    lin["TAmarelo"] + "','" + lin["TVermelhoL"] + "','" + sTabela() + "','" + sDomTipo + "'");
                 if (cmdBd.SError != null) break;
             }
             if (Clmsg.exibResut(cmdBd.SError, false))

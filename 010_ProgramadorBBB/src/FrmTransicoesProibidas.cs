@@ -122,7 +122,15 @@ namespace ProgramadorBBB
             {
                 bool bProib = lin["DomProibida"] != DBNull.Value && Convert.ToBoolean(lin["DomProibida"]);
                 string sAlter = bProib ? lin["IDEstagioA"].ToString().Replace("'", "''") : "";
-                cmdBd.ExecmdProc("PPUpdTransicaoProibida", lblIDAnel.Text + ",'" + lin["IDEstagioO"] + "','" + lin["IDEstagioD"] + "'," + (bProib ? "1" : "0") + ",'" + sAlter + "'");
+                string sPar = lblIDAnel.Text + ",'" + lin["IDEstagioO"] + "','" + lin["IDEstagioD"] + "'";
+                cmdBd.ExecmdProc("PPUpdTransicaoProibidaXML", sPar + ",'" + (bProib ? "true" : "false") + "'");
+                if (cmdBd.SError == null)
+                {
+                    if (sAlter != "")
+                        cmdBd.ExecmdProc("PPupdEstagioAlternativoXML", sPar + ",'" + sAlter + "'");
+                    else
+                        cmdBd.ExecmdProc("PPDelEstagioAlternativo", sPar);
+                }
                 if (cmdBd.SError != null) break;
             }
             if (Clmsg.exibResut(cmdBd.SError, false))
