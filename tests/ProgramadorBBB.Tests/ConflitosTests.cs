@@ -103,6 +103,9 @@ namespace ProgramadorBBB.Tests
             Assert.Empty(lMsgs);
             // GF01 and GF03 are both green in ES01.
             Assert.Equal("não", Checa("PPSelConflitoVerdeCk", "0"));
+            DataRow cv = cmdBd.Excsel("PPSelConflitoVerdePG", iCtrl.ToString()).Tables[0].Select("GFXX = 'GF01'")[0];
+            Assert.True((bool)cv["GF03"]);
+            Assert.False((bool)cv["GF02"]);
             foreach (DataRowView lin in Linhas(frm, "bdsConflito"))
                 if (lin["GFXX"].ToString() == "GF01") { Assert.True((bool)lin["GF03"]); lin["GF03"] = false; }
             Clica(frm, "btnAltC_Click");
@@ -127,8 +130,14 @@ namespace ProgramadorBBB.Tests
             Clica(frm, "btnAltT_Click");
             Assert.Empty(lMsgs);
             Assert.Equal("sim", Checa("PPSelEstagioAlternativo", "1"));
+            DataTable ea = cmdBd.Excsel("PPSelEstaAlternativoPG", iCtrl.ToString()).Tables[0];
+            Assert.Equal("AN01 ES01 ES02 ES03", string.Join(" ", ea.Rows[0].ItemArray));
+            // Allowed again, the transition keeps no alternative.
             foreach (DataRowView lin in Linhas(frm, "bdsTransicao"))
-                Assert.Equal(lin["IDEstagioO"].ToString() == "ES01" && lin["IDEstagioD"].ToString() == "ES02" ? "ES03" : "", lin["IDEstagioA"].ToString());
+                if (lin["IDEstagioO"].ToString() == "ES01" && lin["IDEstagioD"].ToString() == "ES02") lin["DomProibida"] = false;
+            Clica(frm, "btnAltT_Click");
+            Assert.Equal(0, cmdBd.Excsel("PPSelEstaAlternativoPG", iCtrl.ToString()).Tables[0].Rows.Count);
+            Assert.Equal("sim", Checa("PPSelEstagioAlternativo", "1"));
         }
 
         [Fact]
