@@ -1,6 +1,6 @@
 -- Procedures of the plans, timetable and detector screens (FrmAneisPlanos, FrmAneisPlanosEspecial,
 -- FrmAneisEventos, FrmAneisDetetores, FrmAneisDetetoresGrupos). Tables: 01_tabelas.sql.
--- Flags that the screens send as 'True'/'False' text are compared as text here.
+-- Flags (BOOLEAN) come from the screens as 'True'/'False' text and are compared as text here.
 
 -- Planos Normais / Especiais
 CREATE OR REPLACE PROCEDURE PPSelPlanos(IN pCodAnel VARCHAR(20))
@@ -42,42 +42,37 @@ CREATE OR REPLACE PROCEDURE PPInsPlanoEstagio(IN pCodPlano INT, IN pCodEstagio I
   INSERT INTO PlanoEstagio (CodPlano, CodEstagio, NumSeq, TempoVD, TempoETV, TempoMinVd, TempoMaxVd,
     TempoIncVd, DomDispensavel, DomEstagioAlter)
   VALUES (pCodPlano, pCodEstagio, pNumSeq, pTempoVD, pTempoETV, pTempoMinVd, pTempoMaxVd, pTempoIncVd,
-    pDomDispensavel, pDomEstagioAlter);
+    pDomDispensavel = 'true', pDomEstagioAlter);
 
 CREATE OR REPLACE PROCEDURE PPUpdPlanoEstagio(IN pCodPlanoEstagio INT, IN pCodEstagio INT, IN pNumSeq INT,
   IN pTempoVD INT, IN pTempoETV INT, IN pTempoMinVd INT, IN pTempoMaxVd INT, IN pTempoIncVd INT,
   IN pDomDispensavel VARCHAR(5), IN pDomEstagioAlter VARCHAR(5))
   UPDATE PlanoEstagio SET CodEstagio = pCodEstagio, NumSeq = pNumSeq, TempoVD = pTempoVD,
     TempoETV = pTempoETV, TempoMinVd = pTempoMinVd, TempoMaxVd = pTempoMaxVd, TempoIncVd = pTempoIncVd,
-    DomDispensavel = pDomDispensavel, DomEstagioAlter = pDomEstagioAlter
+    DomDispensavel = (pDomDispensavel = 'true'), DomEstagioAlter = pDomEstagioAlter
   WHERE CodPlanoEstagio = pCodPlanoEstagio;
 
 CREATE OR REPLACE PROCEDURE PPDelPlanoEstagio(IN pCodPlanoEstagio INT)
   DELETE FROM PlanoEstagio WHERE CodPlanoEstagio = pCodPlanoEstagio;
 
--- Every group of the plan's ring, with its DomAtivo in the plan ('false' when not set).
+-- Every group of the plan's ring, with its DomAtivo in the plan (NULL, off, when the plan has no row for it).
 CREATE OR REPLACE PROCEDURE PPSelPlanoGrupos(IN pCodPlano INT)
-  SELECT g.CodGrupo, g.IDComponente, g.DomTipo, COALESCE(pg.DomAtivo, 'false') AS DomAtivo
+  SELECT g.CodGrupo, g.IDComponente, c.DomTipo, pg.DomAtivo
   FROM Planos p JOIN Grupos g ON g.CodAnel = p.CodAnel
+  LEFT JOIN Componentes c ON c.CodComponente = g.CodComponente
   LEFT JOIN PlanoGrupos pg ON pg.CodPlano = p.CodPlano AND pg.CodGrupo = g.CodGrupo
   WHERE p.CodPlano = pCodPlano ORDER BY g.IDComponente;
 
-DELIMITER //
 CREATE OR REPLACE PROCEDURE PPUpdPlanoGrupos(IN pCodPlano INT, IN pCodGrupo INT, IN pDomAtivo VARCHAR(5))
-BEGIN
-  UPDATE PlanoGrupos SET DomAtivo = pDomAtivo WHERE CodPlano = pCodPlano AND CodGrupo = pCodGrupo;
-  IF ROW_COUNT() = 0 AND NOT EXISTS (SELECT 1 FROM PlanoGrupos WHERE CodPlano = pCodPlano AND CodGrupo = pCodGrupo) THEN
-    INSERT INTO PlanoGrupos (CodPlano, CodGrupo, DomAtivo) VALUES (pCodPlano, pCodGrupo, pDomAtivo);
-  END IF;
-END //
-DELIMITER ;
+  INSERT INTO PlanoGrupos (CodPlano, CodGrupo, DomAtivo) VALUES (pCodPlano, pCodGrupo, pDomAtivo = 'true')
+  ON DUPLICATE KEY UPDATE DomAtivo = (pDomAtivo = 'true');
 
 -- Tabela Horária
 CREATE OR REPLACE PROCEDURE PPSelPlanosEv(IN pCodAnel VARCHAR(20))
   SELECT CodPlano, IDPlano, DomModo FROM Planos WHERE CodAnel = pCodAnel ORDER BY IDPlano;
 
 CREATE OR REPLACE PROCEDURE PPSelEventosEv(IN pCodAnel VARCHAR(20))
-  SELECT e.CodEvento, e.CodAnel, e.DomEvento, e.DiaSemana, TIME_FORMAT(e.HorInicio, '%H:%i:%s') AS HorInicio,
+  SELECT e.CodEvento, e.CodAnel, e.DomEvento, e.DiaSemana, e.HorInicio,
     e.CodPlano, p.IDPlano, p.DomModo, e.DatEvento
   FROM Eventos e LEFT JOIN Planos p ON p.CodPlano = e.CodPlano
   WHERE e.CodAnel = pCodAnel ORDER BY e.DatEvento, e.HorInicio;
@@ -85,8 +80,8 @@ CREATE OR REPLACE PROCEDURE PPSelEventosEv(IN pCodAnel VARCHAR(20))
 -- The plan comes as its IDPlano text; the code is looked up in the same ring. An empty date is none.
 CREATE OR REPLACE PROCEDURE PPInsEventos(IN pCodAnel INT, IN pDomEvento VARCHAR(5), IN pHorInicio VARCHAR(8),
   IN pDiaSemana VARCHAR(7), IN pIDPlano VARCHAR(10), IN pDatEvento VARCHAR(20), IN pCodUsuario INT)
-  INSERT INTO Eventos (CodAnel, DomEvento, HorInicio, DiaSemana, CodPlano, DatEvento)
-  SELECT pCodAnel, pDomEvento, pHorInicio, pDiaSemana, CodPlano, NULLIF(pDatEvento, '')
+  INSERT INTO Eventos (CodAnel, DomEvento, HorInicio, DiaSemana, CodPlano, DatEvento, CodUsuario)
+  SELECT pCodAnel, pDomEvento, pHorInicio, pDiaSemana, CodPlano, NULLIF(pDatEvento, ''), pCodUsuario
   FROM Planos WHERE CodAnel = pCodAnel AND IDPlano = pIDPlano LIMIT 1;
 
 -- CodAnel 0 deletes the event (the screen's Del).
@@ -99,7 +94,7 @@ BEGIN
     DELETE FROM Eventos WHERE CodEvento = pCodEvento;
   ELSE
     UPDATE Eventos SET CodAnel = pCodAnel, DomEvento = pDomEvento, HorInicio = pHorInicio,
-      DiaSemana = pDiaSemana, DatEvento = NULLIF(pDatEvento, ''),
+      DiaSemana = pDiaSemana, DatEvento = NULLIF(pDatEvento, ''), CodUsuario = pCodUsuario,
       CodPlano = (SELECT CodPlano FROM Planos WHERE CodAnel = pCodAnel AND IDPlano = pIDPlano LIMIT 1)
     WHERE CodEvento = pCodEvento;
   END IF;
@@ -107,9 +102,6 @@ END //
 DELIMITER ;
 
 -- Detetores Veiculares / Pedestres
-CREATE OR REPLACE PROCEDURE PPSelComponentes()
-  SELECT CodComponente, DesComponente, DomTipo FROM Componentes ORDER BY DesComponente;
-
 CREATE OR REPLACE PROCEDURE PPSelDetetores(IN pCodAnel VARCHAR(20))
   SELECT d.CodDetetor, d.IDDetetor, c.DesComponente, e.IDEstagio, d.DPrioritaria, d.DomFalha,
     d.NumTempoFalhaNao, d.NumTempoFalhaSim
@@ -126,18 +118,20 @@ CREATE OR REPLACE PROCEDURE PPInsDetetores(IN pCodAnel INT, IN pCodComponente IN
     pDomFalha = 'True', pNumTempoFalhaSim, pNumTempoFalhaNao, pCodEstagio
   FROM Detetores WHERE CodAnel = pCodAnel;
 
+-- Called with the key alone (the rest NULL) by the screen's Del: deletes the detector.
+DELIMITER //
 CREATE OR REPLACE PROCEDURE PPUpdDetetores(IN pCodDetetor INT, IN pCodComponente INT, IN pDPrioritaria VARCHAR(5),
   IN pDomFalha VARCHAR(5), IN pNumTempoFalhaSim INT, IN pNumTempoFalhaNao INT, IN pCodEstagio INT)
-  UPDATE Detetores SET CodComponente = pCodComponente, DPrioritaria = (pDPrioritaria = 'True'),
-    DomFalha = (pDomFalha = 'True'), NumTempoFalhaSim = pNumTempoFalhaSim, NumTempoFalhaNao = pNumTempoFalhaNao,
-    CodEstagio = pCodEstagio
-  WHERE CodDetetor = pCodDetetor;
-
-DELIMITER //
-CREATE OR REPLACE PROCEDURE PPDelDetetores(IN pCodDetetor INT)
 BEGIN
-  DELETE FROM DetetoresGrupo WHERE CodDetetor = pCodDetetor;
-  DELETE FROM Detetores WHERE CodDetetor = pCodDetetor;
+  IF pCodComponente IS NULL THEN
+    DELETE FROM DetetoresGrupo WHERE CodDetetor = pCodDetetor;
+    DELETE FROM Detetores WHERE CodDetetor = pCodDetetor;
+  ELSE
+    UPDATE Detetores SET CodComponente = pCodComponente, DPrioritaria = (pDPrioritaria = 'True'),
+      DomFalha = (pDomFalha = 'True'), NumTempoFalhaSim = pNumTempoFalhaSim, NumTempoFalhaNao = pNumTempoFalhaNao,
+      CodEstagio = pCodEstagio
+    WHERE CodDetetor = pCodDetetor;
+  END IF;
 END //
 DELIMITER ;
 
@@ -152,12 +146,13 @@ CREATE OR REPLACE PROCEDURE PPSelUltimoGrupoDet(IN pCodAnel VARCHAR(20))
 
 CREATE OR REPLACE PROCEDURE PPInsGrupoDet(IN pIDGrupoDet VARCHAR(10), IN pCodAnel VARCHAR(20),
   IN pCodEstagio VARCHAR(20), IN pNumPesoG VARCHAR(20), IN pDatAtualizacao VARCHAR(20))
-  INSERT INTO GrupoDet (CodControlador, IDGrupoDet, CodAnel, CodEstagio, NumPesoG)
-  SELECT CodControlador, pIDGrupoDet, CodAnel, pCodEstagio, pNumPesoG FROM Aneis WHERE CodAnel = pCodAnel;
+  INSERT INTO GrupoDet (IDGrupoDet, CodAnel, CodEstagio, NumPesoG, DatAtualizacao)
+  VALUES (pIDGrupoDet, pCodAnel, pCodEstagio, pNumPesoG, pDatAtualizacao);
 
 CREATE OR REPLACE PROCEDURE PPUpdGrupoDet(IN pCodGrupoDet VARCHAR(20), IN pCodEstagio VARCHAR(20),
   IN pNumPesoG VARCHAR(20), IN pDatAtualizacao VARCHAR(20))
-  UPDATE GrupoDet SET CodEstagio = pCodEstagio, NumPesoG = pNumPesoG WHERE CodGrupoDet = pCodGrupoDet;
+  UPDATE GrupoDet SET CodEstagio = pCodEstagio, NumPesoG = pNumPesoG, DatAtualizacao = pDatAtualizacao
+  WHERE CodGrupoDet = pCodGrupoDet;
 
 DELIMITER //
 CREATE OR REPLACE PROCEDURE PPDelGrupoDet(IN pCodGrupoDet VARCHAR(20))
@@ -188,13 +183,13 @@ CREATE OR REPLACE PROCEDURE PPDelDetetorGrupo(IN pCodDetetoresGrupo VARCHAR(20))
   DELETE FROM DetetoresGrupo WHERE CodDetetoresGrupo = pCodDetetoresGrupo;
 
 CREATE OR REPLACE PROCEDURE PPSelEventosGrupoDet(IN pCodAnel VARCHAR(20))
-  SELECT h.CodHorariaGrupoDet, h.CodGrupoDet, g.IDGrupoDet, h.DiaSemana, TIME_FORMAT(h.HorInicio, '%H:%i:%s') AS HorInicio
+  SELECT h.CodHorariaGrupoDet, h.CodGrupoDet, g.IDGrupoDet, h.DiaSemana, h.HorInicio
   FROM HorariaGrupoDet h JOIN GrupoDet g ON g.CodGrupoDet = h.CodGrupoDet
-  WHERE g.CodAnel = pCodAnel ORDER BY h.HorInicio;
+  WHERE h.CodAnel = pCodAnel ORDER BY h.HorInicio;
 
 CREATE OR REPLACE PROCEDURE PPInsEventosGrupoDet(IN pCodAnel VARCHAR(20), IN pCodGrupoDet VARCHAR(20),
   IN pHorInicio VARCHAR(8), IN pDiaSemana VARCHAR(7))
-  INSERT INTO HorariaGrupoDet (CodGrupoDet, HorInicio, DiaSemana) VALUES (pCodGrupoDet, pHorInicio, pDiaSemana);
+  INSERT INTO HorariaGrupoDet (CodAnel, CodGrupoDet, HorInicio, DiaSemana) VALUES (pCodAnel, pCodGrupoDet, pHorInicio, pDiaSemana);
 
 CREATE OR REPLACE PROCEDURE PPUpdEventosGrupoDet(IN pCodHorariaGrupoDet VARCHAR(20), IN pCodGrupoDet VARCHAR(20),
   IN pHorInicio VARCHAR(8), IN pDiaSemana VARCHAR(7))

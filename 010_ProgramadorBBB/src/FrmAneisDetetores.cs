@@ -328,7 +328,7 @@ namespace ProgramadorBBB
                     Clmsg.frmP.sMsg = "Confirma Exclusão??";
                     if (Clmsg.frmP.bConf)
                     {
-                        cmdBd.ExecmdProc("PPDelDetetores", lblIdDetetor.Text);
+                        cmdBd.ExecmdProc("PPUpdDetetores", lblIdDetetor.Text);
                         if (Clmsg.exibResut(cmdBd.SError, false))
                         {
                             bdsDetetores.RemoveCurrent();

@@ -418,20 +418,20 @@ namespace ProgramadorBBB
             this.CboEstagio.FormattingEnabled = true;
             this.CboEstagio.Location = new System.Drawing.Point(70, 410);
             this.CboEstagio.Name = "CboEstagio";
-            this.CboEstagio.Size = new System.Drawing.Size(70, 25);
+            this.CboEstagio.Size = new System.Drawing.Size(62, 25);
             this.CboEstagio.TabIndex = 0;
             this.CboEstagio.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Estagio_MouseClick);
             // 
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(148, 413);
+            this.label8.Location = new System.Drawing.Point(138, 413);
             this.label8.Name = "label8";
             this.label8.Text = "Seq:";
             // 
             // txtNumSeq
             // 
-            this.txtNumSeq.Location = new System.Drawing.Point(184, 410);
+            this.txtNumSeq.Location = new System.Drawing.Point(174, 410);
             this.txtNumSeq.Name = "txtNumSeq";
             this.txtNumSeq.Size = new System.Drawing.Size(40, 26);
             this.txtNumSeq.TabIndex = 1;
@@ -441,7 +441,7 @@ namespace ProgramadorBBB
             // label9
             // 
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(232, 413);
+            this.label9.Location = new System.Drawing.Point(218, 413);
             this.label9.Name = "label9";
             this.label9.Text = "Alter:";
             // 
@@ -453,16 +453,16 @@ namespace ProgramadorBBB
             "",
             "A",
             "V"});
-            this.cboEstagioAlter.Location = new System.Drawing.Point(280, 410);
+            this.cboEstagioAlter.Location = new System.Drawing.Point(264, 410);
             this.cboEstagioAlter.Name = "cboEstagioAlter";
-            this.cboEstagioAlter.Size = new System.Drawing.Size(50, 25);
+            this.cboEstagioAlter.Size = new System.Drawing.Size(46, 25);
             this.cboEstagioAlter.TabIndex = 2;
             this.cboEstagioAlter.MouseClick += new System.Windows.Forms.MouseEventHandler(this.Estagio_MouseClick);
             // 
             // ckDispensavel
             // 
             this.ckDispensavel.AutoSize = true;
-            this.ckDispensavel.Location = new System.Drawing.Point(340, 412);
+            this.ckDispensavel.Location = new System.Drawing.Point(316, 412);
             this.ckDispensavel.Name = "ckDispensavel";
             this.ckDispensavel.Text = "Dispensável";
             this.ckDispensavel.UseVisualStyleBackColor = true;

@@ -91,7 +91,7 @@ namespace ProgramadorBBB
             cmfw.CriaGrid(ref dtgPlanoEstagio, "Min", "TempoMinVd", 40, DataGridViewContentAlignment.MiddleRight);
             cmfw.CriaGrid(ref dtgPlanoEstagio, "Max", "TempoMaxVd", 40, DataGridViewContentAlignment.MiddleRight);
             cmfw.CriaGrid(ref dtgPlanoEstagio, "Inc", "TempoIncVd", 40, DataGridViewContentAlignment.MiddleRight);
-            cmfw.CriaGrid(ref dtgPlanoEstagio, "Disp", "DomDispensavel", 45);
+            cmfw.CriaGrid(ref dtgPlanoEstagio, "Disp", "DomDispensavel", 45, false);
             cmfw.CriaGrid(ref dtgPlanoEstagio, "Alt", "DomEstagioAlter", 35, DataGridViewContentAlignment.MiddleCenter);
             cmfw.setLista(ref lblCodPlanoEstagio, "Text", ref bdsPlanoEstagio, "CodPlanoEstagio");
             cmfw.setLista(ref CboEstagio, "Text", ref bdsPlanoEstagio, "IDEstagio");
@@ -109,7 +109,7 @@ namespace ProgramadorBBB
             updatBds(ref bdsPlanoGrupos, "PPSelPlanoGrupos", "0" + lblCodPlano.Text);
             cmfw.CriaGrid(ref dtgPlanoGrupos, "Grupo", "IDComponente", 60);
             cmfw.CriaGrid(ref dtgPlanoGrupos, "Tipo", "DomTipo", 40, DataGridViewContentAlignment.MiddleCenter);
-            cmfw.CriaGrid(ref dtgPlanoGrupos, "Ativo", "DomAtivo", 45);
+            cmfw.CriaGrid(ref dtgPlanoGrupos, "Ativo", "DomAtivo", 45, false);
             cmfw.setLista(ref lblCodGrupo, "Text", ref bdsPlanoGrupos, "CodGrupo");
             cmfw.setLista(ref DomAtivo, "Text", ref bdsPlanoGrupos, "DomAtivo");
             dtgPlanoGrupos.AutoGenerateColumns = false;
