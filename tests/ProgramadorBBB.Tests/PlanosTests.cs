@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MySqlConnector;
@@ -23,14 +24,21 @@ namespace ProgramadorBBB.Tests
         public PlanosTests()
         {
             cmdBd.abreConn();
-            // Answers every message dialog with Sim/OK and keeps its text.
+            // Answers every message dialog with Sim/OK and keeps its text; any other window (a
+            // MessageBox of an error) is closed and kept too.
             tmr.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
                     if (f is Messagens.FrmAviso a && a.Visible)
                     {
                         lMsgs.Add(a.Text + ": " + a.Controls[0].Text);
                         ((Button)a.Controls["btnSim"]).PerformClick();
+                        return;
+                    }
+                    else if (f != frm && f.Visible && f.Modal)
+                    {
+                        lMsgs.Add("Erro: " + f.Text);
+                        f.Close();
                         return;
                     }
             };
