@@ -321,7 +321,7 @@ namespace ClassSMSDaruma
         {
              string msg = "Mapa: https://maps.google.com.br/maps?q=-10.0000000000000,-40.000000000000";
 
-           string url = ("http://203.0.113.10/painel/api.ashx?action=sendsms&lgn=11900000000&pwd=SENHA_API&msg="+msg+"&numbers=11900000000");
+           string url = (System.Configuration.ConfigurationManager.AppSettings["SMSHTTP"] + "/painel/api.ashx?action=sendsms&lgn=11900000000&pwd=SENHA_API&msg="+msg+"&numbers=11900000000");
 
 
             return putSMS(url);
@@ -339,7 +339,7 @@ namespace ClassSMSDaruma
                 }
                 sTemp = sTemp.Substring(0, sTemp.Length - 1);
 
-                string sCMD = "http://www.iagentesms.com.br/webservices/smslote.php?usuario=" + Uri.EscapeDataString(sUsuario ?? "") + "&senha=" + Uri.EscapeDataString(sSenha ?? "") + "&mensagem=" +
+                string sCMD = System.Configuration.ConfigurationManager.AppSettings["SMSHTTP"] + "/webservices/smslote.php?usuario=" + Uri.EscapeDataString(sUsuario ?? "") + "&senha=" + Uri.EscapeDataString(sSenha ?? "") + "&mensagem=" +
                     Uri.EscapeDataString(sMensagem ?? "") + "&celular=" + sTemp;
 
                 this.Invoke((EventHandler)delegate
