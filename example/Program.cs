@@ -1,21 +1,85 @@
 using System;
+using System.Data;
+using System.IO;
+using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 
 namespace Exemplo
 {
     /// <summary>
     /// Exemplo das partes de biblioteca (001, 003, 005, 006, 007, 008): cada uma é chamada como o seu chamador faria.
+    /// Sem argumento (ou com um texto): MD5 do texto, código do fornecedor, SMS pelo modem e ClsRotinaSema num plano XML.
+    /// "painel": o painel de laços (006); "relatorios": o executor de relatórios (007).
     /// </summary>
     static class Program
     {
         [STAThread]
         static void Main(string[] args)
         {
+            string sArg = args.Length > 0 ? args[0] : "ProgramadorBBB";
+            if (sArg == "painel")
+            {
+                Application.Run(new RJCodeUI_M1.BrateRen.FrmNewDashBoardLacosPuma());
+                return;
+            }
+            if (sArg == "relatorios")
+            {
+                Application.Run(new ProcessaAI.FrmExeRelatorios { sTitulo = "Relatórios" });
+                return;
+            }
+
             // 001 e 008
-            string sTexto = args.Length > 0 ? args[0] : "ProgramadorBBB";
-            byte[] hash = ClsHashMd5F40.clsHasjMd5.ComputeHash(Encoding.ASCII.GetBytes(sTexto));
-            Console.WriteLine("MD5(\"" + sTexto + "\") = " + BitConverter.ToString(hash).Replace("-", ""));
+            byte[] hash = ClsHashMd5F40.clsHasjMd5.ComputeHash(Encoding.ASCII.GetBytes(sArg));
+            Console.WriteLine("MD5(\"" + sArg + "\") = " + BitConverter.ToString(hash).Replace("-", ""));
             Console.WriteLine("VendorCode = " + HL.VendorCode.Code);
+
+            // 005: um plano de dois estágios escrito em .\Xml\ e simulado uma vez
+            RotinaSema();
+        }
+
+        static void gravaXml(string sArq, string sColunas, params string[] linhas)
+        {
+            DataTable dt = new DataTable("Table");
+            foreach (string c in sColunas.Split(',')) dt.Columns.Add(c);
+            foreach (string l in linhas) dt.Rows.Add(l.Split(','));
+            DataSet ds = new DataSet();
+            ds.Tables.Add(dt);
+            ds.WriteXml(Path.Combine("Xml", sArq), XmlWriteMode.WriteSchema);
+        }
+
+        static void RotinaSema()
+        {
+            Directory.CreateDirectory("Xml");
+            gravaXml("PlanoEsta.xml", "CodEstagio,IDEstagio,TempoVD,DomTipo", "1,ES01,5,", "2,ES02,4,");
+            gravaXml("EstagioComposicao.xml", "CodEstagio,IDEstagio,IDComponente,DomTipoC", "1,ES01,GF01,GF", "2,ES02,GF02,GF");
+            gravaXml("EstagioComposicaoInv.xml", "CodEstagio,IDEstagio,IDComponente,DomTipoC", "1,ES01,GF01,GF", "2,ES02,GF02,GF");
+            gravaXml("EstaCompSimu.xml", "IDEstagio,IDComponente", "ES01,GF01", "ES02,GF02");
+            gravaXml("EntreVerdesVT1.xml", "IDEstagioO,IDEstagioD,IDComponente,TAmarelo,TVermelhoL", "ES01,ES02,GF01,3,1", "ES02,ES01,GF02,3,1");
+            gravaXml("EntreVerdesVP1.xml", "IDEstagioO,IDEstagioD,IDComponente,TAmarelo,TVermelhoL");
+
+            Form frm = new Form { Text = "ClsRotinaSema" };
+            var est = new[] { "uE01G01", "uE01G02", "uE02G01", "uE02G02" }
+                .Select((s, i) => new GrupoFocal.UEstagiosMin { Name = s, Top = 10 + i * 22, Left = 10 }).ToArray();
+            var gf = new[] { new GrupoFocal.UGFocal { Name = "ugG01", Left = 150 }, new GrupoFocal.UGFocal { Name = "ugG02", Left = 220 } };
+            Label lblTmp = new Label { Top = 110, Left = 10 }, lblCiclo = new Label { Top = 110, Left = 120 };
+            frm.Controls.AddRange(est);
+            frm.Controls.AddRange(gf);
+            frm.Controls.Add(lblTmp);
+            frm.Controls.Add(lblCiclo);
+            frm.Show();
+            var crs = new ClassRotinaSema.ClsRotinaSema { frm = frm, lblTmp = lblTmp, lblCiclo = lblCiclo, EstagiosMin = est, GFocal = gf, iDiv = 20 };
+            string sUlt = "";
+            Timer t = new Timer { Interval = 10 };
+            t.Tick += (s, e) =>
+            {
+                string sEstado = string.Join(" ", est.Select(u => u.Name + "=" + u.struStatus.ToString().Substring(1)));
+                if (sEstado != sUlt) Console.WriteLine("ClsRotinaSema " + lblTmp.Text.PadLeft(5) + "  " + (sUlt = sEstado));
+            };
+            t.Start();
+            crs.RunSemaforo();
+            t.Stop();
+            frm.Close();
         }
     }
 }

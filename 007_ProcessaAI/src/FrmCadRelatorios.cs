@@ -38,6 +38,7 @@ namespace ProcessaAI
                 MessageBox.Show(cmdBd.SError, "Aviso");
                 return false;
             }
+            binds.Position = 0;
             binds.DataSource = dts;
             binds.DataMember = dts.Tables[0].TableName;
             return true;

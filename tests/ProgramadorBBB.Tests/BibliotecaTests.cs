@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassDados;
+using Xunit;
+
+namespace ProgramadorBBB.Tests
+{
+    // The library parts (issue 13): report runner and its catalogue, loop dashboard, older engine.
+    public class BibliotecaTests
+    {
+        static T campo<T>(object o, string sNome)
+        {
+            return (T)o.GetType().GetField(sNome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void chama(object o, string sMetodo)
+        {
+            o.GetType().GetMethod(sMetodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        // Answers every modal message dialog (Messagens) that the action opens, with "Sim"/"OK".
+        static void respondeDialogos(Action acao)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f is Messagens.FrmAviso && f.Modal) f.DialogResult = DialogResult.OK;
+            };
+            t.Start();
+            try { acao(); } finally { t.Stop(); t.Dispose(); }
+        }
+
+        [Fact]
+        public void RelatorioAuditoriaPorDataEUsuarioMostraAsLinhas()
+        {
+            ClasseDml cmdBd = ClasseDmlTests.Conecta();
+            string sMsg = "REL " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            cmdBd.ExecmdProc("PPRegAuditoriaComandoCental", "0,1,'" + sMsg + "','AS'");
+            Assert.Null(cmdBd.SError);
+
+            ProcessaAI.FrmExeRelatorios frm = new ProcessaAI.FrmExeRelatorios();
+            frm.Show();
+            Application.DoEvents();
+            BindingSource bds = campo<BindingSource>(frm, "bdsDados");
+            Assert.True(bds.Count >= 2);
+            int iPos = Enumerable.Range(0, bds.Count).First(i => ((DataRowView)bds[i])["NomProcedureR"].ToString() == "PPRelAuditoria");
+            bds.Position = iPos;
+            Application.DoEvents();
+            Control[] entradas = campo<GroupBox>(frm, "gpb").Controls.Cast<Control>().Where(c => !(c is Label)).ToArray();
+            Assert.Equal(3, entradas.Length);
+            ((DateTimePicker)entradas[0]).Value = DateTime.Today;
+            ((DateTimePicker)entradas[1]).Value = DateTime.Today;
+            ComboBox cbo = (ComboBox)entradas[2];
+            cbo.SelectedValue = 1;
+            Assert.Equal("Administrador", cbo.Text);
+
+            chama(frm, "btnPrint_Click");
+            Form rel = Application.OpenForms.Cast<Form>().Last(f => f.Name == "FrmRelatorio");
+            DataTable dt = (DataTable)((DataGridView)rel.Controls["dtgRelatorio"]).DataSource;
+            Assert.Contains(dt.Rows.Cast<DataRow>(), r => r["TxtMensagem"].ToString() == sMsg && r["NomUsuario"].ToString() == "Administrador");
+            Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Equal("Administrador", r["NomUsuario"].ToString()));
+            rel.Close();
+            frm.Close();
+        }
+
+        [Fact]
+        public void CadastroDeRelatorioGravaPeloSalvar()
+        {
+            ClasseDml cmdBd = ClasseDmlTests.Conecta();
+            ProcessaAI.FrmCadRelatorios frm = new ProcessaAI.FrmCadRelatorios { cmdBd = cmdBd };
+            frm.Show();
+            Application.DoEvents();
+            string sDes = "Rel " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            chama(frm, "btnAdd_Click");
+            DataRowView drv = (DataRowView)campo<BindingSource>(frm, "bdsDados").Current;
+            drv["DesRelatorio"] = sDes;
+            drv["NomProcedureR"] = "PPRelControladores";
+            drv["DomParam1"] = "A";
+            respondeDialogos(() => chama(frm, "btnSalvar_Click"));
+            Assert.Null(cmdBd.SError);
+            DataRow r = cmdBd.Excsel("PPSelRelatorios", "").Tables[0].Rows.Cast<DataRow>().Single(x => x["DesRelatorio"].ToString() == sDes);
+            Assert.Equal("A", r["DomParam1"].ToString());
+            Assert.Equal("X", r["DomParam2"].ToString());
+
+            BindingSource bds = campo<BindingSource>(frm, "bdsDados");
+            bds.Position = bds.Find("CodRelatorio", r["CodRelatorio"]);
+            respondeDialogos(() => chama(frm, "btnDel_Click"));
+            Assert.DoesNotContain(cmdBd.Excsel("PPSelRelatorios", "").Tables[0].Rows.Cast<DataRow>(), x => x["DesRelatorio"].ToString() == sDes);
+            frm.Close();
+        }
+
+        [Fact]
+        public void PainelLacosMostraLacosEVolumesDoLocal()
+        {
+            ClasseDml cmdBd = ClasseDmlTests.Conecta();
+            string sTotal = cmdBd.Exevalue("PPSelVolumetriaFluxo", "'Av. Central x Rua Um','" + DateTime.Today.ToString("yyyy-MM-dd") + "','" +
+                DateTime.Today.ToString("yyyy-MM-dd") + "','00:00:00','23:59:59',5");
+            Assert.NotEqual("0", sTotal);
+
+            var frm = new RJCodeUI_M1.BrateRen.FrmNewDashBoardLacosPuma();
+            frm.Show();
+            Application.DoEvents();
+            DataGridView dtg = campo<DataGridView>(frm, "dtgIDs");
+            Assert.Contains(dtg.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == "01" && r.Cells[1].Value.ToString() == "L2");
+            ComboBox cbo = campo<ComboBox>(frm, "cboLocais");
+            cbo.SelectedIndex = cbo.FindStringExact("Av. Central x Rua Um");
+            chama(frm, "rjButton14_Click");
+            Assert.Equal(sTotal, campo<Label>(frm, "lblFluxo").Text);
+            frm.Close();
+        }
+
+        static void gravaXml(string sPasta, string sArq, string[] colunas, params object[][] linhas)
+        {
+            DataTable dt = new DataTable("Table");
+            foreach (string c in colunas) dt.Columns.Add(c);
+            foreach (object[] l in linhas) dt.Rows.Add(l);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(dt);
+            ds.WriteXml(Path.Combine(sPasta, sArq), XmlWriteMode.WriteSchema);
+        }
+
+        [Fact]
+        public void RotinaSemaRodaOsEstagiosDoPlanoComEntreverde()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "crs" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(sDir, "Xml"));
+            string sXml = Path.Combine(sDir, "Xml");
+            string[] comp = { "CodEstagio", "IDEstagio", "IDComponente", "DomTipoC" };
+            gravaXml(sXml, "PlanoEsta.xml", new[] { "CodEstagio", "IDEstagio", "TempoVD", "DomTipo" },
+                new object[] { "1", "ES01", "4", "" }, new object[] { "2", "ES02", "3", "" });
+            gravaXml(sXml, "EstagioComposicao.xml", comp, new object[] { "1", "ES01", "GF01", "GF" }, new object[] { "2", "ES02", "GF02", "GF" });
+            gravaXml(sXml, "EstagioComposicaoInv.xml", comp, new object[] { "1", "ES01", "GF01", "GF" }, new object[] { "2", "ES02", "GF02", "GF" });
+            gravaXml(sXml, "EstaCompSimu.xml", new[] { "IDEstagio", "IDComponente" }, new object[] { "ES01", "GF01" }, new object[] { "ES02", "GF02" });
+            string[] ev = { "IDEstagioO", "IDEstagioD", "IDComponente", "TAmarelo", "TVermelhoL" };
+            gravaXml(sXml, "EntreVerdesVT1.xml", ev, new object[] { "ES01", "ES02", "GF01", "2", "1" }, new object[] { "ES02", "ES01", "GF02", "2", "1" });
+            gravaXml(sXml, "EntreVerdesVP1.xml", ev);
+
+            string sAnt = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = sDir;
+            try
+            {
+                Form frm = new Form();
+                var est = new List<GrupoFocal.UEstagiosMin>();
+                foreach (string s in new[] { "uE01G01", "uE01G02", "uE02G01", "uE02G02" })
+                    est.Add(new GrupoFocal.UEstagiosMin { Name = s });
+                var gf = new[] { new GrupoFocal.UGFocal { Name = "ugG01" }, new GrupoFocal.UGFocal { Name = "ugG02" } };
+                Label lblTmp = new Label(), lblCiclo = new Label();
+                frm.Controls.AddRange(est.ToArray());
+                frm.Controls.AddRange(gf);
+                frm.Controls.Add(lblTmp);
+                frm.Controls.Add(lblCiclo);
+                frm.Show();
+
+                ClassRotinaSema.ClsRotinaSema crs = new ClassRotinaSema.ClsRotinaSema
+                {
+                    frm = frm, lblTmp = lblTmp, lblCiclo = lblCiclo, EstagiosMin = est.ToArray(), GFocal = gf, iDiv = 50
+                };
+                // One sample per tick of the engine: the lamp of each stage's own group.
+                var verdes = new List<string>();
+                Timer t = new Timer { Interval = 5 };
+                t.Tick += (s, e) =>
+                {
+                    string sVerde = est[0].struStatus == GrupoFocal.UEstagiosMin.StructSema.sVerde ? "ES01"
+                        : est[3].struStatus == GrupoFocal.UEstagiosMin.StructSema.sVerde ? "ES02" : "";
+                    if (sVerde != "" && (verdes.Count == 0 || verdes.Last() != sVerde)) verdes.Add(sVerde);
+                };
+                t.Start();
+                crs.RunSemaforo();
+                t.Stop();
+                Application.DoEvents();
+                Assert.Equal(new[] { "ES01", "ES02" }, verdes);
+                // ES02: green 3 + amber 2 + red clearance 1 from ES01.
+                Assert.Equal("6/1", lblTmp.Text);
+                frm.Close();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = sAnt;
+            }
+        }
+    }
+}
