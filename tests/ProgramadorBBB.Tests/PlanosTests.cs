@@ -148,6 +148,9 @@ namespace ProgramadorBBB.Tests
             Clique("btnAltPE");
             SemFalha();
             Assert.Equal("1|25|3|1|A", Valor("SELECT CONCAT_WS('|', NumSeq, TempoVD, TempoETV, DomDispensavel, DomEstagioAlter) FROM PlanoEstagio pe JOIN Planos p ON p.CodPlano = pe.CodPlano WHERE p.CodAnel = @p0 AND pe.CodEstagio = @p1", iAnel2, iEst));
+            // The Assistente's checks of ring 2 see the plan, and a cycle of 60 s that the 28 s stage does not fill.
+            Assert.Equal("1", cmdBd.Exevalue("PPSelQtPlanos", iCtrl + ",2"));
+            Assert.Equal("não", cmdBd.Exevalue("PPSelPlanosEstagiosTempo", iCtrl + ",2"));
 
             C<CheckBox>("ckAtivo").Checked = true;
             Clique("btnAltG");
