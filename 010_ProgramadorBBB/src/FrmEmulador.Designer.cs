@@ -1021,7 +1021,7 @@ namespace ProgramadorBBB
             this.gpCC.Name = "gpCC";
             this.gpCC.Size = new System.Drawing.Size(24, 20);
             this.gpCC.TabIndex = 271;
-            this.gpCC.Tag = "994; 129";
+            this.gpCC.Tag = "994, 129";
             this.gpCC.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.gpCC.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gpA_KeyUp);
             // 
@@ -1043,7 +1043,7 @@ namespace ProgramadorBBB
             this.gpAA.Name = "gpAA";
             this.gpAA.Size = new System.Drawing.Size(24, 20);
             this.gpAA.TabIndex = 269;
-            this.gpAA.Tag = "145,29";
+            this.gpAA.Tag = "745,29";
             this.gpAA.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.gpAA.KeyUp += new System.Windows.Forms.KeyEventHandler(this.gpA_KeyUp);
             // 

@@ -1,3 +1,5 @@
+using UserSetasSemaforo;
+
 namespace ProgramadorBBB
 {
     partial class FrmEmuladorV2

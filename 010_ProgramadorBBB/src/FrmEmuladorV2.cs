@@ -12,6 +12,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TClientSocket;
+using UserSetasSemaforo;
 using Utility.ModifyRegistry;
 
 namespace ProgramadorBBB
@@ -537,7 +538,7 @@ namespace ProgramadorBBB
                 ugG08.Dispose();
                 ugG09.Dispose();
                 ugG10.Dispose();
-                ugG12.Dispose();
+                ugG11.Dispose();
                 ugG12.Dispose();
 
                 ugG01B.Dispose();
@@ -550,7 +551,7 @@ namespace ProgramadorBBB
                 ugG08B.Dispose();
                 ugG09B.Dispose();
                 ugG10B.Dispose();
-                ugG12B.Dispose();
+                ugG11B.Dispose();
                 ugG12B.Dispose();
 
                 ugG01C.Dispose();
@@ -563,7 +564,7 @@ namespace ProgramadorBBB
                 ugG08C.Dispose();
                 ugG09C.Dispose();
                 ugG10C.Dispose();
-                ugG12C.Dispose();
+                ugG11C.Dispose();
                 ugG12C.Dispose();
             }
             catch

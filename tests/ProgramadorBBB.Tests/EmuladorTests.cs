@@ -1,0 +1,130 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using UserSetasSemaforo;
+using Xunit;
+
+namespace ProgramadorBBB.Tests
+{
+    // Visualizadores contra os stand-ins do controlador (stubs/Controlador) e do croqui (stubs/croqui.py).
+    public class EmuladorTests : IDisposable
+    {
+        static readonly string Raiz = AcharRaiz();
+        Process controlador, croqui;
+
+        static string AcharRaiz()
+        {
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+            return d;
+        }
+
+        static int PortaLivre()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int p = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
+        static bool Escuta(int porta)
+        {
+            try { using (new TcpClient("127.0.0.1", porta)) return true; } catch { return false; }
+        }
+
+        static Process Inicia(string arquivo, string args, int porta)
+        {
+            var p = Process.Start(new ProcessStartInfo(arquivo, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            for (int i = 0; i < 100 && !Escuta(porta); i++) Thread.Sleep(100);
+            return p;
+        }
+
+        // Controlador na porta dada; croqui na porta da configuração (se já houver um rodando, usa ele).
+        int IniciaStandIns()
+        {
+            int porta = PortaLivre();
+            controlador = Inicia("mono", "\"" + Path.Combine(Raiz, "stubs", "Controlador", "bin", "Debug", "net48", "Controlador.exe") + "\" " + porta, porta);
+            int pc = new Uri(System.Configuration.ConfigurationManager.AppSettings["croqui"]).Port;
+            if (!Escuta(pc))
+                croqui = Inicia("python3", "\"" + Path.Combine(Raiz, "stubs", "croqui.py") + "\" " + pc + " \"" + Path.Combine(Path.GetTempPath(), "croqui-testes") + "\"", pc);
+            return porta;
+        }
+
+        public void Dispose()
+        {
+            foreach (var p in new[] { controlador, croqui })
+                if (p != null && !p.HasExited) { p.Kill(); p.WaitForExit(); }
+        }
+
+        static bool Espera(Func<bool> cond, int ms = 15000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(50); }
+            return cond();
+        }
+
+        static T Campo<T>(object o, string nome) =>
+            (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        static void Chama(object o, string nome, params object[] args) =>
+            o.GetType().GetMethod(nome, BindingFlags.Instance | BindingFlags.NonPublic, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+
+        // Mapa do cruzamento guardado no croqui para o controlador, como o btnMapa faz.
+        static void EnviaMapa(string sNome)
+        {
+            using (var bmp = new Bitmap(400, 200))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                var api = new ProjetoApi.ImagApi(System.Configuration.ConfigurationManager.AppSettings["croqui"]);
+                Assert.Equal("OK", api.EnviaImagemAsync("", ms.ToArray(), sNome + ".png").Result);
+            }
+        }
+
+        FrmEmuladorV2 AbreV2(string sNome, int porta)
+        {
+            var f = new FrmEmuladorV2
+            {
+                sNomControlador = sNome,
+                sPortaControlador = porta.ToString(),
+                sIPControlador = System.Configuration.ConfigurationManager.AppSettings["FTPBBB"],
+                bCentral = false
+            };
+            f.Show();
+            return f;
+        }
+
+        [Fact]
+        public void V2MostraEstadosDoControlador()
+        {
+            int porta = IniciaStandIns();
+            string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            EnviaMapa(sNome);
+            var f = AbreV2(sNome, porta);
+            try
+            {
+                var g1 = Campo<UserSetaSema>(f, "ugG01");
+                var g7 = Campo<UserSetaSema>(f, "ugG07");
+                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), Campo<TextBox>(f, "txtLog").Text);
+                Assert.Contains("Conectado", Campo<TextBox>(f, "txtLog").Text);
+                Assert.Equal("V", g1.sTipo);
+                Assert.Equal("P", g7.sTipo);
+                Assert.False(Campo<UserSetaSema>(f, "ugG09").Visible);
+                Assert.Contains(DateTime.Now.ToString("yyyy-MM-dd"), Campo<ToolStripStatusLabel>(f, "lblHoraStatus").Text);
+                Assert.True(Campo<GroupBox>(f, "gpAN1").Visible);
+                Assert.StartsWith("E", Campo<Label>(f, "lblIDEst1").Text);
+                // o tempo do grupo acompanha o relógio do controlador
+                string sTempo = g1.sTempoF;
+                Assert.True(Espera(() => g1.sTempoF != sTempo, 4000));
+            }
+            finally { f.Close(); }
+        }
+    }
+}
