@@ -47,10 +47,10 @@ namespace ProgramadorBBB.Tests
         }
 
         // Controlador na porta dada; croqui na porta da configuração (se já houver um rodando, usa ele).
-        int IniciaStandIns()
+        int IniciaStandIns(bool bControlador = true)
         {
             int porta = PortaLivre();
-            controlador = Inicia("mono", "\"" + Path.Combine(Raiz, "stubs", "Controlador", "bin", "Debug", "net48", "Controlador.exe") + "\" " + porta, porta);
+            if (bControlador) controlador = Inicia("mono", "\"" + Path.Combine(Raiz, "stubs", "Controlador", "bin", "Debug", "net48", "Controlador.exe") + "\" " + porta, porta);
             int pc = new Uri(System.Configuration.ConfigurationManager.AppSettings["croqui"]).Port;
             if (!Escuta(pc))
                 croqui = Inicia("python3", "\"" + Path.Combine(Raiz, "stubs", "croqui.py") + "\" " + pc + " \"" + Path.Combine(Path.GetTempPath(), "croqui-testes") + "\"", pc);
@@ -70,11 +70,18 @@ namespace ProgramadorBBB.Tests
             return cond();
         }
 
+        // Espera a tarefa bombeando mensagens: o await do ImagApi volta pela thread dos forms.
+        static T Resultado<T>(System.Threading.Tasks.Task<T> t)
+        {
+            Espera(() => t.IsCompleted);
+            return t.Result;
+        }
+
         static T Campo<T>(object o, string nome) =>
             (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
         static void Chama(object o, string nome, params object[] args) =>
-            o.GetType().GetMethod(nome, BindingFlags.Instance | BindingFlags.NonPublic, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+            o.GetType().GetMethod(nome, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
 
         // Mapa do cruzamento guardado no croqui para o controlador, como o btnMapa faz.
         static void EnviaMapa(string sNome)
@@ -84,7 +91,7 @@ namespace ProgramadorBBB.Tests
             {
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                 var api = new ProjetoApi.ImagApi(System.Configuration.ConfigurationManager.AppSettings["croqui"]);
-                Assert.Equal("OK", api.EnviaImagemAsync("", ms.ToArray(), sNome + ".png").Result);
+                Assert.Equal("OK", Resultado(api.EnviaImagemAsync("", ms.ToArray(), sNome + ".png")));
             }
         }
 
@@ -125,6 +132,74 @@ namespace ProgramadorBBB.Tests
                 Assert.True(Espera(() => g1.sTempoF != sTempo, 4000));
             }
             finally { f.Close(); }
+        }
+        [Fact]
+        public void V2GuardaPosicaoNoCroquiELeNaProximaAbertura()
+        {
+            int porta = IniciaStandIns();
+            string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            EnviaMapa(sNome);
+            var f = AbreV2(sNome, porta);
+            var pbx = Campo<PictureBox>(f, "pbxMapa");
+            var gpA = Campo<TextBox>(f, "gpA");
+            gpA.Text = "3b";
+            Chama(f, "gpA_KeyUp", gpA, new KeyEventArgs(Keys.Return));
+            Chama(f, "pbxMapa_MouseClick", pbx, new MouseEventArgs(MouseButtons.Left, 1, 200, 100, 0));
+            var pos = new Point(200 + pbx.Left - 30, 70);
+            Assert.Equal(pos, Campo<UserSetaSema>(f, "ugG03B").Location);
+            var api = new ProjetoApi.ImagApi(System.Configuration.ConfigurationManager.AppSettings["croqui"]);
+            Assert.True(Espera(() => System.Text.Encoding.UTF8.GetString(Resultado(api.ResgateImage("", sNome + ".xml"))).Contains(pos.X + "," + pos.Y)));
+            f.Close();
+            File.Delete(Campo<string>(f, "sXMLArquivo"));
+
+            var f2 = AbreV2(sNome, porta);
+            try
+            {
+                Assert.Equal(pos, Campo<UserSetaSema>(f2, "ugG03B").Location);
+                Assert.Equal(400, Campo<PictureBox>(f2, "pbxMapa").Image.Width);
+            }
+            finally { f2.Close(); }
+        }
+
+        [Fact]
+        public void V2SemControladorMostraDesconectado()
+        {
+            IniciaStandIns(false);
+            string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            EnviaMapa(sNome);
+            var f = AbreV2(sNome, PortaLivre());
+            try
+            {
+                var txtLog = Campo<TextBox>(f, "txtLog");
+                Assert.True(Espera(() => txtLog.Text.Contains("Desconectado Servidor")), txtLog.Text);
+                Assert.Contains("Erro:", txtLog.Text);
+                Assert.DoesNotContain("Conectado Servidor BBB", txtLog.Text);
+                Assert.False(Campo<UserSetaSema>(f, "ugG01").Visible);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
+        public void V1MostraEstadosEGuardaPosicao()
+        {
+            int porta = IniciaStandIns();
+            string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var f = new FrmEmulador { sNomControlador = sNome, sPortaControlador = porta.ToString(), sIPControlador = "127.0.0.1" };
+            f.Show();
+            try
+            {
+                var g1 = Campo<UserSetaSema>(f, "ugG01");
+                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), Campo<TextBox>(f, "txtLog").Text);
+                var gpCC = Campo<TextBox>(f, "gpCC");
+                gpCC.Text = "3";
+                Chama(f, "gpA_KeyUp", gpCC, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new Point(994, 129), Campo<UserSetaSema>(f, "ugG03").Location);
+            }
+            finally { f.Close(); }
+            var f2 = new FrmEmulador { sNomControlador = sNome, sPortaControlador = porta.ToString(), sIPControlador = "127.0.0.1" };
+            f2.Show();
+            try { Assert.Equal(new Point(994, 129), Campo<UserSetaSema>(f2, "ugG03").Location); }
+            finally { f2.Close(); }
         }
     }
 }
