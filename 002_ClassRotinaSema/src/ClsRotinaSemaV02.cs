@@ -238,6 +238,8 @@ namespace ClassRotinaSema
 							catch 
 							{ 
 							}; 
+							// The log is closed too, so a new engine of the same ring can open it.
+							if (swLog != null) swLog.Close(); 
 						} 
 				} 
 			 this.disposed = true; 
@@ -306,7 +308,7 @@ namespace ClassRotinaSema
 			} 
 			catch (Exception ex) 
 			{ 
-				 if (sErro.ToLower().IndexOf("thread") == -1)
+				 if (sErro == null || sErro.ToLower().IndexOf("thread") == -1)
 				 {
 					sErro = "Erro ( AddLog): " + ex.Message; 
 					if (OnErro != null) OnErro(sErro, this.iIDAnel); 
