@@ -24,6 +24,15 @@ case "${1:-test}" in
     xvfb-run -a dotnet test tests/ProgramadorBBB.Tests ;;
   start)
     dotnet build 010_ProgramadorBBB/ProgramadorBBB.csproj -nologo -v q
+    # stand-ins: croqui HTTP server (port of the croqui setting) and one controller per port in the database
+    dotnet build stubs/Controlador/Controlador.csproj -nologo -v q
+    python3 stubs/croqui.py 8089 >/dev/null 2>&1 & pids="$!"
+    portas=$(mariadb --socket=${DB_DATA:-/tmp/programadorbbb-mariadb}/mysqld.sock -uroot -N ProgramadorBBB \
+      -e "SELECT DISTINCT NumPortaCentral FROM Controladores WHERE NumPortaCentral <> ''")
+    for p in ${portas:-48431}; do
+      mono stubs/Controlador/bin/Debug/net48/Controlador.exe "$p" >/dev/null 2>&1 & pids="$pids $!"
+    done
+    trap 'kill $pids 2>/dev/null' EXIT
     bash stubs/ControladorExporta/controlador.sh start "$CONTROLADOR" 21
     cd 010_ProgramadorBBB/bin/Debug/net48
     if [ -n "$DISPLAY" ]; then mono ProgramadorBBB.exe; else xvfb-run -a mono ProgramadorBBB.exe; fi ;;

@@ -523,7 +523,7 @@ namespace ProgramadorBBB
         {
             try
             {
-                FrmEmuladorV3 f = new FrmEmuladorV3();
+                FrmEmuladorV2 f = new FrmEmuladorV2();
                 f.sNomControlador = sNomControlador;
                 f.sIDControlador = sIDControlador;
                 f.sPortaControlador = cmdBd.Exevalue("PPSelPortaControlador", "'" + (sNomControlador ?? "").Replace("'", "''") + "'");
