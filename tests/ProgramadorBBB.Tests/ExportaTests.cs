@@ -200,5 +200,38 @@ namespace ProgramadorBBB.Tests
             DateTime dRelogio = DateTime.Parse(File.ReadAllText(sPortatil + "relogio.txt"));
             Assert.True(Math.Abs((DateTime.Now - dRelogio).TotalMinutes) < 2);
         }
+            [Fact]
+        public void UploadPeloPortatilGravaOsArquivosNaPastaDoControlador()
+        {
+            Controlador();
+            Campo<CheckBox>("ckESP").Checked = true;
+            Clica("button1_Click", "btnUPLoad");
+            Thread.Sleep(500);
+            ConfereChegada(sPortatil + sNome);
+            Assert.Equal(new[] { "Falha: Ip Inválido!!", "Sucesso: Operação realizada com sucesso!" }, lMsgs);
+        }
+
+        [Fact]
+        public void UploadF10MandaStartUpRenraRexEXmlComSeusLogins()
+        {
+            Controlador();
+            Directory.CreateDirectory("VersaoBBB/StartUp");
+            Directory.CreateDirectory("VersaoBBB/RenraRex2017");
+            File.WriteAllText("VersaoBBB/StartUp/a.exe", "A");
+            File.WriteAllText("VersaoBBB/RenraRex2017/b.exe", "B");
+            try
+            {
+                Clica("btnExp_Click", "btnExp");
+                lMsgs.Clear();
+                frm.GetType().GetMethod("FrmExportaDados_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { frm, new KeyEventArgs(Keys.F10) });
+                Clica("button1_Click", "btnUPLoad");
+                Assert.Equal("A", File.ReadAllText(sDisco + "../StartUp/a.exe"));
+                Assert.Equal("B", File.ReadAllText(sDisco + "b.exe"));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Local, "PPSelAneisPG.xml")), File.ReadAllBytes(sDisco + "Xml/PPSelAneisPG.xml"));
+                Assert.Equal(new[] { "Falha: Ip Inválido!!", "Sucesso: Operação realizada com sucesso!" }, lMsgs);
+            }
+            finally { Directory.Delete("VersaoBBB", true); }
+        }
     }
 }
