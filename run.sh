@@ -25,6 +25,7 @@ case "${1:-test}" in
   start)
     dotnet build 010_ProgramadorBBB/ProgramadorBBB.csproj -nologo -v q
     bash stubs/ControladorExporta/controlador.sh start "$CONTROLADOR" 21
+    trap "bash '$PWD/stubs/ControladorExporta/controlador.sh' stop" EXIT
     cd 010_ProgramadorBBB/bin/Debug/net48
     if [ -n "$DISPLAY" ]; then mono ProgramadorBBB.exe; else xvfb-run -a mono ProgramadorBBB.exe; fi ;;
   example)

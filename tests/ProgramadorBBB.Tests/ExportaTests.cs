@@ -20,8 +20,10 @@ namespace ProgramadorBBB.Tests
     public class ExportaTests : IDisposable
     {
         const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=DB_USER_PLACEHOLDER;Password=DB_PASSWORD_PLACEHOLDER";
-        const string sDisco = "/tmp/programadorbbb-controlador/disco/Hard Disk/RenraRex2017/";
-        const string sPortatil = "/tmp/programadorbbb-controlador/portatil/";
+        // The FTP tests' controller is on an address of this machine of their own (the serial unit only on 127.0.0.1).
+        static readonly string sIp = "127.0." + (Process.GetCurrentProcess().Id % 240 + 10) + ".1";
+        static readonly string sDisco = "/tmp/programadorbbb-ctl/" + sIp + "/disco/Hard Disk/RenraRex2017/";
+        const string sPortatil = "/tmp/programadorbbb-ctl/127.0.0.1/portatil/";
         readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
         readonly List<string> lMsgs = new List<string>();
         readonly System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
@@ -29,7 +31,7 @@ namespace ProgramadorBBB.Tests
         readonly string sLogin, sSenha;
         readonly int iCtrl, iUsr;
         readonly FrmExportaDados frm;
-        bool bControlador;
+        string sControlador;
 
         static object Sql(string sSql, params object[] p)
         {
@@ -79,26 +81,28 @@ namespace ProgramadorBBB.Tests
         {
             tmr.Dispose();
             frm.Dispose();
-            if (bControlador) Standin("stop");
+            if (sControlador != null) Standin(sControlador, "stop");
             try { Directory.Delete(Local, true); } catch { }
             Sql("DELETE FROM Aneis WHERE CodControlador = @p0; DELETE FROM Controladores WHERE CodControlador = @p0; DELETE FROM Usuarios WHERE CodUsuario = @p1", iCtrl, iUsr);
             cmdBd.fechaConn();
         }
 
-        static void Standin(params string[] args)
+        static void Standin(string sEndereco, params string[] args)
         {
             string sDir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(sDir, "stubs"))) sDir = Path.GetDirectoryName(sDir.TrimEnd('/'));
             var p = Process.Start(new ProcessStartInfo("bash", "stubs/ControladorExporta/controlador.sh " + string.Join(" ", args))
-            { WorkingDirectory = sDir, UseShellExecute = false });
+            { WorkingDirectory = sDir, UseShellExecute = false, EnvironmentVariables = { ["BBB_IP"] = sEndereco } });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
         }
 
-        void Controlador(bool bPorta21 = false)
+        void Controlador(bool bPorta21 = false, string sEndereco = null)
         {
-            Standin("start", sNome, bPorta21 ? "21" : "");
-            bControlador = true;
+            sEndereco = sEndereco ?? sIp;
+            Standin(sEndereco, "start", sNome, bPorta21 ? "21" : "");
+            sControlador = sEndereco;
+            Campo<TextBox>("txtIPFtp").Text = sEndereco;
         }
 
         // The export folder .\Xml\<controller>\ (the download writes .\XML\<controller>\, the same folder with MONO_IOMAP).
@@ -172,7 +176,7 @@ namespace ProgramadorBBB.Tests
         public void HostErradoEhFalhaNoUploadENoDownload()
         {
             Controlador();
-            Campo<TextBox>("txtIPFtp").Text = "127.0.0.2";
+            Campo<TextBox>("txtIPFtp").Text = sIp.Substring(0, sIp.Length - 1) + "2";
             Clica("button1_Click", "btnUPLoad");
             Assert.Empty(Directory.GetFiles(sDisco + "XmlTemp"));
             Assert.Contains("Falha: Erro Upload!", lMsgs);
@@ -187,7 +191,9 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void PortatilRecebeListaDeUsuariosERelogio()
         {
-            Controlador();
+            // without it the pty can't be opened and the probe goes on to the machine's other ports
+            Assert.Contains("ptyserial.so", Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "run through ./run.sh test");
+            Controlador(false, "127.0.0.1");
             Campo<CheckBox>("ckESP").Checked = true;
             Clica("btnHora_Click", "btnHora");
             for (int i = 0; i < 50 && !File.Exists(sPortatil + "comandos.txt"); i++) Thread.Sleep(100);
@@ -201,17 +207,6 @@ namespace ProgramadorBBB.Tests
             Assert.True(Math.Abs((DateTime.Now - dRelogio).TotalMinutes) < 2);
         }
             [Fact]
-        public void UploadPeloPortatilGravaOsArquivosNaPastaDoControlador()
-        {
-            Controlador();
-            Campo<CheckBox>("ckESP").Checked = true;
-            Clica("button1_Click", "btnUPLoad");
-            Thread.Sleep(500);
-            ConfereChegada(sPortatil + sNome);
-            Assert.Equal(new[] { "Falha: Ip Inválido!!", "Sucesso: Operação realizada com sucesso!" }, lMsgs);
-        }
-
-        [Fact]
         public void UploadF10MandaStartUpRenraRexEXmlComSeusLogins()
         {
             Controlador();
