@@ -14,8 +14,7 @@
 IP=${BBB_IP:-127.0.0.1}
 D=/tmp/programadorbbb-ctl/$IP
 TTY=/dev/ttyUSBNT
-LOCK=/tmp/programadorbbb-controlador.lock
-[ "$IP" = 127.0.0.1 ] || LOCK=/tmp/programadorbbb-controlador-$IP.lock
+LOCK=/tmp/programadorbbb-controlador-$IP.lock
 PAM=programadorbbb-ftp-$IP
 AQUI=$(cd "$(dirname "$0")" && pwd)
 para() { for p in "$D"/*.pid; do [ -f "$p" ] && kill "$(cat "$p")" 2>/dev/null; rm -f "$p"; done; if [ "$IP" = 127.0.0.1 ]; then rm -f "$TTY"; fi; }
