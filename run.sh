@@ -34,7 +34,7 @@ case "${1:-test}" in
     done
     trap 'kill $pids 2>/dev/null' EXIT
     bash stubs/ControladorExporta/controlador.sh start "$CONTROLADOR" 21
-    trap "bash '$PWD/stubs/ControladorExporta/controlador.sh' stop" EXIT
+    trap "bash '$PWD/stubs/ControladorExporta/controlador.sh' stop; kill \$pids 2>/dev/null" EXIT
     cd 010_ProgramadorBBB/bin/Debug/net48
     if [ -n "$DISPLAY" ]; then mono ProgramadorBBB.exe; else xvfb-run -a mono ProgramadorBBB.exe; fi ;;
   example)
