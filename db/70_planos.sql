@@ -102,6 +102,9 @@ END //
 DELIMITER ;
 
 -- Detetores Veiculares / Pedestres
+CREATE OR REPLACE PROCEDURE PPSelComponentes()
+  SELECT CodComponente, DesComponente, DomTipo FROM Componentes ORDER BY CodComponente;
+
 CREATE OR REPLACE PROCEDURE PPSelDetetores(IN pCodAnel VARCHAR(20))
   SELECT d.CodDetetor, d.IDDetetor, c.DesComponente, e.IDEstagio, d.DPrioritaria, d.DomFalha,
     d.NumTempoFalhaNao, d.NumTempoFalhaSim
