@@ -34,8 +34,30 @@ namespace Exemplo
             Console.WriteLine("MD5(\"" + sArg + "\") = " + BitConverter.ToString(hash).Replace("-", ""));
             Console.WriteLine("VendorCode = " + HL.VendorCode.Code);
 
+            // 003: duas mensagens na fila do modem e uma sem número
+            Sms();
+
             // 005: um plano de dois estágios escrito em .\Xml\ e simulado uma vez
             RotinaSema();
+        }
+
+        static void Sms()
+        {
+            var sms = new ClassSMSDaruma.ClsSMSDaruma();
+            sms.OnEnviadoSMS += (sMsg, sNum) => Console.WriteLine(sMsg);
+            sms.OnErroSMS += (sNum, sErro) => Console.WriteLine("Erro SMS " + sNum + ": " + sErro);
+            // Na primeira vez (ModemOK falso) abre a configuração do modem (FrmConfModem).
+            if (!sms.iniModem())
+            {
+                Console.WriteLine("Modem: " + sms.sErro);
+                return;
+            }
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "(11) 90000-0001", sMensagem = "Plano PN02 forçado" });
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "(11) 90000-0002", sMensagem = "Controlador sem comunicação" });
+            for (int i = 0; i < 100 && sms.mySMS.Count > 0; i++) System.Threading.Thread.Sleep(50);
+            sms.fimModem();
+            if (!sms.envioSMS("Sem número", ""))
+                Console.WriteLine("Erro SMS: " + sms.sErro);
         }
 
         static void gravaXml(string sArq, string sColunas, params string[] linhas)

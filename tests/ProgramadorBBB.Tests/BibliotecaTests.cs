@@ -185,5 +185,34 @@ namespace ProgramadorBBB.Tests
                 Environment.CurrentDirectory = sAnt;
             }
         }
+    
+        [Fact]
+        public void SmsConfiguraModemEnviaFilaEVazioEhErro()
+        {
+            var sms = new ClassSMSDaruma.ClsSMSDaruma();
+            var enviados = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            sms.OnEnviadoSMS += (sMsg, sNum) => enviados.Enqueue(sMsg);
+            // Open: the modem dialog (FrmConfModem) is shown and confirmed with its Ok button.
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f is ClassSMSDaruma.FrmConfModem && f.Visible) ((Button)f.Controls["btnOk"]).PerformClick();
+            };
+            t.Start();
+            bool bOk = sms.iniModem(true);
+            t.Stop();
+            Assert.True(bOk, sms.sErro);
+            Assert.Equal("True", sms.Registry.LerValor("ModemOK", "False"));
+
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "(11) 90000-0001", sMensagem = "Teste 1" });
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "11 90000-0002", sMensagem = "Teste 2" });
+            for (int i = 0; i < 100 && enviados.Count < 2; i++) System.Threading.Thread.Sleep(50);
+            sms.fimModem();
+            Assert.Equal(new[] { "Sucesso SMS: 11900000001: Teste 1", "Sucesso SMS: 11900000002: Teste 2" }, enviados.ToArray());
+
+            Assert.False(sms.envioSMS("Teste 3", ""));
+            Assert.Equal("Campo de mensagem ou de telefone em branco!", sms.sErro);
+        }
     }
 }
