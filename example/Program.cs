@@ -46,8 +46,16 @@ namespace Exemplo
             var sms = new ClassSMSDaruma.ClsSMSDaruma();
             sms.OnEnviadoSMS += (sMsg, sNum) => Console.WriteLine(sMsg);
             sms.OnErroSMS += (sNum, sErro) => Console.WriteLine("Erro SMS " + sNum + ": " + sErro);
-            // Na primeira vez (ModemOK falso) abre a configuração do modem (FrmConfModem).
-            if (!sms.iniModem())
+            // Sem configuração gravada, grava a que o FrmConfModem gravaria, para o exemplo não parar no diálogo
+            // (com "./run.sh example modem" o diálogo abre).
+            if (sms.Registry.LerValor("ModemOK", "False") == "False" && Environment.GetCommandLineArgs().Skip(1).FirstOrDefault() != "modem")
+            {
+                sms.Registry.GravarValor("PortaModem", "COM1");
+                sms.Registry.GravarValor("PortaBaud", "9600");
+                sms.Registry.GravarValor("BandejaSIM", "SIM1");
+                sms.Registry.GravarValor("ModemOK", "True");
+            }
+            if (!sms.iniModem(Environment.GetCommandLineArgs().Skip(1).FirstOrDefault() == "modem"))
             {
                 Console.WriteLine("Modem: " + sms.sErro);
                 return;
