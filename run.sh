@@ -29,8 +29,9 @@ case "${1:-test}" in
     python3 stubs/croqui.py 8089 >/dev/null 2>&1 & pids="$!"
     portas=$(mariadb --socket=${DB_DATA:-/tmp/programadorbbb-mariadb}/mysqld.sock -uroot -N ProgramadorBBB \
       -e "SELECT DISTINCT NumPortaCentral FROM Controladores WHERE NumPortaCentral <> ''")
+    rev=5999   # the first one also stands for the reverse server (parameters 11/12 of FrmCmdArea)
     for p in ${portas:-48431}; do
-      mono stubs/Controlador/bin/Debug/net48/Controlador.exe "$p" >/dev/null 2>&1 & pids="$pids $!"
+      mono stubs/Controlador/bin/Debug/net48/Controlador.exe "$p" $rev >/dev/null 2>&1 & pids="$pids $!"; rev=""
     done
     trap 'kill $pids 2>/dev/null' EXIT
     bash stubs/ControladorExporta/controlador.sh start "$CONTROLADOR" 21

@@ -656,8 +656,6 @@ namespace ProgramadorBBB
                         else
                             cliLog("Forçando Plano        : " + cboPlanos.Text);
 
-                        cliSk.SendByte(buffer);
-
                         strParam = sIdForca + ",'" + sNomControlador + "','" + sqlTxt(sComando) + "','N'";
                         cmdBd.ExecmdProc("PPInsHistoricoFP", strParam);
                         if ((cmdBd.SError != null))
@@ -665,6 +663,7 @@ namespace ProgramadorBBB
 
                         int i = 10000;
                         bRespondeu = false;
+                        cliSk.SendByte(buffer);
                         while (i > 0 && !bRespondeu)
                         {
                             System.Threading.Thread.Sleep(250);

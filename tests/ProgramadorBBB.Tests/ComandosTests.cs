@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using MySqlConnector;
+using Xunit;
+
+namespace ProgramadorBBB.Tests
+{
+    /// <summary>
+    /// Commands to controllers (FrmCentralOn, FrmCmdArea) against the controller stand-in
+    /// (stubs/Controlador): the frames it received and the ring state it then reports.
+    /// </summary>
+    public class ComandosTests : IDisposable
+    {
+        const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=NWT46;Password=YOUR_DB_PASSWORD";
+        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
+        readonly System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly string sBase = "TCM" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly List<string> lRecebidos = new List<string>();
+        readonly Process controlador;
+        readonly int iPorta;
+        Form frm;
+
+        public ComandosTests()
+        {
+            cmdBd.abreConn();
+            // Answers every confirmation/success dialog with Sim/OK.
+            tmr.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f is Messagens.FrmAviso a && a.Visible)
+                        ((Button)a.Controls["btnSim"]).PerformClick();
+            };
+            tmr.Start();
+            iPorta = PortaLivre();
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+            controlador = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(d, "stubs", "Controlador", "bin", "Debug", "net48", "Controlador.exe") + "\" " + iPorta)
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            controlador.OutputDataReceived += (s, e) => { lock (lRecebidos) if (e.Data != null) lRecebidos.Add(e.Data); };
+            controlador.BeginOutputReadLine();
+            Assert.True(Espera(() => { try { using (new TcpClient("127.0.0.1", iPorta)) return true; } catch { return false; } }));
+        }
+
+        public void Dispose()
+        {
+            tmr.Dispose();
+            frm?.Dispose();
+            cmdBd.fechaConn();
+            if (!controlador.HasExited) { controlador.Kill(); controlador.WaitForExit(); }
+        }
+
+        static int PortaLivre()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int p = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
+        static string Valor(string sSql, params object[] p)
+        {
+            using (var cn = new MySqlConnection(sConn))
+            using (var cmd = new MySqlCommand(sSql, cn))
+            {
+                cn.Open();
+                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
+        // Controller on this machine (the address the database gives) with one ring and plan PN05.
+        string Controlador(string sNome, int iPortaC)
+        {
+            string sId = Valor("INSERT INTO Controladores (NomControlador, TxtIPControlador, NumPortaCentral) VALUES (@p0, @p1, @p2); SELECT LAST_INSERT_ID()",
+                sNome, System.Configuration.ConfigurationManager.AppSettings["FTPBBB"], iPortaC.ToString());
+            string sAnel = Valor("INSERT INTO Aneis (CodControlador, IDAnel) VALUES (@p0, 'AN01'); SELECT LAST_INSERT_ID()", sId);
+            Valor("INSERT INTO Planos (CodAnel, IDPlano) VALUES (@p0, 'PN05')", sAnel);
+            return sId;
+        }
+
+        string Area(params string[] sIds)
+        {
+            string sArea = Valor("INSERT INTO Areas (NomArea, DomTipo) VALUES (@p0, 'SA'); SELECT LAST_INSERT_ID()", sBase);
+            foreach (string s in sIds) Valor("INSERT INTO AreaControlador (CodArea, CodControlador, DomTipo) VALUES (@p0, @p1, 'SA')", sArea, s);
+            return sArea;
+        }
+
+        static bool Espera(Func<bool> cond, int ms = 15000)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!cond() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(50); }
+            return cond();
+        }
+
+        T C<T>(string sNome) => (T)frm.GetType().GetField(sNome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(frm);
+
+        void Clique(string sBotao) =>
+            frm.GetType().GetMethod(sBotao + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+
+        int Recebidos(string sCodigo, string sNome)
+        {
+            lock (lRecebidos) return lRecebidos.Count(l => l == "Recebido " + sCodigo + " de " + sNome);
+        }
+
+        // Ring state as the stand-in reports it to a 0002 request: [plan, start, forced].
+        string[] Estado(string sNome)
+        {
+            var crc = new Crc16Ccitt(InitialCrcValue.NonZero1);
+            string s = "#0002#" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "#" + sNome + "#";
+            byte[] b = crc.ComputeChecksumBytes(Encoding.ASCII.GetBytes(s));
+            s = "$" + s + crc.ByteArrayToString(new[] { b[1] }) + crc.ByteArrayToString(new[] { b[0] }) + "#$";
+            using (var cli = new TcpClient("127.0.0.1", iPorta))
+            {
+                byte[] q = Encoding.ASCII.GetBytes(s);
+                cli.GetStream().Write(q, 0, q.Length);
+                byte[] r = new byte[4096];
+                string[] c = Encoding.ASCII.GetString(r, 0, cli.GetStream().Read(r, 0, r.Length)).Split('#');
+                return new[] { c[4], c[7], c[8] };
+            }
+        }
+
+        void Forca(string sPlano)
+        {
+            C<RadioButton>("rbForcaP").Checked = true;
+            C<ComboBox>("cboPlanos").Text = sPlano;
+            C<MaskedTextBox>("hIniPlano").Text = "08:00:00";
+            C<MaskedTextBox>("hFinPlano").Text = "18:00:00";
+        }
+
+        [Fact]
+        public void ControladorForcaLiberaEFuso()
+        {
+            string sNome = sBase + "A";
+            string sId = Controlador(sNome, iPorta);
+            var f = new FrmCentralOn { sNomControlador = sNome, sIPControlador = System.Configuration.ConfigurationManager.AppSettings["FTPBBB"],
+                sPortaControlador = cmdBd.Exevalue("PPSelPortaControlador", "'" + sNome + "'"), sCodUsuario = "1", sIDControlador = sId, bProgramador = true, cmdBd = cmdBd };
+            frm = f;
+            f.Show();
+            Assert.True(Espera(() => Recebidos("2001", sNome) == 1));
+            Assert.Contains("PN05", C<ComboBox>("cboPlanos").Items.Cast<string>());
+
+            Forca("PN05");
+            Clique("btnSend");
+            Assert.Equal(1, Recebidos("0006", sNome));
+            Assert.Equal(new[] { "PN05", "08:00:00", "ON" }, Estado(sNome));
+            Assert.True(Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN05  Forçado: ON"))));
+            Assert.Equal("1", Valor("SELECT COUNT(*) FROM Auditoria WHERE CodControlador = @p0 AND TxtMensagem LIKE '$#0006#05#0#X#X#X#X#08:00:00#18:00:00##%'", sId));
+
+            C<RadioButton>("rbLiberarPlano").Checked = true;
+            Clique("btnSend");
+            Assert.Equal(new[] { "PN01", "00:00:00", "OFF" }, Estado(sNome));
+            Assert.True(Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN01  Forçado: OFF"))));
+
+            C<RadioButton>("rbFuso").Checked = true;
+            C<TextBox>("txtFuso").Text = "5";
+            Clique("btnSend");
+            Assert.Equal(1, Recebidos("0012", sNome));
+            Assert.True(Espera(() => Math.Abs((DateTime.Parse(C<Label>("lblRelogio").Text.Substring(21)) - DateTime.UtcNow.AddHours(5)).TotalMinutes) < 1), C<Label>("lblRelogio").Text);
+            f.Close();
+            Assert.True(Espera(() => Recebidos("2002", sNome) == 1));
+        }
+
+        FrmCmdArea AbreArea(string sArea)
+        {
+            var f = new FrmCmdArea { cmdBd = cmdBd, sCodUsuario = "1", sIDControlador = "0" };
+            frm?.Dispose();
+            frm = f;
+            f.Show();
+            Application.DoEvents();
+            BindingSource bds = C<BindingSource>("bdsAneis");
+            bds.Position = bds.Find("CodArea", int.Parse(sArea));
+            Application.DoEvents();
+            return f;
+        }
+
+        [Fact]
+        public void AreaForcaELiberaComHistorico()
+        {
+            string[] sNomes = { sBase + "B", sBase + "C" };
+            string sArea = Area(Controlador(sNomes[0], iPorta), Controlador(sNomes[1], iPorta));
+            AbreArea(sArea);
+            Assert.Equal(sNomes, C<ListBox>("lbxTemp").Items.Cast<string>());
+
+            Forca("PN05");
+            Clique("btnSend");
+            foreach (string s in sNomes)
+            {
+                Assert.Equal(1, Recebidos("0006", s));
+                Assert.Equal(new[] { "PN05", "08:00:00", "ON" }, Estado(s));
+            }
+            Assert.Empty(C<ListBox>("lbxTemp").Items);
+            // The history tab of the command just sent: both controllers, what was sent and answered.
+            Application.DoEvents();
+            var hist = ((System.Data.DataView)C<BindingSource>("bdsSA").List).Cast<System.Data.DataRowView>()
+                .Select(r => r["NomControlador"] + "|" + r["DomComando"] + "|" + r["IDPlano"] + "|" + r["TxtPeriodo"] + "|" + r["DomSucesso"] + "|" + r["TxtResultado"]);
+            Assert.Equal(sNomes.Select(s => s + "|F|PN05|08:00:00 até 18:00:00|S|OK - Plano forcado ate 18:00:00"), hist);
+
+            AbreArea(sArea);
+            C<RadioButton>("rbLiberarPlano").Checked = true;
+            Clique("btnSend");
+            foreach (string s in sNomes)
+            {
+                Assert.Equal(1, Recebidos("0007", s));
+                Assert.Equal(new[] { "PN01", "00:00:00", "OFF" }, Estado(s));
+            }
+            Assert.Equal("S", Valor("SELECT MIN(h.DomSucesso) FROM HistoricoFP h JOIN ForcaPlano f ON f.CodForcaPlano = h.CodForcaPlano WHERE f.CodArea = @p0 AND f.DomComando = 'L'", sArea));
+        }
+
+        [Fact]
+        public void ControladorQueNaoRespondeEReportado()
+        {
+            string sNome = sBase + "D";
+            string sArea = Area(Controlador(sNome, PortaLivre()));
+            AbreArea(sArea);
+            Clique("btnSend");
+            Assert.Equal(new[] { sNome }, C<ListBox>("lbxTemp").Items.Cast<string>());
+            Assert.True(Espera(() => C<TextBox>("txtLogCli").Text.Contains("Indisponível          : " + sNome), 3000));
+            Assert.Contains("Sucesso: 0", C<TextBox>("txtLogCli").Text);
+        }
+    }
+}
