@@ -34,8 +34,38 @@ namespace Exemplo
             Console.WriteLine("MD5(\"" + sArg + "\") = " + BitConverter.ToString(hash).Replace("-", ""));
             Console.WriteLine("VendorCode = " + HL.VendorCode.Code);
 
+            // 003: duas mensagens na fila do modem e uma sem número
+            Sms();
+
             // 005: um plano de dois estágios escrito em .\Xml\ e simulado uma vez
             RotinaSema();
+        }
+
+        static void Sms()
+        {
+            var sms = new ClassSMSDaruma.ClsSMSDaruma();
+            sms.OnEnviadoSMS += (sMsg, sNum) => Console.WriteLine(sMsg);
+            sms.OnErroSMS += (sNum, sErro) => Console.WriteLine("Erro SMS " + sNum + ": " + sErro);
+            // Sem configuração gravada, grava a que o FrmConfModem gravaria, para o exemplo não parar no diálogo
+            // (com "./run.sh example modem" o diálogo abre).
+            if (sms.Registry.LerValor("ModemOK", "False") == "False" && Environment.GetCommandLineArgs().Skip(1).FirstOrDefault() != "modem")
+            {
+                sms.Registry.GravarValor("PortaModem", "COM1");
+                sms.Registry.GravarValor("PortaBaud", "9600");
+                sms.Registry.GravarValor("BandejaSIM", "SIM1");
+                sms.Registry.GravarValor("ModemOK", "True");
+            }
+            if (!sms.iniModem(Environment.GetCommandLineArgs().Skip(1).FirstOrDefault() == "modem"))
+            {
+                Console.WriteLine("Modem: " + sms.sErro);
+                return;
+            }
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "(11) 90000-0001", sMensagem = "Plano PN02 forçado" });
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "(11) 90000-0002", sMensagem = "Controlador sem comunicação" });
+            for (int i = 0; i < 100 && sms.mySMS.Count > 0; i++) System.Threading.Thread.Sleep(50);
+            sms.fimModem();
+            if (!sms.envioSMS("Sem número", ""))
+                Console.WriteLine("Erro SMS: " + sms.sErro);
         }
 
         static void gravaXml(string sArq, string sColunas, params string[] linhas)
