@@ -167,7 +167,10 @@ namespace ProgramadorBBB.Tests
             IniciaStandIns(false);
             string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
             EnviaMapa(sNome);
-            var f = AbreV2(sNome, PortaLivre());
+            // porta reservada sem escutar: ninguém atende nela durante o teste
+            var reservada = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            reservada.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+            var f = AbreV2(sNome, ((IPEndPoint)reservada.LocalEndPoint).Port);
             try
             {
                 var txtLog = Campo<TextBox>(f, "txtLog");
@@ -176,7 +179,7 @@ namespace ProgramadorBBB.Tests
                 Assert.DoesNotContain("Conectado Servidor BBB", txtLog.Text);
                 Assert.False(Campo<UserSetaSema>(f, "ugG01").Visible);
             }
-            finally { f.Close(); }
+            finally { f.Close(); reservada.Close(); }
         }
 
         [Fact]
