@@ -137,16 +137,40 @@ namespace ProgramadorBBB.Tests
             C<MaskedTextBox>("hFinPlano").Text = "18:00:00";
         }
 
+        // Assistente › "Comandos Controlador" opens the screen modally; the test drives it from a timer.
         [Fact]
         public void ControladorForcaLiberaEFuso()
         {
             string sNome = sBase + "A";
             string sId = Controlador(sNome, iPorta);
-            var f = new FrmCentralOn { sNomControlador = sNome, sIPControlador = System.Configuration.ConfigurationManager.AppSettings["FTPBBB"],
-                sPortaControlador = cmdBd.Exevalue("PPSelPortaControlador", "'" + sNome + "'"), sCodUsuario = "1", sIDControlador = sId, bProgramador = true, cmdBd = cmdBd };
-            frm = f;
-            f.Show();
-            Assert.True(Espera(() => Recebidos("2001", sNome) == 1));
+            var principal = new FrmPrincipal { cmdBd = cmdBd };
+            var assist = new FrmAssistente { cmdBd = cmdBd, frm = principal, sIDControlador = sId, sNomControlador = sNome, sCodUsuario = "1", sGrupoUsr = "15" };
+            assist.Show();
+            Application.DoEvents();
+            Exception erro = null;
+            var sw = Stopwatch.StartNew();
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                FrmCentralOn f = Application.OpenForms.OfType<FrmCentralOn>().FirstOrDefault();
+                if (f == null || (Recebidos("2001", sNome) != 1 && sw.ElapsedMilliseconds < 15000)) return;
+                t.Stop();
+                frm = f;
+                try { Assert.Equal(1, Recebidos("2001", sNome)); Comandos(sNome, sId); } catch (Exception ex) { erro = ex; }
+                f.Close();
+            };
+            t.Start();
+            assist.GetType().GetMethod("button6_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(assist, new object[] { null, EventArgs.Empty });
+            t.Dispose();
+            assist.Dispose();
+            principal.Dispose();
+            if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
+            Assert.True(Espera(() => Recebidos("2002", sNome) == 1));
+        }
+
+        void Comandos(string sNome, string sId)
+        {
+            Assert.True(((FrmCentralOn)frm).bProgramador);
             Assert.Contains("PN05", C<ComboBox>("cboPlanos").Items.Cast<string>());
 
             Forca("PN05");
@@ -166,8 +190,6 @@ namespace ProgramadorBBB.Tests
             Clique("btnSend");
             Assert.Equal(1, Recebidos("0012", sNome));
             Assert.True(Espera(() => Math.Abs((DateTime.Parse(C<Label>("lblRelogio").Text.Substring(21)) - DateTime.UtcNow.AddHours(5)).TotalMinutes) < 1), C<Label>("lblRelogio").Text);
-            f.Close();
-            Assert.True(Espera(() => Recebidos("2002", sNome) == 1));
         }
 
         FrmCmdArea AbreArea(string sArea)
