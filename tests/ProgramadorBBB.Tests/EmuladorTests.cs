@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -109,30 +110,40 @@ namespace ProgramadorBBB.Tests
         }
 
         [Fact]
-        public void V2MostraEstadosDoControlador()
+        public void AssistenteCruzamentoMostraEstadosDoControlador()
         {
             int porta = IniciaStandIns();
             string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
             EnviaMapa(sNome);
-            var f = AbreV2(sNome, porta);
-            try
+            var cmdBd = ClasseDmlTests.Conecta();
+            cmdBd.ExecmdProc("PPInsControladores", "'" + sNome + "','','','','','','','','','','" + porta + "'");
+            var a = new FrmAssistente { sNomControlador = sNome, cmdBd = cmdBd };
+            FrmEmuladorV2 f = null;
+            string sTempo = null, sVisto = "";
+            var sw = Stopwatch.StartNew();
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
             {
+                f = f ?? Application.OpenForms.Cast<Form>().OfType<FrmEmuladorV2>().FirstOrDefault();
+                if (f == null) return;
                 var g1 = Campo<UserSetaSema>(f, "ugG01");
-                var g7 = Campo<UserSetaSema>(f, "ugG07");
-                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), Campo<TextBox>(f, "txtLog").Text);
-                Assert.Contains("Conectado", Campo<TextBox>(f, "txtLog").Text);
-                Assert.Equal("V", g1.sTipo);
-                Assert.Equal("P", g7.sTipo);
-                Assert.False(Campo<UserSetaSema>(f, "ugG09").Visible);
-                Assert.Contains(DateTime.Now.ToString("yyyy-MM-dd"), Campo<ToolStripStatusLabel>(f, "lblHoraStatus").Text);
-                Assert.True(Campo<GroupBox>(f, "gpAN1").Visible);
-                Assert.StartsWith("E", Campo<Label>(f, "lblIDEst1").Text);
+                if (g1.Visible && g1.sStatus != "000" && sTempo == null) sTempo = g1.sTempoF;
                 // o tempo do grupo acompanha o relógio do controlador
-                string sTempo = g1.sTempoF;
-                Assert.True(Espera(() => g1.sTempoF != sTempo, 4000));
-            }
-            finally { f.Close(); }
+                if ((sTempo != null && g1.sTempoF != sTempo) || sw.ElapsedMilliseconds > 20000)
+                {
+                    t.Stop();
+                    sVisto = string.Join("|", g1.sTipo, Campo<UserSetaSema>(f, "ugG07").sTipo, Campo<UserSetaSema>(f, "ugG09").Visible,
+                        Campo<GroupBox>(f, "gpAN1").Visible, Campo<Label>(f, "lblIDEst1").Text.StartsWith("E"),
+                        Campo<ToolStripStatusLabel>(f, "lblHoraStatus").Text.Contains(DateTime.Now.ToString("yyyy-MM-dd")),
+                        Campo<TextBox>(f, "txtLog").Text.Contains("Conectado Servidor BBB"), sTempo != null && g1.sTempoF != sTempo);
+                    f.Close();
+                }
+            };
+            t.Start();
+            Chama(a, "button6_Click_1", a, EventArgs.Empty);
+            Assert.Equal("V|P|False|True|True|True|True|True", sVisto);
         }
+
         [Fact]
         public void V2GuardaPosicaoNoCroquiELeNaProximaAbertura()
         {
