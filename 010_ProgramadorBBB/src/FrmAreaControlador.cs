@@ -146,6 +146,7 @@ namespace ProgramadorBBB
                 updatBds(ref bdsAneis, "PPSelAreas", "");
                 dtgAneis.Enabled = true;
                 btnAltA.Enabled = false;
+                bNovo = false;
                 btnAddA.Enabled = true;
                 btnAddA.Enabled = bdsAneis.Count < 4;
             }
