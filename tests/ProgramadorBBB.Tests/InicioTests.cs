@@ -212,6 +212,53 @@ namespace ProgramadorBBB.Tests
         }
 
         [Fact]
+        public void AreaRecebeERetiraControladorELimpaPoligono()
+        {
+            var cmdBd = Conexao();
+            string nome = "ARC" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Importa(cmdBd, Pasta(nome));
+            string cod = CodControlador(cmdBd, nome);
+            cmdBd.ExecmdProc("PPInsAreas", "'" + nome + "','AG','0'");
+            string area = cmdBd.Excsel("PPSelAreas", "").Tables[0].Select("NomArea = '" + nome + "'")[0]["CodArea"].ToString();
+            // the map editor that draws the polygon is not in the tree
+            Poligono(cmdBd, "INSERT INTO Poligono (CodArea, NumSeq) VALUES (@a, 1), (@a, 2)", area);
+            using (var frm = new FrmAreaControlador { cmdBd = cmdBd })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Campo<RadioButton>(frm, "rbAgrup").Checked = true;
+                var bds = Campo<BindingSource>(frm, "bdsAneis");
+                bds.Position = bds.Find("CodArea", Convert.ToInt32(area));
+                Application.DoEvents();
+                var disp = Campo<ListBox>(frm, "lbxContrDisp");
+                disp.SelectedValue = Convert.ToInt32(cod);
+                Clica(frm, "btnInsC_Click");
+                var naArea = Campo<ListBox>(frm, "lbxContArea");
+                Assert.Equal(new[] { nome }, naArea.Items.Cast<DataRowView>().Select(r => r["NomControlador"].ToString()));
+                Assert.Equal(1, Linhas(cmdBd, "PPSelAreaControladorArea", area + ",'AG'"));
+
+                naArea.SelectedIndex = 0;
+                Clica(frm, "btnDelC_Click");
+                Assert.Equal(0, Linhas(cmdBd, "PPSelAreaControladorArea", area + ",'AG'"));
+                Assert.Contains(disp.Items.Cast<DataRowView>(), r => r["NomControlador"].ToString() == nome);
+
+                Assert.Equal(new[] { "Limpar Area Mapa??" }, Responde(() => Clica(frm, "button1_Click")));
+                Assert.Equal("0", Poligono(cmdBd, "SELECT COUNT(*) FROM Poligono WHERE CodArea = @a", area));
+            }
+        }
+
+        static string Poligono(ClasseDml cmdBd, string sql, string area)
+        {
+            using (var cn = new MySqlConnector.MySqlConnection(cmdBd.sqlConnectionString))
+            using (var cmd = new MySqlConnector.MySqlCommand(sql, cn))
+            {
+                cn.Open();
+                cmd.Parameters.AddWithValue("@a", area);
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void VerificacaoQueDizNaoBloqueiaExportacao()
         {
             var cmdBd = Conexao();
