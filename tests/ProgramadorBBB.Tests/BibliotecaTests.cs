@@ -13,30 +13,6 @@ namespace ProgramadorBBB.Tests
     // The library parts (issue 13): report runner and its catalogue, loop dashboard, older engine.
     public class BibliotecaTests
     {
-        static T campo<T>(object o, string sNome)
-        {
-            return (T)o.GetType().GetField(sNome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void chama(object o, string sMetodo)
-        {
-            o.GetType().GetMethod(sMetodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        // Answers every modal message dialog (Messagens) that the action opens, with "Sim"/"OK".
-        static void respondeDialogos(Action acao)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    if (f is Messagens.FrmAviso && f.Modal) f.DialogResult = DialogResult.OK;
-            };
-            t.Start();
-            try { acao(); } finally { t.Stop(); t.Dispose(); }
-        }
-
         [Fact]
         public void RelatorioAuditoriaPorDataEUsuarioMostraAsLinhas()
         {
@@ -48,12 +24,12 @@ namespace ProgramadorBBB.Tests
             ProcessaAI.FrmExeRelatorios frm = new ProcessaAI.FrmExeRelatorios();
             frm.Show();
             Application.DoEvents();
-            BindingSource bds = campo<BindingSource>(frm, "bdsDados");
+            BindingSource bds = InicioTests.Campo<BindingSource>(frm, "bdsDados");
             Assert.True(bds.Count >= 2);
             int iPos = Enumerable.Range(0, bds.Count).First(i => ((DataRowView)bds[i])["NomProcedureR"].ToString() == "PPRelAuditoria");
             bds.Position = iPos;
             Application.DoEvents();
-            Control[] entradas = campo<GroupBox>(frm, "gpb").Controls.Cast<Control>().Where(c => !(c is Label)).ToArray();
+            Control[] entradas = InicioTests.Campo<GroupBox>(frm, "gpb").Controls.Cast<Control>().Where(c => !(c is Label)).ToArray();
             Assert.Equal(3, entradas.Length);
             ((DateTimePicker)entradas[0]).Value = DateTime.Today;
             ((DateTimePicker)entradas[1]).Value = DateTime.Today;
@@ -61,7 +37,7 @@ namespace ProgramadorBBB.Tests
             cbo.SelectedValue = 1;
             Assert.Equal("Administrador", cbo.Text);
 
-            chama(frm, "btnPrint_Click");
+            InicioTests.Clica(frm, "btnPrint_Click");
             Form rel = Application.OpenForms.Cast<Form>().Last(f => f.Name == "FrmRelatorio");
             DataTable dt = (DataTable)((DataGridView)rel.Controls["dtgRelatorio"]).DataSource;
             Assert.Contains(dt.Rows.Cast<DataRow>(), r => r["TxtMensagem"].ToString() == sMsg && r["NomUsuario"].ToString() == "Administrador");
@@ -78,20 +54,20 @@ namespace ProgramadorBBB.Tests
             frm.Show();
             Application.DoEvents();
             string sDes = "Rel " + Guid.NewGuid().ToString("N").Substring(0, 10);
-            chama(frm, "btnAdd_Click");
-            DataRowView drv = (DataRowView)campo<BindingSource>(frm, "bdsDados").Current;
+            InicioTests.Clica(frm, "btnAdd_Click");
+            DataRowView drv = (DataRowView)InicioTests.Campo<BindingSource>(frm, "bdsDados").Current;
             drv["DesRelatorio"] = sDes;
             drv["NomProcedureR"] = "PPRelControladores";
             drv["DomParam1"] = "A";
-            respondeDialogos(() => chama(frm, "btnSalvar_Click"));
+            InicioTests.Responde(() => InicioTests.Clica(frm, "btnSalvar_Click"));
             Assert.Null(cmdBd.SError);
             DataRow r = cmdBd.Excsel("PPSelRelatorios", "").Tables[0].Rows.Cast<DataRow>().Single(x => x["DesRelatorio"].ToString() == sDes);
             Assert.Equal("A", r["DomParam1"].ToString());
             Assert.Equal("X", r["DomParam2"].ToString());
 
-            BindingSource bds = campo<BindingSource>(frm, "bdsDados");
+            BindingSource bds = InicioTests.Campo<BindingSource>(frm, "bdsDados");
             bds.Position = bds.Find("CodRelatorio", r["CodRelatorio"]);
-            respondeDialogos(() => chama(frm, "btnDel_Click"));
+            InicioTests.Responde(() => InicioTests.Clica(frm, "btnDel_Click"));
             Assert.DoesNotContain(cmdBd.Excsel("PPSelRelatorios", "").Tables[0].Rows.Cast<DataRow>(), x => x["DesRelatorio"].ToString() == sDes);
             frm.Close();
         }
@@ -107,12 +83,12 @@ namespace ProgramadorBBB.Tests
             var frm = new RJCodeUI_M1.BrateRen.FrmNewDashBoardLacosPuma();
             frm.Show();
             Application.DoEvents();
-            DataGridView dtg = campo<DataGridView>(frm, "dtgIDs");
+            DataGridView dtg = InicioTests.Campo<DataGridView>(frm, "dtgIDs");
             Assert.Contains(dtg.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == "01" && r.Cells[1].Value.ToString() == "L2");
-            ComboBox cbo = campo<ComboBox>(frm, "cboLocais");
+            ComboBox cbo = InicioTests.Campo<ComboBox>(frm, "cboLocais");
             cbo.SelectedIndex = cbo.FindStringExact("Av. Central x Rua Um");
-            chama(frm, "rjButton14_Click");
-            Assert.Equal(sTotal, campo<Label>(frm, "lblFluxo").Text);
+            InicioTests.Clica(frm, "rjButton14_Click");
+            Assert.Equal(sTotal, InicioTests.Campo<Label>(frm, "lblFluxo").Text);
             frm.Close();
         }
 

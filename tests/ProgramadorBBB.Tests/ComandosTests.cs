@@ -40,14 +40,14 @@ namespace ProgramadorBBB.Tests
                         ((Button)a.Controls["btnSim"]).PerformClick();
             };
             tmr.Start();
-            iPorta = PortaLivre();
+            iPorta = EmuladorTests.PortaLivre();
             string d = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
             controlador = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(d, "stubs", "Controlador", "bin", "Debug", "net48", "Controlador.exe") + "\" " + iPorta)
                 { UseShellExecute = false, RedirectStandardOutput = true });
             controlador.OutputDataReceived += (s, e) => { lock (lRecebidos) if (e.Data != null) lRecebidos.Add(e.Data); };
             controlador.BeginOutputReadLine();
-            Assert.True(Espera(() => { try { using (new TcpClient("127.0.0.1", iPorta)) return true; } catch { return false; } }));
+            Assert.True(EmuladorTests.Espera(() => { try { using (new TcpClient("127.0.0.1", iPorta)) return true; } catch { return false; } }));
         }
 
         public void Dispose()
@@ -56,15 +56,6 @@ namespace ProgramadorBBB.Tests
             frm?.Dispose();
             cmdBd.fechaConn();
             if (!controlador.HasExited) { controlador.Kill(); controlador.WaitForExit(); }
-        }
-
-        static int PortaLivre()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int p = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return p;
         }
 
         static string Valor(string sSql, params object[] p)
@@ -93,13 +84,6 @@ namespace ProgramadorBBB.Tests
             string sArea = Valor("INSERT INTO Areas (NomArea, DomTipo) VALUES (@p0, 'SA'); SELECT LAST_INSERT_ID()", sBase);
             foreach (string s in sIds) Valor("INSERT INTO AreaControlador (CodArea, CodControlador, DomTipo) VALUES (@p0, @p1, 'SA')", sArea, s);
             return sArea;
-        }
-
-        static bool Espera(Func<bool> cond, int ms = 15000)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!cond() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(50); }
-            return cond();
         }
 
         T C<T>(string sNome) => (T)frm.GetType().GetField(sNome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(frm);
@@ -165,7 +149,7 @@ namespace ProgramadorBBB.Tests
             assist.Dispose();
             principal.Dispose();
             if (erro != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(erro).Throw();
-            Assert.True(Espera(() => Recebidos("2002", sNome) == 1));
+            Assert.True(EmuladorTests.Espera(() => Recebidos("2002", sNome) == 1));
         }
 
         void Comandos(string sNome, string sId)
@@ -177,19 +161,19 @@ namespace ProgramadorBBB.Tests
             Clique("btnSend");
             Assert.Equal(1, Recebidos("0006", sNome));
             Assert.Equal(new[] { "PN05", "08:00:00", "ON" }, Estado(sNome));
-            Assert.True(Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN05  Forçado: ON"))));
+            Assert.True(EmuladorTests.Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN05  Forçado: ON"))));
             Assert.Equal("1", Valor("SELECT COUNT(*) FROM Auditoria WHERE CodControlador = @p0 AND TxtMensagem LIKE '$#0006#05#0#X#X#X#X#08:00:00#18:00:00##%'", sId));
 
             C<RadioButton>("rbLiberarPlano").Checked = true;
             Clique("btnSend");
             Assert.Equal(new[] { "PN01", "00:00:00", "OFF" }, Estado(sNome));
-            Assert.True(Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN01  Forçado: OFF"))));
+            Assert.True(EmuladorTests.Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN01  Forçado: OFF"))));
 
             C<RadioButton>("rbFuso").Checked = true;
             C<TextBox>("txtFuso").Text = "5";
             Clique("btnSend");
             Assert.Equal(1, Recebidos("0012", sNome));
-            Assert.True(Espera(() => Math.Abs((DateTime.Parse(C<Label>("lblRelogio").Text.Substring(21)) - DateTime.UtcNow.AddHours(5)).TotalMinutes) < 1), C<Label>("lblRelogio").Text);
+            Assert.True(EmuladorTests.Espera(() => Math.Abs((DateTime.Parse(C<Label>("lblRelogio").Text.Substring(21)) - DateTime.UtcNow.AddHours(5)).TotalMinutes) < 1), C<Label>("lblRelogio").Text);
         }
 
         FrmCmdArea AbreArea(string sArea)
@@ -242,11 +226,11 @@ namespace ProgramadorBBB.Tests
         public void ControladorQueNaoRespondeEReportado()
         {
             string sNome = sBase + "D";
-            string sArea = Area(Controlador(sNome, PortaLivre()));
+            string sArea = Area(Controlador(sNome, EmuladorTests.PortaLivre()));
             AbreArea(sArea);
             Clique("btnSend");
             Assert.Equal(new[] { sNome }, C<ListBox>("lbxTemp").Items.Cast<string>());
-            Assert.True(Espera(() => C<TextBox>("txtLogCli").Text.Contains("Indisponível          : " + sNome), 3000));
+            Assert.True(EmuladorTests.Espera(() => C<TextBox>("txtLogCli").Text.Contains("Indisponível          : " + sNome), 3000));
             Assert.Contains("Sucesso: 0", C<TextBox>("txtLogCli").Text);
         }
     }

@@ -26,7 +26,7 @@ namespace ProgramadorBBB.Tests
             return d;
         }
 
-        static int PortaLivre()
+        internal static int PortaLivre()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -64,7 +64,7 @@ namespace ProgramadorBBB.Tests
                 if (p != null && !p.HasExited) { p.Kill(); p.WaitForExit(); }
         }
 
-        static bool Espera(Func<bool> cond, int ms = 15000)
+        internal static bool Espera(Func<bool> cond, int ms = 15000)
         {
             var sw = Stopwatch.StartNew();
             while (!cond() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(50); }

@@ -29,12 +29,12 @@ namespace ProgramadorBBB.Tests
             return c;
         }
 
-        static T Campo<T>(object o, string n) => (T)o.GetType().GetField(n, BF).GetValue(o);
-        static void Clica(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { null, EventArgs.Empty });
+        internal static T Campo<T>(object o, string n) => (T)o.GetType().GetField(n, BF).GetValue(o);
+        internal static void Clica(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { null, EventArgs.Empty });
 
         // Runs act and answers every dialog it opens (Messagens' FrmAviso: Sim/OK or Não; any
         // other modal form is closed); returns the texts they showed.
-        static List<string> Responde(Action act, bool bSim = true)
+        internal static List<string> Responde(Action act, bool bSim = true)
         {
             var msgs = new List<string>();
             var t = new Timer { Interval = 100 };
