@@ -15,7 +15,7 @@ namespace ProcessaAI
         private BindingSource bdsDados = new BindingSource();
         private bool bNovo = false;
 
-        // Colunas de PPSelRelatorios na ordem dos parâmetros de PPInsRelatorios / PPUpdRelatorios.
+        // Colunas de PPSelRelatorios na ordem dos parâmetros de PPUpdRelatorios.
         private static readonly string[] sColunas = {
             "DesRelatorio", "MemObs", "NomReport", "NomProcedureR",
             "DomParam1", "Tam1", "DesParametro1", "Proc1", "LabelParam1",
@@ -90,10 +90,7 @@ namespace ProcessaAI
                 string sVal = drv[sCol].ToString();
                 sPar += (sPar == "" ? "" : ",") + (sCol.StartsWith("Tam") ? "0" + sVal : "'" + sVal.Replace("'", "''") + "'");
             }
-            if (bNovo)
-                cmdBd.ExecmdProc("PPInsRelatorios", sPar);
-            else
-                cmdBd.ExecmdProc("PPUpdRelatorios", drv["CodRelatorio"] + "," + sPar);
+            cmdBd.ExecmdProc("PPUpdRelatorios", (bNovo ? "NULL" : drv["CodRelatorio"].ToString()) + "," + sPar);
 
             if (Clmsg.exibResut(cmdBd.SError, true))
             {
