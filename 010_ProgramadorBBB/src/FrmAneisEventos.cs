@@ -277,6 +277,7 @@ namespace ProgramadorBBB
         private void ckDatasEspecial_CheckedChanged(object sender, EventArgs e)
         {
             datEvento.Visible = ckDatasEspecial.Checked;
+            bdsEventos.Position = 0; // Mono keeps a position past the narrowed list
             if (ckDatasEspecial.Checked) bdsEventos.Filter = "DatEvento is not Null";
             else bdsEventos.Filter = "DatEvento is Null";
         }

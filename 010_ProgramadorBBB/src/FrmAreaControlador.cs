@@ -264,12 +264,14 @@ namespace ProgramadorBBB
         private void rbSubA_CheckedChanged(object sender, EventArgs e)
         {
             sDomTipo = "SA";
+            bdsAneis.Position = 0; // Mono keeps a position past the narrowed list
             bdsAneis.Filter = "DomTipo = '" + sDomTipo + "'";
         }
 
         private void rbAgrup_CheckedChanged(object sender, EventArgs e)
         {
             sDomTipo = "AG";
+            bdsAneis.Position = 0; // Mono keeps a position past the narrowed list
             bdsAneis.Filter = "DomTipo = '" + sDomTipo + "'";
         }
 

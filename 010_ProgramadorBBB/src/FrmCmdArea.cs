@@ -694,6 +694,7 @@ namespace ProgramadorBBB
             if (rbSubA.Checked)
             {
                 sDomTipo = "SA";
+                bdsAneis.Position = 0; // Mono keeps a position past the narrowed list
                 bdsAneis.Filter = "DomTipo = '" + sDomTipo + "'";
             }
         }
@@ -703,6 +704,7 @@ namespace ProgramadorBBB
             if (rbAgrup.Checked)
             {
                 sDomTipo = "AG";
+                bdsAneis.Position = 0; // Mono keeps a position past the narrowed list
                 bdsAneis.Filter = "DomTipo = '" + sDomTipo + "'";
             }
         }

@@ -320,7 +320,9 @@ namespace ProgramadorBBB {
             // Narrows the shared binding source to the chosen controller. dtgContrSel is bound to
             // the same source, so it then shows only that row. Any search filter from txtPes is
             // replaced here.
-            bdsDados.Filter = "CodControlador = " + lblId.Text;
+            string sFiltro = "CodControlador = " + lblId.Text;
+            bdsDados.Position = 0; // Mono keeps a position past the narrowed list
+            bdsDados.Filter = sFiltro;
             // The assistant is opened straight away with the id and name taken from the labels
             // bound to the current row.
             mnAssistente_Click(sender, e);
@@ -427,6 +429,7 @@ namespace ProgramadorBBB {
                 // Builds a DataView filter expression. Single quotes are doubled so that a quote
                 // typed by the user stays inside the LIKE literal. The designer sets the box to
                 // upper case.
+                bdsDados.Position = 0; // Mono keeps a position past the narrowed list
                 bdsDados.Filter = "Localizacao like '%" + txtPes.Text.Replace("'", "''") + "%'";
             } else bdsDados.Filter = null;
 

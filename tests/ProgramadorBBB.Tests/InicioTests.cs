@@ -247,6 +247,47 @@ namespace ProgramadorBBB.Tests
             }
         }
 
+        // issue 16: the list narrowed from a row past the first keeps that row current (Mono kept the old position)
+        [Fact]
+        public void SelecionarDeQualquerLinhaDeixaOControladorNaFaixa()
+        {
+            var cmdBd = Conexao();
+            foreach (var n in new[] { "SEL", "SEM" }) Importa(cmdBd, Pasta(n + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper()));
+            using (var frm = new FrmPrincipal { cmdBd = cmdBd })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var bds = Campo<BindingSource>(frm, "bdsDados");
+                bds.Position = bds.Count - 1;
+                string cod = frm.lblId.Text, nome = frm.NomControlador.Text;
+                Responde(() => Clica(frm, "btnSel_Click"));
+                Application.DoEvents();
+                Assert.Equal(nome, Campo<DataGridView>(frm, "dtgContrSel").Rows[0].Cells[0].Value);
+                // a click on the strip ends the current edit of the current row
+                Assert.Equal(cod, ((DataRowView)bds.Current)["CodControlador"].ToString());
+            }
+        }
+
+        [Fact]
+        public void AreaTrocaDeTipoDeQualquerLinha()
+        {
+            var cmdBd = Conexao();
+            string nome = "TIP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            foreach (var t in new[] { "SA", "SA", "AG" }) cmdBd.ExecmdProc("PPInsAreas", "'" + nome + "','" + t + "','0'");
+            using (var frm = new FrmAreaControlador { cmdBd = cmdBd })
+            {
+                frm.Show();
+                Application.DoEvents();
+                var bds = Campo<BindingSource>(frm, "bdsAneis");
+                bds.Position = bds.Count - 1;
+                Campo<RadioButton>(frm, "rbAgrup").Checked = true;
+                Application.DoEvents();
+                Assert.All(Campo<DataGridView>(frm, "dtgAneis").Rows.Cast<DataGridViewRow>(),
+                    r => Assert.Equal("AG", ((DataRowView)r.DataBoundItem)["DomTipo"].ToString()));
+                Assert.Equal("AG", Campo<Label>(frm, "lblDomTipo").Text);
+            }
+        }
+
         static string Poligono(ClasseDml cmdBd, string sql, string area)
         {
             using (var cn = new MySqlConnector.MySqlConnection(cmdBd.sqlConnectionString))
