@@ -803,8 +803,10 @@ namespace ProgramadorBBB
                         {
                             try
                             {
-                                pbxMapa.Image = new Bitmap(new MemoryStream(task.Result));
-                                pbxMapa.Width = pbxMapa.Image.Width;
+                                // Mono builds a bitmap from bad bytes and throws only at its size
+                                Bitmap bmpMapa = new Bitmap(new MemoryStream(task.Result));
+                                pbxMapa.Width = bmpMapa.Width;
+                                pbxMapa.Image = bmpMapa;
                                 pbxMapa.Height = pbxMapa.Image.Height;
                                 // This centres the map horizontally in the 1263-pixel area. For
                                 // example, a 1000-pixel-wide image gives Left = 131. The height

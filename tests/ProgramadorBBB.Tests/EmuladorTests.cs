@@ -173,6 +173,22 @@ namespace ProgramadorBBB.Tests
         }
 
         [Fact]
+        public void V2SemMapaNoCroquiAvisaESegueMostrandoEstados()
+        {
+            int porta = IniciaStandIns();
+            FrmEmuladorV2 f = null;
+            var msgs = InicioTests.Responde(() => f = AbreV2("EMU" + Guid.NewGuid().ToString("N").Substring(0, 8), porta));
+            try
+            {
+                Assert.Single(msgs);
+                Assert.Null(Campo<PictureBox>(f, "pbxMapa").Image);
+                var g1 = Campo<UserSetaSema>(f, "ugG01");
+                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), Campo<TextBox>(f, "txtLog").Text);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void V2SemControladorMostraDesconectado()
         {
             IniciaStandIns(false);
