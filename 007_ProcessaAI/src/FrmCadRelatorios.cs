@@ -57,6 +57,7 @@ namespace ProcessaAI
         private void btnAdd_Click(object sender, EventArgs e)
         {
             bdsDados.AddNew();
+            bdsDados.Position = bdsDados.Count - 1; // Mono keeps the old row current after AddNew
             DataRowView drv = (DataRowView)bdsDados.Current;
             for (int i = 1; i <= 6; i++)
             {

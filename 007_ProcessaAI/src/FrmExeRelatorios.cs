@@ -166,9 +166,9 @@ namespace ProcessaAI
             cmfw.setLista(ref NomProcedureR, "Text", ref bdsDados, "NomProcedureR");
             dtgDados.AutoGenerateColumns = false;
             dtgDados.DataSource = bdsDados;
-            // The handler is attached only after all bindings exist, so carregaParam reads the
-            // hidden labels already filled for the current row.
-            bdsDados.PositionChanged += new EventHandler(bdsDados_PositionChanged);
+            // The handler is attached to the currency manager after all bindings exist, so it runs
+            // after they fill the hidden labels (Mono raises bdsDados.PositionChanged before them).
+            bdsDados.CurrencyManager.PositionChanged += new EventHandler(bdsDados_PositionChanged);
             // Called once by hand because the first row is already current when the handler is
             // attached, so no PositionChanged would fire for it.
             bdsDados_PositionChanged(sender, e);

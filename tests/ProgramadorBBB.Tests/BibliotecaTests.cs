@@ -47,6 +47,50 @@ namespace ProgramadorBBB.Tests
         }
 
         [Fact]
+        public void RelatorioMostraOsPropriosParametrosDepoisDeOutro()
+        {
+            ClasseDml cmdBd = ClasseDmlTests.Conecta();
+            string sLocal = "LOC " + Guid.NewGuid().ToString("N").Substring(0, 10);
+            cmdBd.ExecmdProc("PPInsControladores", "'C" + sLocal + "','" + sLocal + "'");
+            ProcessaAI.FrmExeRelatorios frm = new ProcessaAI.FrmExeRelatorios();
+            frm.Show();
+            Application.DoEvents();
+            BindingSource bds = InicioTests.Campo<BindingSource>(frm, "bdsDados");
+            Func<string, Control[]> entradas = sProc =>
+            {
+                bds.Position = Enumerable.Range(0, bds.Count).First(i => ((DataRowView)bds[i])["NomProcedureR"].ToString() == sProc);
+                return InicioTests.Campo<GroupBox>(frm, "gpb").Controls.Cast<Control>().Where(c => !(c is Label)).ToArray();
+            };
+            entradas("PPRelAuditoria");
+            ((TextBox)entradas("PPRelControladores").Single()).Text = sLocal;
+            InicioTests.Clica(frm, "btnPrint_Click");
+            Form rel = Application.OpenForms.Cast<Form>().Last(f => f.Name == "FrmRelatorio");
+            DataRow r = ((DataTable)((DataGridView)rel.Controls["dtgRelatorio"]).DataSource).Rows.Cast<DataRow>().Single();
+            Assert.Equal(sLocal, r["Localizacao"].ToString());
+            cmdBd.ExecmdProc("PPDelControladores", r["CodControlador"].ToString());
+            Assert.Equal(3, entradas("PPRelAuditoria").Length);
+            rel.Close();
+            frm.Close();
+        }
+
+        [Fact]
+        public void CadastroAddComecaLinhaNovaSemMexerNaSelecionada()
+        {
+            ProcessaAI.FrmCadRelatorios frm = new ProcessaAI.FrmCadRelatorios { cmdBd = ClasseDmlTests.Conecta() };
+            frm.Show();
+            Application.DoEvents();
+            BindingSource bds = InicioTests.Campo<BindingSource>(frm, "bdsDados");
+            DataRowView sel = (DataRowView)bds.Current;
+            string sDom = sel["DomParam1"].ToString();
+            InicioTests.Clica(frm, "btnAdd_Click");
+            DataRowView drv = (DataRowView)bds.Current;
+            Assert.True(drv.IsNew);
+            Assert.Equal("X", drv["DomParam1"]);
+            Assert.Equal(sDom, sel["DomParam1"].ToString());
+            frm.Close();
+        }
+
+        [Fact]
         public void CadastroDeRelatorioGravaPeloSalvar()
         {
             ClasseDml cmdBd = ClasseDmlTests.Conecta();
