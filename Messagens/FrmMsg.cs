@@ -43,6 +43,13 @@ namespace Messagens
             set { lblMsg2.Text = value; Mostra(); }
         }
 
+        // Mono ignores Close while another form is modal (the Assistente's ShowDialog)
+        public new void Close()
+        {
+            base.Close();
+            Dispose();
+        }
+
         private void Mostra()
         {
             Show();

@@ -342,6 +342,7 @@ namespace ProgramadorBBB
             // 
             // HorInicio
             // 
+            this.HorInicio.ForeColor = System.Drawing.SystemColors.WindowText; // Mono's MaskedTextBox takes the group box's white
             this.HorInicio.Location = new System.Drawing.Point(196, 302);
             this.HorInicio.Mask = "90:00:00";
             this.HorInicio.Name = "HorInicio";

@@ -567,6 +567,7 @@ namespace ProgramadorBBB
             // 
             // hFinPlano
             // 
+            this.hFinPlano.ForeColor = System.Drawing.SystemColors.WindowText; // Mono's MaskedTextBox takes the group box's white
             this.hFinPlano.Location = new System.Drawing.Point(193, 36);
             this.hFinPlano.Mask = "00:00:00";
             this.hFinPlano.Name = "hFinPlano";
@@ -603,6 +604,7 @@ namespace ProgramadorBBB
             // 
             // hIniPlano
             // 
+            this.hIniPlano.ForeColor = System.Drawing.SystemColors.WindowText; // Mono's MaskedTextBox takes the group box's white
             this.hIniPlano.Location = new System.Drawing.Point(99, 36);
             this.hIniPlano.Mask = "00:00:00";
             this.hIniPlano.Name = "hIniPlano";

@@ -58,6 +58,7 @@ namespace ProgramadorBBB
         {
             updatBds(ref bdsEsta, "PPSelEstagios", "0" + lblIDAnel.Text);
             updatBds(ref bdsGrupos, "PPSelGrupos", "0" + lblIDAnel.Text);
+            bdsEstGrupos.Position = 0; // Mono keeps a position past the end of a shorter list
             updatBds(ref bdsEstGrupos, "PPSelEstagioGrupos", "0" + lblIDAnel.Text);
         }
 
@@ -103,6 +104,8 @@ namespace ProgramadorBBB
         private void Campo_Changed(object sender, EventArgs e)
         {
             btnAltEG.Enabled = true;
+            ComboBox cbo = (ComboBox)sender;
+            cbo.Text = cbo.GetItemText(cbo.SelectedItem); // Mono leaves a new row's empty text when the item already selected is picked
         }
     }
 }

@@ -19,7 +19,7 @@ namespace ProgramadorBBB.Tests
         readonly Timer tmr = new Timer { Interval = 50 };
         readonly string sNome = "TCA" + Guid.NewGuid().ToString("N").Substring(0, 10);
         Form frm;
-        int iCtrl, iAnel2;
+        int iCtrl, iAnel1, iAnel2;
 
         public CadastrosTests()
         {
@@ -37,7 +37,7 @@ namespace ProgramadorBBB.Tests
             };
             tmr.Start();
             iCtrl = Convert.ToInt32(Valor("INSERT INTO Controladores (NomControlador) VALUES (@p0); SELECT LAST_INSERT_ID()", sNome));
-            Valor("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1')", iCtrl);
+            iAnel1 = Convert.ToInt32(Valor("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1'); SELECT LAST_INSERT_ID()", iCtrl));
             iAnel2 = Convert.ToInt32(Valor("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN02', 'a2'); SELECT LAST_INSERT_ID()", iCtrl));
         }
 
@@ -199,6 +199,29 @@ namespace ProgramadorBBB.Tests
             Clique("btnDelEG");
             SemFalha();
             Assert.Equal("", Valor(sSql, iAnel2));
+        }
+
+        // A new row refused and dropped, then a ring of fewer rows: the screen goes on, and a picked item
+        // that the drop-down already showed is taken.
+        [Fact]
+        public void EstagioGrupoDescartadoETrocaDeAnel()
+        {
+            Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p1, 'ES01');" +
+                "INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01'), (@p0, 1, 'GF02'), (@p1, 1, 'GF03'), (@p1, 1, 'GF04');" +
+                "INSERT INTO EstagioGrupos (CodEstagio, CodGrupo) SELECT CodEstagio, CodGrupo FROM Estagios JOIN Grupos USING (CodAnel) WHERE CodAnel IN (@p0, @p1) AND IDComponente <> 'GF04'", iAnel1, iAnel2);
+            Abre(new FrmEstagiosGrupos(), false);
+            Grava("btnAddEG", "btnAltEG", "Selecione Estágio!");
+            Clique("btnDelEG");
+            C<BindingSource>("bdsAneis").Position = 1;
+            Application.DoEvents();
+            Clique("btnAddEG");
+            // the stage the list already shows is picked: the index stays, the selection is committed
+            C<ComboBox>("cboEstagio").SelectedIndex = 0;
+            frm.GetType().GetMethod("Campo_Changed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { C<ComboBox>("cboEstagio"), EventArgs.Empty });
+            C<ComboBox>("cboGrupo").SelectedIndex = 1;
+            Clique("btnAltEG");
+            SemFalha();
+            Assert.Equal("GF03,GF04", Valor("SELECT GROUP_CONCAT(IDComponente ORDER BY IDComponente) FROM EstagioGrupos JOIN Grupos USING (CodGrupo) WHERE CodAnel = @p0", iAnel2));
         }
 
         [Fact]

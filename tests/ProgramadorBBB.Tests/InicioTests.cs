@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ClassDados;
 using ClosedXML.Excel;
@@ -297,6 +298,34 @@ namespace ProgramadorBBB.Tests
             string sArq = Path.Combine("output", nome + " - Programacao Semaforica.xlsx");
             using (var wb = new XLWorkbook(sArq))
                 Assert.Equal(nome, wb.Worksheet("D401").Cell("V5").GetString());
+        }
+
+        [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr sNome);
+        [DllImport("libX11")] static extern int XSetInputFocus(IntPtr d, IntPtr w, int iRevert, IntPtr t);
+        [DllImport("libX11")] static extern int XCloseDisplay(IntPtr d);
+
+        // The Assistente modal, as FrmPrincipal opens it: "Programação" closes its wait form when done.
+        [Fact]
+        public void ProgramacaoFechaOAguardeNoAssistenteModal()
+        {
+            var cmdBd = Conexao();
+            string nome = "XLM" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Importa(cmdBd, Pasta(nome));
+            var frm = new FrmAssistente { cmdBd = cmdBd, frm = new FrmPrincipal { cmdBd = cmdBd }, sIDControlador = CodControlador(cmdBd, nome), sNomControlador = nome, sGrupoUsr = "15" };
+            bool bAguarde = true;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                t.Stop();
+                // xvfb-run has no window manager: the Assistente gets the input focus as on a desktop
+                IntPtr d = XOpenDisplay(IntPtr.Zero); XSetInputFocus(d, frm.Handle, 2, IntPtr.Zero); XCloseDisplay(d);
+                Clica(frm, "btnProg_Click");
+                bAguarde = Campo<ClsMessagens>(frm, "Clmsg").frmM.Visible;
+                frm.Close();
+            };
+            t.Start();
+            frm.ShowDialog();
+            Assert.False(bAguarde);
         }
     }
 }
