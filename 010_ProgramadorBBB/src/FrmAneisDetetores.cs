@@ -70,6 +70,7 @@ namespace ProgramadorBBB
                 Ds = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null)
                 {
+                    binds.Position = 0; // Mono keeps a position past the end of a shorter list
                     binds.DataSource = Ds;
                     binds.DataMember = Ds.Tables[0].TableName;
                     return true;

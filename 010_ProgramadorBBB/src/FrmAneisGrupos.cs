@@ -23,6 +23,7 @@ namespace ProgramadorBBB
         {
             DataSet ds = cmdBd.Excsel(sProc, sParam);
             if (cmdBd.SError != null) { if (!cmdBd.bWeb) MessageBox.Show(cmdBd.SError, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Error); return false; }
+            binds.Position = 0; // Mono keeps a position past the end of a shorter list
             binds.DataSource = ds;
             binds.DataMember = ds.Tables[0].TableName;
             return true;

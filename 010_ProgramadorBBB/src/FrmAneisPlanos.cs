@@ -33,6 +33,7 @@ namespace ProgramadorBBB
                 tab = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null)
                 {
+                    binds.Position = 0; // Mono keeps a position past the end of a shorter list
                     binds.DataSource = tab;
                     binds.DataMember = tab.Tables[0].TableName;
                     return true;

@@ -37,6 +37,7 @@ namespace ProgramadorBBB
                 ds = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null)
                 {
+                    binds.Position = 0; // Mono keeps a position past the end of a shorter list
                     binds.DataSource = ds;
                     binds.DataMember = ds.Tables[0].TableName;
                     return true;

@@ -224,6 +224,22 @@ namespace ProgramadorBBB.Tests
             Assert.Equal("GF03,GF04", Valor("SELECT GROUP_CONCAT(IDComponente ORDER BY IDComponente) FROM EstagioGrupos JOIN Grupos USING (CodGrupo) WHERE CodAnel = @p0", iAnel2));
         }
 
+        // From the second row of ring 1, ring 2 of one row: its row is current (Mono kept the position past it)
+        [Theory]
+        [InlineData(typeof(FrmAneisEstagios), "bdsEstagios", "lblCodEstagio")]
+        [InlineData(typeof(FrmAneisGrupos), "bdsGrupos", "lblCodGrupo")]
+        public void TrocaDeAnelDaSegundaLinhaParaAnelDeUmaLinha(Type tipo, string sBds, string sCod)
+        {
+            Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p0, 'ES02'), (@p1, 'ES01');" +
+                "INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01'), (@p0, 1, 'GF02'), (@p1, 1, 'GF03')", iAnel1, iAnel2);
+            Abre((Form)Activator.CreateInstance(tipo), false);
+            C<BindingSource>(sBds).Position = 1;
+            C<BindingSource>("bdsAneis").Position = 1;
+            Application.DoEvents();
+            Assert.Equal(1, C<BindingSource>(sBds).Count);
+            Assert.Equal(((System.Data.DataRowView)C<BindingSource>(sBds).Current)[sCod.Substring(3)].ToString(), C<Label>(sCod).Text);
+        }
+
         [Fact]
         public void GeraisAbreCadaCadastroDoControlador()
         {
