@@ -378,6 +378,7 @@ namespace ProgramadorBBB
             // 
             // HorInicio
             // 
+            this.HorInicio.ForeColor = System.Drawing.SystemColors.WindowText; // Mono's MaskedTextBox takes the group box's white
             this.HorInicio.Location = new System.Drawing.Point(257, 182);
             this.HorInicio.Mask = "90:00:00";
             this.HorInicio.Name = "HorInicio";
