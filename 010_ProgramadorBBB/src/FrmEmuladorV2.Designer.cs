@@ -1106,7 +1106,7 @@ namespace ProgramadorBBB
             // FrmEmuladorV2
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(1266, 661);
             this.Controls.Add(this.btnMapa);

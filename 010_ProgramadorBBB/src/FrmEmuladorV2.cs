@@ -803,8 +803,9 @@ namespace ProgramadorBBB
                         {
                             try
                             {
-                                // Mono builds a bitmap from bad bytes and throws only at its size
-                                Bitmap bmpMapa = new Bitmap(new MemoryStream(task.Result));
+                                // Mono builds a bitmap from bad bytes and throws only at its size, and
+                                // draws a 24-bit image only as a 32-bit copy, which reads that size
+                                Bitmap bmpMapa = new Bitmap(new Bitmap(new MemoryStream(task.Result)));
                                 pbxMapa.Width = bmpMapa.Width;
                                 pbxMapa.Image = bmpMapa;
                                 pbxMapa.Height = pbxMapa.Image.Height;
@@ -839,7 +840,7 @@ namespace ProgramadorBBB
                     // or empty path makes the Bitmap constructor throw, and no handler here
                     // catches it.
                     sImgMapa = Read("ImgMapa" + sNomControlador, "");
-                    pbxMapa.Image = new Bitmap(sImgMapa);
+                    pbxMapa.Image = new Bitmap(new Bitmap(sImgMapa));
                     pbxMapa.Width = pbxMapa.Image.Width;
                     pbxMapa.Height = pbxMapa.Image.Height;
                     int iImgWidth = 1263 - pbxMapa.Image.Width;
@@ -1300,7 +1301,7 @@ namespace ProgramadorBBB
             openDLG.ShowDialog();
             try
             {
-                pbxMapa.Image = new Bitmap(openDLG.FileName);
+                pbxMapa.Image = new Bitmap(new Bitmap(openDLG.FileName));
                 pbxMapa.Width = pbxMapa.Image.Width;
                 pbxMapa.Height = pbxMapa.Image.Height;
                 int iImgWidth = 1263 - pbxMapa.Image.Width;

@@ -84,12 +84,15 @@ namespace ProgramadorBBB.Tests
         static void Chama(object o, string nome, params object[] args) =>
             o.GetType().GetMethod(nome, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
 
-        // Mapa do cruzamento guardado no croqui para o controlador, como o btnMapa faz.
+        static readonly Color CorMapa = Color.FromArgb(0, 128, 255);
+
+        // Mapa do cruzamento guardado no croqui para o controlador, como o btnMapa faz: PNG RGB de 24 bits.
         static void EnviaMapa(string sNome)
         {
-            using (var bmp = new Bitmap(400, 200))
+            using (var bmp = new Bitmap(400, 200, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
             using (var ms = new MemoryStream())
             {
+                using (var g = Graphics.FromImage(bmp)) g.Clear(CorMapa);
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                 var api = new ProjetoApi.ImagApi(System.Configuration.ConfigurationManager.AppSettings["croqui"]);
                 Assert.Equal("OK", Resultado(api.EnviaImagemAsync("", ms.ToArray(), sNome + ".png")));
@@ -170,6 +173,29 @@ namespace ProgramadorBBB.Tests
                 Assert.Equal(400, Campo<PictureBox>(f2, "pbxMapa").Image.Width);
             }
             finally { f2.Close(); }
+        }
+
+        [Fact]
+        public void V2MostraOMapaEOGrupoEOBotaoMapaNaJanela()
+        {
+            int porta = IniciaStandIns();
+            string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            EnviaMapa(sNome);
+            var f = AbreV2(sNome, porta);
+            try
+            {
+                foreach (var sCampo in new[] { "gpA", "btnMapa", "txtLog" })
+                    Assert.True(Campo<Control>(f, sCampo).Right <= f.ClientSize.Width, sCampo + " fora da janela");
+                Assert.True(f.ClientSize.Width <= 1320, "setas estacionadas à vista");
+                var pbx = Campo<PictureBox>(f, "pbxMapa");
+                var tela = new Bitmap(1, 1);
+                Assert.True(Espera(() =>
+                {
+                    using (var g = Graphics.FromImage(tela)) g.CopyFromScreen(pbx.PointToScreen(new Point(200, 100)), Point.Empty, tela.Size);
+                    return tela.GetPixel(0, 0).ToArgb() == CorMapa.ToArgb();
+                }, 5000), "mapa não desenhado: " + tela.GetPixel(0, 0));
+            }
+            finally { f.Close(); }
         }
 
         [Fact]
