@@ -137,13 +137,20 @@ namespace ProgramadorBBB.Tests
                 DateTime dLimite = DateTime.Now.AddSeconds(15);
                 while (DateTime.Now < dLimite)
                 {
-                    lock (this) if (bFim()) return;
+                    // on success the lists stay locked until Dispose: the engine's thread must not add while the test reads them
+                    Monitor.Enter(this);
+                    if (bFim()) return;
+                    Monitor.Exit(this);
                     Thread.Sleep(20);
                 }
                 Assert.Fail("Tempo esgotado: " + string.Join(" ", estagios) + " | " + string.Join(" ", erros));
             }
 
-            public void Dispose() { m.Dispose(); }
+            public void Dispose()
+            {
+                if (Monitor.IsEntered(this)) Monitor.Exit(this);
+                m.Dispose();
+            }
         }
 
         // Two stages, each with one vehicle group; E1 -> E2 clears GF01 with 3 s amber + 2 s red, E2 -> E1 clears GF02 with 3 + 1.
