@@ -16,7 +16,7 @@ CREATE OR REPLACE PROCEDURE PPUpdAreas(pCodArea INT, pNomArea VARCHAR(150), pDom
 BEGIN
   IF pNomArea IS NULL THEN
     DELETE FROM AreaControlador WHERE CodArea = pCodArea;
-    DELETE FROM Poligono WHERE CodArea = pCodArea;
+    CALL PPDelPoligono(pCodArea);
     DELETE FROM Areas WHERE CodArea = pCodArea;
   ELSE
     UPDATE Areas SET NomArea = pNomArea, DomTipo = pDomTipo, TxtCor = IFNULL(pTxtCor, '')

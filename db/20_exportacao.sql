@@ -104,41 +104,20 @@ CREATE OR REPLACE PROCEDURE PPSelEstaAlternativoPG(pCodControlador INT)
   JOIN Estagios ea ON ea.CodEstagio = t.CodEstagioA
   WHERE a.CodControlador = pCodControlador ORDER BY a.IDAnel, eo.IDEstagio, ed.IDEstagio//
 
-CREATE OR REPLACE PROCEDURE PPSelEntreVerdesVT1PG(pCodControlador INT)
+-- The intergreens of one group kind ('GV' vehicle, 'GP' pedestrian) in one table (1, 2).
+CREATE OR REPLACE PROCEDURE PPSelEntreVerdesTabela(pCodControlador INT, pDomTipo CHAR(2), pNumTabela INT)
   SELECT ev.CodGrupo, ev.CodEstagioO, ev.CodEstagioD, eo.IDEstagio AS IDEstagioO, ed.IDEstagio AS IDEstagioD,
     ev.TAmarelo, ev.TVermelhoL, c.DomTipo, a.IDAnel, g.IDComponente
   FROM EntreVerdes ev JOIN Aneis a ON a.CodAnel = ev.CodAnel JOIN Grupos g ON g.CodGrupo = ev.CodGrupo
   JOIN Componentes c ON c.CodComponente = g.CodComponente
   JOIN Estagios eo ON eo.CodEstagio = ev.CodEstagioO JOIN Estagios ed ON ed.CodEstagio = ev.CodEstagioD
-  WHERE a.CodControlador = pCodControlador AND c.DomTipo = 'GV' AND ev.NumTabela = 1
+  WHERE a.CodControlador = pCodControlador AND c.DomTipo = pDomTipo AND ev.NumTabela = pNumTabela
   ORDER BY a.IDAnel, g.IDComponente, eo.IDEstagio, ed.IDEstagio//
 
-CREATE OR REPLACE PROCEDURE PPSelEntreVerdesPT1PG(pCodControlador INT)
-  SELECT ev.CodGrupo, ev.CodEstagioO, ev.CodEstagioD, eo.IDEstagio AS IDEstagioO, ed.IDEstagio AS IDEstagioD,
-    ev.TAmarelo, ev.TVermelhoL, c.DomTipo, a.IDAnel, g.IDComponente
-  FROM EntreVerdes ev JOIN Aneis a ON a.CodAnel = ev.CodAnel JOIN Grupos g ON g.CodGrupo = ev.CodGrupo
-  JOIN Componentes c ON c.CodComponente = g.CodComponente
-  JOIN Estagios eo ON eo.CodEstagio = ev.CodEstagioO JOIN Estagios ed ON ed.CodEstagio = ev.CodEstagioD
-  WHERE a.CodControlador = pCodControlador AND c.DomTipo = 'GP' AND ev.NumTabela = 1
-  ORDER BY a.IDAnel, g.IDComponente, eo.IDEstagio, ed.IDEstagio//
-
-CREATE OR REPLACE PROCEDURE PPSelEntreVerdesVT2PG(pCodControlador INT)
-  SELECT ev.CodGrupo, ev.CodEstagioO, ev.CodEstagioD, eo.IDEstagio AS IDEstagioO, ed.IDEstagio AS IDEstagioD,
-    ev.TAmarelo, ev.TVermelhoL, c.DomTipo, a.IDAnel, g.IDComponente
-  FROM EntreVerdes ev JOIN Aneis a ON a.CodAnel = ev.CodAnel JOIN Grupos g ON g.CodGrupo = ev.CodGrupo
-  JOIN Componentes c ON c.CodComponente = g.CodComponente
-  JOIN Estagios eo ON eo.CodEstagio = ev.CodEstagioO JOIN Estagios ed ON ed.CodEstagio = ev.CodEstagioD
-  WHERE a.CodControlador = pCodControlador AND c.DomTipo = 'GV' AND ev.NumTabela = 2
-  ORDER BY a.IDAnel, g.IDComponente, eo.IDEstagio, ed.IDEstagio//
-
-CREATE OR REPLACE PROCEDURE PPSelEntreVerdesPT2PG(pCodControlador INT)
-  SELECT ev.CodGrupo, ev.CodEstagioO, ev.CodEstagioD, eo.IDEstagio AS IDEstagioO, ed.IDEstagio AS IDEstagioD,
-    ev.TAmarelo, ev.TVermelhoL, c.DomTipo, a.IDAnel, g.IDComponente
-  FROM EntreVerdes ev JOIN Aneis a ON a.CodAnel = ev.CodAnel JOIN Grupos g ON g.CodGrupo = ev.CodGrupo
-  JOIN Componentes c ON c.CodComponente = g.CodComponente
-  JOIN Estagios eo ON eo.CodEstagio = ev.CodEstagioO JOIN Estagios ed ON ed.CodEstagio = ev.CodEstagioD
-  WHERE a.CodControlador = pCodControlador AND c.DomTipo = 'GP' AND ev.NumTabela = 2
-  ORDER BY a.IDAnel, g.IDComponente, eo.IDEstagio, ed.IDEstagio//
+CREATE OR REPLACE PROCEDURE PPSelEntreVerdesVT1PG(pCodControlador INT) CALL PPSelEntreVerdesTabela(pCodControlador, 'GV', 1)//
+CREATE OR REPLACE PROCEDURE PPSelEntreVerdesPT1PG(pCodControlador INT) CALL PPSelEntreVerdesTabela(pCodControlador, 'GP', 1)//
+CREATE OR REPLACE PROCEDURE PPSelEntreVerdesVT2PG(pCodControlador INT) CALL PPSelEntreVerdesTabela(pCodControlador, 'GV', 2)//
+CREATE OR REPLACE PROCEDURE PPSelEntreVerdesPT2PG(pCodControlador INT) CALL PPSelEntreVerdesTabela(pCodControlador, 'GP', 2)//
 
 CREATE OR REPLACE PROCEDURE PPSelConflitoVerdePG(pCodControlador INT)
   SELECT CodControlador, GFXX,

@@ -11,26 +11,9 @@ CREATE OR REPLACE PROCEDURE PPSelChecaControladorXML(pNomControlador VARCHAR(100
 -- the controller row stays and PPInsControladores updates it.
 CREATE OR REPLACE PROCEDURE PPLimpaControlador(pCodControlador INT)
 BEGIN
-  DELETE eg FROM EstagioGrupos eg JOIN Estagios e ON e.CodEstagio = eg.CodEstagio
-    JOIN Aneis a ON a.CodAnel = e.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE pe FROM PlanoEstagio pe JOIN Planos p ON p.CodPlano = pe.CodPlano
-    JOIN Aneis a ON a.CodAnel = p.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE pg FROM PlanoGrupos pg JOIN Planos p ON p.CodPlano = pg.CodPlano
-    JOIN Aneis a ON a.CodAnel = p.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE dg FROM DetetoresGrupo dg JOIN GrupoDet g ON g.CodGrupoDet = dg.CodGrupoDet
-    JOIN Aneis a ON a.CodAnel = g.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM HorariaGrupoDet t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM GrupoDet t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM Detetores t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM Eventos t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM Planos t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM AtrasoGrupos t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM EntreVerdes t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM EstagioAlternativo t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM TransicaoProibida t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM Grupos t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE t FROM Estagios t JOIN Aneis a ON a.CodAnel = t.CodAnel WHERE a.CodControlador = pCodControlador;
-  DELETE FROM Aneis WHERE CodControlador = pCodControlador;
+  FOR r IN (SELECT CodAnel FROM Aneis WHERE CodControlador = pCodControlador) DO
+    CALL PPDelAneis(r.CodAnel);
+  END FOR;
   DELETE FROM ConflitoVerde WHERE CodControlador = pCodControlador;
 END//
 

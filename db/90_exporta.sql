@@ -2,7 +2,6 @@
 DELIMITER //
 
 CREATE OR REPLACE PROCEDURE PPRegAuditoriaAtuPlano(pCodControlador INT, pCodUsuario INT, pDomOrigem VARCHAR(2))
-  INSERT INTO Auditoria (CodControlador, CodUsuario, TxtMensagem, DomOrigem)
-  VALUES (IFNULL(pCodControlador, 0), IFNULL(pCodUsuario, 0), 'ATUALIZAR PLANO', IFNULL(pDomOrigem, ''))//
+  CALL PPRegAuditoriaComandoCental(pCodControlador, pCodUsuario, 'ATUALIZAR PLANO', pDomOrigem)//
 
 DELIMITER ;
