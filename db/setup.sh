@@ -13,7 +13,7 @@ if ! mariadb-admin --socket="$SOCK" -uroot ping >/dev/null 2>&1; then
   fi
   (mariadbd --user=root --datadir="$DATA" --socket="$SOCK" --bind-address=127.0.0.1 --port=3306 \
      --pid-file="$DATA/mysqld.pid" --log-error="$DATA/error.log" \
-     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci --sql-mode=NO_ENGINE_SUBSTITUTION >/dev/null 2>&1 &)
+     --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci >/dev/null 2>&1 &)
   for i in $(seq 1 60); do
     mariadb-admin --socket="$SOCK" -uroot ping >/dev/null 2>&1 && break
     sleep 0.5
