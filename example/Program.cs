@@ -35,27 +35,27 @@ namespace Exemplo
             Console.WriteLine("VendorCode = " + HL.VendorCode.Code);
 
             // 003: duas mensagens na fila do modem e uma sem número
-            Sms();
+            Sms(sArg == "modem");
 
             // 005: um plano de dois estágios escrito em .\Xml\ e simulado uma vez
             RotinaSema();
         }
 
-        static void Sms()
+        static void Sms(bool bDialogo)
         {
             var sms = new ClassSMSDaruma.ClsSMSDaruma();
             sms.OnEnviadoSMS += (sMsg, sNum) => Console.WriteLine(sMsg);
             sms.OnErroSMS += (sNum, sErro) => Console.WriteLine("Erro SMS " + sNum + ": " + sErro);
             // Sem configuração gravada, grava a que o FrmConfModem gravaria, para o exemplo não parar no diálogo
             // (com "./run.sh example modem" o diálogo abre).
-            if (sms.Registry.LerValor("ModemOK", "False") == "False" && Environment.GetCommandLineArgs().Skip(1).FirstOrDefault() != "modem")
+            if (sms.Registry.LerValor("ModemOK", "False") == "False" && !bDialogo)
             {
                 sms.Registry.GravarValor("PortaModem", "COM1");
                 sms.Registry.GravarValor("PortaBaud", "9600");
                 sms.Registry.GravarValor("BandejaSIM", "SIM1");
                 sms.Registry.GravarValor("ModemOK", "True");
             }
-            if (!sms.iniModem(Environment.GetCommandLineArgs().Skip(1).FirstOrDefault() == "modem"))
+            if (!sms.iniModem(bDialogo))
             {
                 Console.WriteLine("Modem: " + sms.sErro);
                 return;
