@@ -38,17 +38,14 @@ namespace ProgramadorBBB
             string strParam = sIDControlador + "," + sCodUsuario + ",'MODULO COMANDOS CONTROLADOR', 'CM'";
             cmdBd.ExecmdProc("PPRegAuditoriaComandoCental", strParam);
 
-            DataSet dsAneis = cmdBd.Excsel("PPSelAneis", sIDControlador);
-            if (dsAneis.Tables.Count > 0)
+            // planos de todos os anéis do controlador
+            DataSet ds = cmdBd.Excsel("PPSelPlanosPG", sIDControlador);
+            if (ds.Tables.Count > 0)
             {
-                foreach (DataRow dr in dsAneis.Tables[0].Rows)
+                foreach (DataRow drP in ds.Tables[0].Rows)
                 {
-                    DataSet ds = cmdBd.Excsel("PPSelPlanos", dr["CodAnel"].ToString());
-                    foreach (DataRow drP in ds.Tables[0].Rows)
-                    {
-                        if (!cboPlanos.Items.Contains(drP["IDPlano"].ToString()))
-                            cboPlanos.Items.Add(drP["IDPlano"].ToString());
-                    }
+                    if (!cboPlanos.Items.Contains(drP["IDPlano"].ToString()))
+                        cboPlanos.Items.Add(drP["IDPlano"].ToString());
                 }
             }
             cboPlanos.Items.Add("PN98");
