@@ -803,11 +803,10 @@ namespace ProgramadorBBB
                         {
                             try
                             {
-                                // Mono builds a bitmap from bad bytes and throws only at its size, and
-                                // draws a 24-bit image only as a 32-bit copy, which reads that size
-                                Bitmap bmpMapa = new Bitmap(new Bitmap(new MemoryStream(task.Result)));
-                                pbxMapa.Width = bmpMapa.Width;
-                                pbxMapa.Image = bmpMapa;
+                                // Mono draws a 24-bit image only as a 32-bit copy; making the copy reads the
+                                // size, where Mono's bitmap from bad bytes throws
+                                pbxMapa.Image = new Bitmap(new Bitmap(new MemoryStream(task.Result)));
+                                pbxMapa.Width = pbxMapa.Image.Width;
                                 pbxMapa.Height = pbxMapa.Image.Height;
                                 // This centres the map horizontally in the 1263-pixel area. For
                                 // example, a 1000-pixel-wide image gives Left = 131. The height
