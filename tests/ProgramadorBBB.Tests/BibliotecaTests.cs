@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ClassDados;
 using Xunit;
@@ -136,31 +135,21 @@ namespace ProgramadorBBB.Tests
             frm.Close();
         }
 
-        static void gravaXml(string sPasta, string sArq, string[] colunas, params object[][] linhas)
-        {
-            DataTable dt = new DataTable("Table");
-            foreach (string c in colunas) dt.Columns.Add(c);
-            foreach (object[] l in linhas) dt.Rows.Add(l);
-            DataSet ds = new DataSet();
-            ds.Tables.Add(dt);
-            ds.WriteXml(Path.Combine(sPasta, sArq), XmlWriteMode.WriteSchema);
-        }
-
         [Fact]
         public void RotinaSemaRodaOsEstagiosDoPlanoComEntreverde()
         {
             string sDir = Path.Combine(Path.GetTempPath(), "crs" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(sDir, "Xml"));
             string sXml = Path.Combine(sDir, "Xml");
-            string[] comp = { "CodEstagio", "IDEstagio", "IDComponente", "DomTipoC" };
-            gravaXml(sXml, "PlanoEsta.xml", new[] { "CodEstagio", "IDEstagio", "TempoVD", "DomTipo" },
+            string comp = "CodEstagio,IDEstagio,IDComponente,DomTipoC";
+            InicioTests.Xml(sXml, "PlanoEsta", "CodEstagio,IDEstagio,TempoVD,DomTipo",
                 new object[] { "1", "ES01", "4", "" }, new object[] { "2", "ES02", "3", "" });
-            gravaXml(sXml, "EstagioComposicao.xml", comp, new object[] { "1", "ES01", "GF01", "GF" }, new object[] { "2", "ES02", "GF02", "GF" });
-            gravaXml(sXml, "EstagioComposicaoInv.xml", comp, new object[] { "1", "ES01", "GF01", "GF" }, new object[] { "2", "ES02", "GF02", "GF" });
-            gravaXml(sXml, "EstaCompSimu.xml", new[] { "IDEstagio", "IDComponente" }, new object[] { "ES01", "GF01" }, new object[] { "ES02", "GF02" });
-            string[] ev = { "IDEstagioO", "IDEstagioD", "IDComponente", "TAmarelo", "TVermelhoL" };
-            gravaXml(sXml, "EntreVerdesVT1.xml", ev, new object[] { "ES01", "ES02", "GF01", "2", "1" }, new object[] { "ES02", "ES01", "GF02", "2", "1" });
-            gravaXml(sXml, "EntreVerdesVP1.xml", ev);
+            InicioTests.Xml(sXml, "EstagioComposicao", comp, new object[] { "1", "ES01", "GF01", "GF" }, new object[] { "2", "ES02", "GF02", "GF" });
+            InicioTests.Xml(sXml, "EstagioComposicaoInv", comp, new object[] { "1", "ES01", "GF01", "GF" }, new object[] { "2", "ES02", "GF02", "GF" });
+            InicioTests.Xml(sXml, "EstaCompSimu", "IDEstagio,IDComponente", new object[] { "ES01", "GF01" }, new object[] { "ES02", "GF02" });
+            string ev = "IDEstagioO,IDEstagioD,IDComponente,TAmarelo,TVermelhoL";
+            InicioTests.Xml(sXml, "EntreVerdesVT1", ev, new object[] { "ES01", "ES02", "GF01", "2", "1" }, new object[] { "ES02", "ES01", "GF02", "2", "1" });
+            InicioTests.Xml(sXml, "EntreVerdesVP1", ev);
 
             string sAnt = Environment.CurrentDirectory;
             Environment.CurrentDirectory = sDir;
@@ -227,7 +216,7 @@ namespace ProgramadorBBB.Tests
 
             sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "(11) 90000-0001", sMensagem = "Teste 1" });
             sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "11 90000-0002", sMensagem = "Teste 2" });
-            for (int i = 0; i < 100 && enviados.Count < 2; i++) System.Threading.Thread.Sleep(50);
+            EmuladorTests.Espera(() => enviados.Count >= 2, 5000);
             sms.fimModem();
             Assert.Equal(new[] { "Sucesso SMS: 11900000001: Teste 1", "Sucesso SMS: 11900000002: Teste 2" }, enviados.ToArray());
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using MySqlConnector;
 using Xunit;
 
 namespace ProgramadorBBB.Tests
@@ -13,8 +12,7 @@ namespace ProgramadorBBB.Tests
     /// </summary>
     public class CadastrosTests : IDisposable
     {
-        const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=NWT46;Password=YOUR_DB_PASSWORD";
-        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
+        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = ClasseDmlTests.sConn };
         readonly List<string> lMsgs = new List<string>();
         readonly Timer tmr = new Timer { Interval = 50 };
         readonly string sNome = "TCA" + Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -36,9 +34,9 @@ namespace ProgramadorBBB.Tests
                     }
             };
             tmr.Start();
-            iCtrl = Convert.ToInt32(Valor("INSERT INTO Controladores (NomControlador) VALUES (@p0); SELECT LAST_INSERT_ID()", sNome));
-            iAnel1 = Convert.ToInt32(Valor("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1'); SELECT LAST_INSERT_ID()", iCtrl));
-            iAnel2 = Convert.ToInt32(Valor("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN02', 'a2'); SELECT LAST_INSERT_ID()", iCtrl));
+            iCtrl = ClasseDmlTests.Ins("INSERT INTO Controladores (NomControlador) VALUES (@p0)", sNome);
+            iAnel1 = ClasseDmlTests.Ins("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1')", iCtrl);
+            iAnel2 = ClasseDmlTests.Ins("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN02', 'a2')", iCtrl);
         }
 
         public void Dispose()
@@ -46,17 +44,6 @@ namespace ProgramadorBBB.Tests
             tmr.Dispose();
             frm?.Dispose();
             cmdBd.fechaConn();
-        }
-
-        static string Valor(string sSql, params object[] p)
-        {
-            using (var cn = new MySqlConnection(sConn))
-            using (var cmd = new MySqlCommand(sSql, cn))
-            {
-                cn.Open();
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
         }
 
         void Abre(Form f, bool bAnel2 = true)
@@ -70,11 +57,11 @@ namespace ProgramadorBBB.Tests
             if (bAnel2) { C<BindingSource>("bdsAneis").Position = 1; Application.DoEvents(); }
         }
 
-        T C<T>(string sNome) => (T)frm.GetType().GetField(sNome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(frm);
+        T C<T>(string sNome) => InicioTests.Campo<T>(frm, sNome);
 
         void Clique(string sBotao)
         {
-            frm.GetType().GetMethod(sBotao + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+            InicioTests.Clica(frm, sBotao + "_Click");
             Application.DoEvents();
         }
 
@@ -102,15 +89,15 @@ namespace ProgramadorBBB.Tests
             Texto("NomControlador", sNovo); Texto("Localizacao", "RUA A"); Texto("NumPortaCentral", "5655");
             Clique("btnAltA");
             SemFalha();
-            string sCod = Valor("SELECT CodControlador FROM Controladores WHERE NomControlador = @p0 AND Localizacao = 'RUA A' AND NumPortaCentral = '5655'", sNovo);
+            string sCod = ClasseDmlTests.Valor("SELECT CodControlador FROM Controladores WHERE NomControlador = @p0 AND Localizacao = 'RUA A' AND NumPortaCentral = '5655'", sNovo);
             Assert.NotEqual("", sCod);
             C<BindingSource>("bdsDados").Position = C<BindingSource>("bdsDados").Find("CodControlador", int.Parse(sCod));
             Texto("Localizacao", "RUA B");
             Clique("btnAltA");
-            Assert.Equal("RUA B", Valor("SELECT Localizacao FROM Controladores WHERE CodControlador = @p0", sCod));
+            Assert.Equal("RUA B", ClasseDmlTests.Valor("SELECT Localizacao FROM Controladores WHERE CodControlador = @p0", sCod));
             Clique("btnDelA");
             SemFalha();
-            Assert.Equal("0", Valor("SELECT COUNT(*) FROM Controladores WHERE CodControlador = @p0", sCod));
+            Assert.Equal("0", ClasseDmlTests.Valor("SELECT COUNT(*) FROM Controladores WHERE CodControlador = @p0", sCod));
         }
 
         [Fact]
@@ -123,20 +110,20 @@ namespace ProgramadorBBB.Tests
             C<CheckBox>("ckManual").Checked = true;
             Clique("btnAltA");
             SemFalha();
-            string sCod = Valor("SELECT CodAnel FROM Aneis WHERE CodControlador = @p0 AND IDAnel = 'AN03' AND Localizacao = 'RUA C' AND DomManual = 'True'", iCtrl);
+            string sCod = ClasseDmlTests.Valor("SELECT CodAnel FROM Aneis WHERE CodControlador = @p0 AND IDAnel = 'AN03' AND Localizacao = 'RUA C' AND DomManual = 'True'", iCtrl);
             Assert.NotEqual("", sCod);
             C<BindingSource>("bdsAneis").Position = 2;
             Texto("CLAIntersecao", "C2");
             Clique("btnAltA");
-            Assert.Equal("C2", Valor("SELECT CLAIntersecao FROM Aneis WHERE CodAnel = @p0", sCod));
-            Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01')", sCod);
+            Assert.Equal("C2", ClasseDmlTests.Valor("SELECT CLAIntersecao FROM Aneis WHERE CodAnel = @p0", sCod));
+            ClasseDmlTests.Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01')", sCod);
             C<BindingSource>("bdsAneis").Position = 0;
             Clique("btnDelA");
             Assert.Contains("Atenção: Não é o último Anel!", lMsgs);
             lMsgs.Clear();
             Clique("btnDelA");
             SemFalha();
-            Assert.Equal("0", Valor("SELECT (SELECT COUNT(*) FROM Aneis WHERE CodAnel = @p0) + (SELECT COUNT(*) FROM Estagios WHERE CodAnel = @p0)", sCod));
+            Assert.Equal("0", ClasseDmlTests.Valor("SELECT (SELECT COUNT(*) FROM Aneis WHERE CodAnel = @p0) + (SELECT COUNT(*) FROM Estagios WHERE CodAnel = @p0)", sCod));
         }
 
         [Fact]
@@ -148,16 +135,16 @@ namespace ProgramadorBBB.Tests
             C<CheckBox>("ckDP").Checked = true;
             Clique("btnAltE");
             SemFalha();
-            Assert.Equal("1|12", Valor("SELECT CONCAT_WS('|', DPrioritaria, TMPE) FROM Estagios WHERE CodAnel = @p0 AND IDEstagio = 'ES01'", iAnel2));
+            Assert.Equal("1|12", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', DPrioritaria, TMPE) FROM Estagios WHERE CodAnel = @p0 AND IDEstagio = 'ES01'", iAnel2));
             // the Assistente's check of the second ring sees the stage
             Assert.Equal("sim", cmdBd.Exevalue("PPSelTMPEEstagios", iCtrl + ",2"));
             Texto("TMPE", "15");
             Clique("btnAltE");
-            Assert.Equal("15", Valor("SELECT TMPE FROM Estagios WHERE CodAnel = @p0", iAnel2));
+            Assert.Equal("15", ClasseDmlTests.Valor("SELECT TMPE FROM Estagios WHERE CodAnel = @p0", iAnel2));
             Clique("btnDelE");
             SemFalha();
-            Assert.Equal("0", Valor("SELECT COUNT(*) FROM Estagios WHERE CodAnel = @p0", iAnel2));
-            Assert.Equal("2", Valor("SELECT COUNT(*) FROM Auditoria WHERE CodControlador = @p0 AND TxtMensagem LIKE 'CAD ESTAGIOS'", iCtrl));
+            Assert.Equal("0", ClasseDmlTests.Valor("SELECT COUNT(*) FROM Estagios WHERE CodAnel = @p0", iAnel2));
+            Assert.Equal("2", ClasseDmlTests.Valor("SELECT COUNT(*) FROM Auditoria WHERE CodControlador = @p0 AND TxtMensagem LIKE 'CAD ESTAGIOS'", iCtrl));
         }
 
         [Fact]
@@ -169,21 +156,21 @@ namespace ProgramadorBBB.Tests
             C<CheckBox>("ckPiscante").Checked = true;
             Clique("btnAltG");
             SemFalha();
-            Assert.Equal("GP|4|0|1", Valor("SELECT CONCAT_WS('|', c.DomTipo, TVS, AIFRA, DomPiscante) FROM Grupos g JOIN Componentes c ON c.CodComponente = g.CodComponente WHERE CodAnel = @p0 AND IDComponente = 'GF01'", iAnel2));
+            Assert.Equal("GP|4|0|1", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', c.DomTipo, TVS, AIFRA, DomPiscante) FROM Grupos g JOIN Componentes c ON c.CodComponente = g.CodComponente WHERE CodAnel = @p0 AND IDComponente = 'GF01'", iAnel2));
             Texto("cboDomTipo", "GV");
             Clique("btnAltG");
-            Assert.Equal("GV", Valor("SELECT c.DomTipo FROM Grupos g JOIN Componentes c ON c.CodComponente = g.CodComponente WHERE CodAnel = @p0", iAnel2));
+            Assert.Equal("GV", ClasseDmlTests.Valor("SELECT c.DomTipo FROM Grupos g JOIN Componentes c ON c.CodComponente = g.CodComponente WHERE CodAnel = @p0", iAnel2));
             Assert.Equal("sim", cmdBd.Exevalue("PPSelTVSGrupos", iCtrl + ",2"));
             Clique("btnDelG");
             SemFalha();
-            Assert.Equal("0", Valor("SELECT COUNT(*) FROM Grupos WHERE CodAnel = @p0", iAnel2));
+            Assert.Equal("0", ClasseDmlTests.Valor("SELECT COUNT(*) FROM Grupos WHERE CodAnel = @p0", iAnel2));
         }
 
         [Fact]
         public void EstagioGrupoIncluiAlteraExclui()
         {
-            Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p0, 'ES02')", iAnel2);
-            Valor("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01')", iAnel2);
+            ClasseDmlTests.Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p0, 'ES02')", iAnel2);
+            ClasseDmlTests.Valor("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01')", iAnel2);
             Abre(new FrmEstagiosGrupos());
             Grava("btnAddEG", "btnAltEG", "Selecione Estágio!");
             C<ComboBox>("cboEstagio").SelectedIndex = 1;
@@ -192,13 +179,13 @@ namespace ProgramadorBBB.Tests
             Clique("btnAltEG");
             SemFalha();
             string sSql = "SELECT CONCAT_WS('|', e.IDEstagio, g.IDComponente) FROM EstagioGrupos eg JOIN Estagios e ON e.CodEstagio = eg.CodEstagio JOIN Grupos g ON g.CodGrupo = eg.CodGrupo WHERE e.CodAnel = @p0";
-            Assert.Equal("ES02|GF01", Valor(sSql, iAnel2));
+            Assert.Equal("ES02|GF01", ClasseDmlTests.Valor(sSql, iAnel2));
             C<ComboBox>("cboEstagio").SelectedIndex = 0;
             Clique("btnAltEG");
-            Assert.Equal("ES01|GF01", Valor(sSql, iAnel2));
+            Assert.Equal("ES01|GF01", ClasseDmlTests.Valor(sSql, iAnel2));
             Clique("btnDelEG");
             SemFalha();
-            Assert.Equal("", Valor(sSql, iAnel2));
+            Assert.Equal("", ClasseDmlTests.Valor(sSql, iAnel2));
         }
 
         // A new row refused and dropped, then a ring of fewer rows: the screen goes on, and a picked item
@@ -206,7 +193,7 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void EstagioGrupoDescartadoETrocaDeAnel()
         {
-            Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p1, 'ES01');" +
+            ClasseDmlTests.Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p1, 'ES01');" +
                 "INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01'), (@p0, 1, 'GF02'), (@p1, 1, 'GF03'), (@p1, 1, 'GF04');" +
                 "INSERT INTO EstagioGrupos (CodEstagio, CodGrupo) SELECT CodEstagio, CodGrupo FROM Estagios JOIN Grupos USING (CodAnel) WHERE CodAnel IN (@p0, @p1) AND IDComponente <> 'GF04'", iAnel1, iAnel2);
             Abre(new FrmEstagiosGrupos(), false);
@@ -217,11 +204,11 @@ namespace ProgramadorBBB.Tests
             Clique("btnAddEG");
             // the stage the list already shows is picked: the index stays, the selection is committed
             C<ComboBox>("cboEstagio").SelectedIndex = 0;
-            frm.GetType().GetMethod("Campo_Changed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { C<ComboBox>("cboEstagio"), EventArgs.Empty });
+            InicioTests.Clica(frm, "Campo_Changed", C<ComboBox>("cboEstagio"), EventArgs.Empty);
             C<ComboBox>("cboGrupo").SelectedIndex = 1;
             Clique("btnAltEG");
             SemFalha();
-            Assert.Equal("GF03,GF04", Valor("SELECT GROUP_CONCAT(IDComponente ORDER BY IDComponente) FROM EstagioGrupos JOIN Grupos USING (CodGrupo) WHERE CodAnel = @p0", iAnel2));
+            Assert.Equal("GF03,GF04", ClasseDmlTests.Valor("SELECT GROUP_CONCAT(IDComponente ORDER BY IDComponente) FROM EstagioGrupos JOIN Grupos USING (CodGrupo) WHERE CodAnel = @p0", iAnel2));
         }
 
         // From the second row of ring 1, ring 2 of one row: its row is current (Mono kept the position past it)
@@ -230,7 +217,7 @@ namespace ProgramadorBBB.Tests
         [InlineData(typeof(FrmAneisGrupos), "bdsGrupos", "lblCodGrupo")]
         public void TrocaDeAnelDaSegundaLinhaParaAnelDeUmaLinha(Type tipo, string sBds, string sCod)
         {
-            Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p0, 'ES02'), (@p1, 'ES01');" +
+            ClasseDmlTests.Valor("INSERT INTO Estagios (CodAnel, IDEstagio) VALUES (@p0, 'ES01'), (@p0, 'ES02'), (@p1, 'ES01');" +
                 "INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01'), (@p0, 1, 'GF02'), (@p1, 1, 'GF03')", iAnel1, iAnel2);
             Abre((Form)Activator.CreateInstance(tipo), false);
             C<BindingSource>(sBds).Position = 1;
@@ -250,8 +237,8 @@ namespace ProgramadorBBB.Tests
                 tab.SelectedTab = tp;
                 Application.DoEvents();
                 Form f = (Form)tp.Controls[0];
-                Assert.Equal(iCtrl.ToString(), ((Label)f.GetType().GetField("lblId").GetValue(f)).Text);
-                Assert.Equal(2, ((BindingSource)f.GetType().GetField("bdsAneis", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Count);
+                Assert.Equal(iCtrl.ToString(), InicioTests.Campo<Label>(f, "lblId").Text);
+                Assert.Equal(2, InicioTests.Campo<BindingSource>(f, "bdsAneis").Count);
             }
         }
     }

@@ -3,22 +3,41 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using ClassDados;
+using MySqlConnector;
 using Xunit;
 
 namespace ProgramadorBBB.Tests
 {
     public class ClasseDmlTests
     {
-        // The connection the main window builds from the settings.
-        public static ClasseDml Conecta()
+        // The connection the main window builds from the settings; every test class uses it.
+        internal static readonly string sConn = "Data Source=" + ConfigurationManager.AppSettings["Servidor-Sql"] + ";Initial Catalog=" +
+            ConfigurationManager.AppSettings["Banco-SQL"] + ";Password=YOUR_DB_PASSWORD;User ID=NWT46";
+
+        internal static ClasseDml Conecta()
         {
             ClasseDml cmdBd = new ClasseDml();
-            cmdBd.sqlConnectionString = "Data Source=" + ConfigurationManager.AppSettings["Servidor-Sql"] + ";Initial Catalog=" +
-                ConfigurationManager.AppSettings["Banco-SQL"] + ";Persist Security Info=True;Password=YOUR_DB_PASSWORD;User ID=NWT46";
+            cmdBd.sqlConnectionString = sConn;
             cmdBd.abreConn();
             Assert.Null(cmdBd.SError);
             return cmdBd;
         }
+
+        // SQL straight to the tables, on a connection of its own; the values go as @p0, @p1...
+        internal static string Valor(string sSql, params object[] p)
+        {
+            using (var cn = new MySqlConnection(sConn))
+            using (var cmd = new MySqlCommand(sSql, cn))
+            {
+                cn.Open();
+                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
+                return Convert.ToString(cmd.ExecuteScalar());
+            }
+        }
+
+        // An insert and the key it gave.
+        internal static string Sql(string sSql, params object[] p) => Valor(sSql + "; SELECT LAST_INSERT_ID();", p);
+        internal static int Ins(string sSql, params object[] p) => Convert.ToInt32(Sql(sSql, p));
 
         static DataRow[] areas(ClasseDml cmdBd, string sNome)
         {

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using MySqlConnector;
 using Xunit;
 
 namespace ProgramadorBBB.Tests
@@ -20,8 +17,7 @@ namespace ProgramadorBBB.Tests
     /// </summary>
     public class ComandosTests : IDisposable
     {
-        const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=NWT46;Password=YOUR_DB_PASSWORD";
-        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
+        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = ClasseDmlTests.sConn };
         readonly System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
         readonly string sBase = "TCM" + Guid.NewGuid().ToString("N").Substring(0, 8);
         readonly List<string> lRecebidos = new List<string>();
@@ -41,13 +37,10 @@ namespace ProgramadorBBB.Tests
             };
             tmr.Start();
             iPorta = EmuladorTests.PortaLivre();
-            string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-            controlador = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(d, "stubs", "Controlador", "bin", "Debug", "net48", "Controlador.exe") + "\" " + iPorta)
-                { UseShellExecute = false, RedirectStandardOutput = true });
+            controlador = EmuladorTests.Inicia("mono", "\"" + Path.Combine(EmuladorTests.Raiz, "stubs", "Controlador", "bin", "Debug", "net48", "Controlador.exe") + "\" " + iPorta, iPorta);
             controlador.OutputDataReceived += (s, e) => { lock (lRecebidos) if (e.Data != null) lRecebidos.Add(e.Data); };
             controlador.BeginOutputReadLine();
-            Assert.True(EmuladorTests.Espera(() => { try { using (new TcpClient("127.0.0.1", iPorta)) return true; } catch { return false; } }));
+            Assert.True(EmuladorTests.Espera(() => EmuladorTests.Escuta(iPorta)));
         }
 
         public void Dispose()
@@ -58,38 +51,24 @@ namespace ProgramadorBBB.Tests
             if (!controlador.HasExited) { controlador.Kill(); controlador.WaitForExit(); }
         }
 
-        static string Valor(string sSql, params object[] p)
-        {
-            using (var cn = new MySqlConnection(sConn))
-            using (var cmd = new MySqlCommand(sSql, cn))
-            {
-                cn.Open();
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         // Controller on this machine (the address the database gives) with one ring and plan PN05.
         string Controlador(string sNome, int iPortaC)
         {
-            string sId = Valor("INSERT INTO Controladores (NomControlador, TxtIPControlador, NumPortaCentral) VALUES (@p0, @p1, @p2); SELECT LAST_INSERT_ID()",
+            string sId = ClasseDmlTests.Sql("INSERT INTO Controladores (NomControlador, TxtIPControlador, NumPortaCentral) VALUES (@p0, @p1, @p2)",
                 sNome, System.Configuration.ConfigurationManager.AppSettings["FTPBBB"], iPortaC.ToString());
-            string sAnel = Valor("INSERT INTO Aneis (CodControlador, IDAnel) VALUES (@p0, 'AN01'); SELECT LAST_INSERT_ID()", sId);
-            Valor("INSERT INTO Planos (CodAnel, IDPlano) VALUES (@p0, 'PN05')", sAnel);
+            string sAnel = ClasseDmlTests.Sql("INSERT INTO Aneis (CodControlador, IDAnel) VALUES (@p0, 'AN01')", sId);
+            ClasseDmlTests.Valor("INSERT INTO Planos (CodAnel, IDPlano) VALUES (@p0, 'PN05')", sAnel);
             return sId;
         }
 
         string Area(params string[] sIds)
         {
-            string sArea = Valor("INSERT INTO Areas (NomArea, DomTipo) VALUES (@p0, 'SA'); SELECT LAST_INSERT_ID()", sBase);
-            foreach (string s in sIds) Valor("INSERT INTO AreaControlador (CodArea, CodControlador, DomTipo) VALUES (@p0, @p1, 'SA')", sArea, s);
+            string sArea = ClasseDmlTests.Sql("INSERT INTO Areas (NomArea, DomTipo) VALUES (@p0, 'SA')", sBase);
+            foreach (string s in sIds) ClasseDmlTests.Valor("INSERT INTO AreaControlador (CodArea, CodControlador, DomTipo) VALUES (@p0, @p1, 'SA')", sArea, s);
             return sArea;
         }
 
-        T C<T>(string sNome) => (T)frm.GetType().GetField(sNome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(frm);
-
-        void Clique(string sBotao) =>
-            frm.GetType().GetMethod(sBotao + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+        T C<T>(string sNome) => InicioTests.Campo<T>(frm, sNome);
 
         int Recebidos(string sCodigo, string sNome)
         {
@@ -99,10 +78,7 @@ namespace ProgramadorBBB.Tests
         // Ring state as the stand-in reports it to a 0002 request: [plan, start, forced].
         string[] Estado(string sNome)
         {
-            var crc = new Crc16Ccitt(InitialCrcValue.NonZero1);
-            string s = "#0002#" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "#" + sNome + "#";
-            byte[] b = crc.ComputeChecksumBytes(Encoding.ASCII.GetBytes(s));
-            s = "$" + s + crc.ByteArrayToString(new[] { b[1] }) + crc.ByteArrayToString(new[] { b[0] }) + "#$";
+            string s = Crc16Tests.Pacote(new Crc16Ccitt(InitialCrcValue.NonZero1), "#0002#" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "#" + sNome + "#");
             using (var cli = new TcpClient("127.0.0.1", iPorta))
             {
                 byte[] q = Encoding.ASCII.GetBytes(s);
@@ -144,7 +120,7 @@ namespace ProgramadorBBB.Tests
                 f.Close();
             };
             t.Start();
-            assist.GetType().GetMethod("button6_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(assist, new object[] { null, EventArgs.Empty });
+            InicioTests.Clica(assist, "button6_Click");
             t.Dispose();
             assist.Dispose();
             principal.Dispose();
@@ -158,20 +134,20 @@ namespace ProgramadorBBB.Tests
             Assert.Contains("PN05", C<ComboBox>("cboPlanos").Items.Cast<string>());
 
             Forca("PN05");
-            Clique("btnSend");
+            InicioTests.Clica(frm, "btnSend_Click");
             Assert.Equal(1, Recebidos("0006", sNome));
             Assert.Equal(new[] { "PN05", "08:00:00", "ON" }, Estado(sNome));
             Assert.True(EmuladorTests.Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN05  Forçado: ON"))));
-            Assert.Equal("1", Valor("SELECT COUNT(*) FROM Auditoria WHERE CodControlador = @p0 AND TxtMensagem LIKE '$#0006#05#0#X#X#X#X#08:00:00#18:00:00##%'", sId));
+            Assert.Equal("1", ClasseDmlTests.Valor("SELECT COUNT(*) FROM Auditoria WHERE CodControlador = @p0 AND TxtMensagem LIKE '$#0006#05#0#X#X#X#X#08:00:00#18:00:00##%'", sId));
 
             C<RadioButton>("rbLiberarPlano").Checked = true;
-            Clique("btnSend");
+            InicioTests.Clica(frm, "btnSend_Click");
             Assert.Equal(new[] { "PN01", "00:00:00", "OFF" }, Estado(sNome));
             Assert.True(EmuladorTests.Espera(() => C<ListBox>("lbxAneis").Items.Cast<string>().Any(s => s.Contains("Plano: PN01  Forçado: OFF"))));
 
             C<RadioButton>("rbFuso").Checked = true;
             C<TextBox>("txtFuso").Text = "5";
-            Clique("btnSend");
+            InicioTests.Clica(frm, "btnSend_Click");
             Assert.Equal(1, Recebidos("0012", sNome));
             Assert.True(EmuladorTests.Espera(() => Math.Abs((DateTime.Parse(C<Label>("lblRelogio").Text.Substring(21)) - DateTime.UtcNow.AddHours(5)).TotalMinutes) < 1), C<Label>("lblRelogio").Text);
         }
@@ -198,7 +174,7 @@ namespace ProgramadorBBB.Tests
             Assert.Equal(sNomes, C<ListBox>("lbxTemp").Items.Cast<string>());
 
             Forca("PN05");
-            Clique("btnSend");
+            InicioTests.Clica(frm, "btnSend_Click");
             foreach (string s in sNomes)
             {
                 Assert.Equal(1, Recebidos("0006", s));
@@ -213,13 +189,13 @@ namespace ProgramadorBBB.Tests
 
             AbreArea(sArea);
             C<RadioButton>("rbLiberarPlano").Checked = true;
-            Clique("btnSend");
+            InicioTests.Clica(frm, "btnSend_Click");
             foreach (string s in sNomes)
             {
                 Assert.Equal(1, Recebidos("0007", s));
                 Assert.Equal(new[] { "PN01", "00:00:00", "OFF" }, Estado(s));
             }
-            Assert.Equal("S", Valor("SELECT MIN(h.DomSucesso) FROM HistoricoFP h JOIN ForcaPlano f ON f.CodForcaPlano = h.CodForcaPlano WHERE f.CodArea = @p0 AND f.DomComando = 'L'", sArea));
+            Assert.Equal("S", ClasseDmlTests.Valor("SELECT MIN(h.DomSucesso) FROM HistoricoFP h JOIN ForcaPlano f ON f.CodForcaPlano = h.CodForcaPlano WHERE f.CodArea = @p0 AND f.DomComando = 'L'", sArea));
         }
 
         [Fact]
@@ -228,7 +204,7 @@ namespace ProgramadorBBB.Tests
             string sNome = sBase + "D";
             string sArea = Area(Controlador(sNome, EmuladorTests.PortaLivre()));
             AbreArea(sArea);
-            Clique("btnSend");
+            InicioTests.Clica(frm, "btnSend_Click");
             Assert.Equal(new[] { sNome }, C<ListBox>("lbxTemp").Items.Cast<string>());
             Assert.True(EmuladorTests.Espera(() => C<TextBox>("txtLogCli").Text.Contains("Indisponível          : " + sNome), 3000));
             Assert.Contains("Sucesso: 0", C<TextBox>("txtLogCli").Text);

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
-using MySqlConnector;
 using Xunit;
 
 namespace ProgramadorBBB.Tests
@@ -15,8 +13,7 @@ namespace ProgramadorBBB.Tests
     /// </summary>
     public class ConflitosTests : IDisposable
     {
-        const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=NWT46;Password=YOUR_DB_PASSWORD";
-        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
+        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = ClasseDmlTests.sConn };
         readonly List<string> lMsgs = new List<string>();
         readonly Timer tmr = new Timer { Interval = 50 };
         readonly List<Form> lForms = new List<Form>();
@@ -37,16 +34,16 @@ namespace ProgramadorBBB.Tests
                     }
             };
             tmr.Start();
-            iCtrl = Ins("INSERT INTO Controladores (NomControlador) VALUES (@p0)", "TCF" + Guid.NewGuid().ToString("N").Substring(0, 10));
-            iAnel = Ins("INSERT INTO Aneis (CodControlador, IDAnel) VALUES (@p0, 'AN01')", iCtrl);
+            iCtrl = ClasseDmlTests.Ins("INSERT INTO Controladores (NomControlador) VALUES (@p0)", "TCF" + Guid.NewGuid().ToString("N").Substring(0, 10));
+            iAnel = ClasseDmlTests.Ins("INSERT INTO Aneis (CodControlador, IDAnel) VALUES (@p0, 'AN01')", iCtrl);
             int[] est = new int[3];
             for (int i = 0; i < 3; i++)
-                est[i] = Ins("INSERT INTO Estagios (CodAnel, IDEstagio, TMPE) VALUES (@p0, @p1, 10)", iAnel, "ES0" + (i + 1));
-            int gf1 = Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente, TVS) VALUES (@p0, 1, 'GF01', 5)", iAnel);
-            int gf2 = Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente, TVS) VALUES (@p0, 1, 'GF02', 5)", iAnel);
-            int gf3 = Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente, TVS) VALUES (@p0, 2, 'GF03', 5)", iAnel);
+                est[i] = ClasseDmlTests.Ins("INSERT INTO Estagios (CodAnel, IDEstagio, TMPE) VALUES (@p0, @p1, 10)", iAnel, "ES0" + (i + 1));
+            int gf1 = ClasseDmlTests.Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente, TVS) VALUES (@p0, 1, 'GF01', 5)", iAnel);
+            int gf2 = ClasseDmlTests.Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente, TVS) VALUES (@p0, 1, 'GF02', 5)", iAnel);
+            int gf3 = ClasseDmlTests.Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente, TVS) VALUES (@p0, 2, 'GF03', 5)", iAnel);
             foreach (int[] eg in new[] { new[] { est[0], gf1 }, new[] { est[0], gf3 }, new[] { est[1], gf2 }, new[] { est[2], gf2 } })
-                Ins("INSERT INTO EstagioGrupos (CodEstagio, CodGrupo) VALUES (@p0, @p1)", eg[0], eg[1]);
+                ClasseDmlTests.Ins("INSERT INTO EstagioGrupos (CodEstagio, CodGrupo) VALUES (@p0, @p1)", eg[0], eg[1]);
         }
 
         public void Dispose()
@@ -56,22 +53,11 @@ namespace ProgramadorBBB.Tests
             cmdBd.fechaConn();
         }
 
-        static int Ins(string sSql, params object[] p)
-        {
-            using (var cn = new MySqlConnection(sConn))
-            using (var cmd = new MySqlCommand(sSql + "; SELECT LAST_INSERT_ID();", cn))
-            {
-                cn.Open();
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
         T Abre<T>(T f) where T : Form
         {
             lForms.Add(f);
             f.GetType().GetField("cmdBd").SetValue(f, cmdBd);
-            ((Label)f.GetType().GetField("lblId").GetValue(f)).Text = iCtrl.ToString();
+            InicioTests.Campo<Label>(f, "lblId").Text = iCtrl.ToString();
             f.Show();
             Application.DoEvents();
             return f;
@@ -79,13 +65,7 @@ namespace ProgramadorBBB.Tests
 
         static IEnumerable<DataRowView> Linhas(Form f, string sBds)
         {
-            var bds = (BindingSource)f.GetType().GetField(sBds, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-            foreach (DataRowView lin in bds.List) yield return lin;
-        }
-
-        static void Clica(Form f, string sHandler)
-        {
-            f.GetType().GetMethod(sHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            foreach (DataRowView lin in InicioTests.Campo<BindingSource>(f, sBds).List) yield return lin;
         }
 
         string Checa(string sProc, string sAnel) => cmdBd.Exevalue(sProc, iCtrl + "," + sAnel);
@@ -99,7 +79,7 @@ namespace ProgramadorBBB.Tests
             Assert.Equal(new[] { "GF01", "GF02", "GF03" }, new List<DataRowView>(Linhas(frm, "bdsConflito")).ConvertAll(l => l["GFXX"].ToString()));
             foreach (DataRowView lin in Linhas(frm, "bdsConflito"))
                 if (lin["GFXX"].ToString() == "GF01") lin["GF03"] = true;
-            Clica(frm, "btnAltC_Click");
+            InicioTests.Clica(frm, "btnAltC_Click");
             Assert.Empty(lMsgs);
             // GF01 and GF03 are both green in ES01.
             Assert.Equal("não", Checa("PPSelConflitoVerdeCk", "0"));
@@ -108,7 +88,7 @@ namespace ProgramadorBBB.Tests
             Assert.False((bool)cv["GF02"]);
             foreach (DataRowView lin in Linhas(frm, "bdsConflito"))
                 if (lin["GFXX"].ToString() == "GF01") { Assert.True((bool)lin["GF03"]); lin["GF03"] = false; }
-            Clica(frm, "btnAltC_Click");
+            InicioTests.Clica(frm, "btnAltC_Click");
             Assert.Equal("sim", Checa("PPSelConflitoVerdeCk", "0"));
         }
 
@@ -119,7 +99,7 @@ namespace ProgramadorBBB.Tests
             Assert.Equal(6, new List<DataRowView>(Linhas(frm, "bdsTransicao")).Count);
             foreach (DataRowView lin in Linhas(frm, "bdsTransicao"))
                 if (lin["IDEstagioO"].ToString() == "ES01" && lin["IDEstagioD"].ToString() == "ES02") lin["DomProibida"] = true;
-            Clica(frm, "btnAltT_Click");
+            InicioTests.Clica(frm, "btnAltT_Click");
             Assert.Equal("não", Checa("PPSelEstagioAlternativo", "1"));
             foreach (DataRowView lin in Linhas(frm, "bdsTransicao"))
                 if (lin["IDEstagioO"].ToString() == "ES01" && lin["IDEstagioD"].ToString() == "ES02")
@@ -127,7 +107,7 @@ namespace ProgramadorBBB.Tests
                     Assert.True((bool)lin["DomProibida"]);
                     lin["IDEstagioA"] = "ES03";
                 }
-            Clica(frm, "btnAltT_Click");
+            InicioTests.Clica(frm, "btnAltT_Click");
             Assert.Empty(lMsgs);
             Assert.Equal("sim", Checa("PPSelEstagioAlternativo", "1"));
             DataTable ea = cmdBd.Excsel("PPSelEstaAlternativoPG", iCtrl.ToString()).Tables[0];
@@ -135,7 +115,7 @@ namespace ProgramadorBBB.Tests
             // Allowed again, the transition keeps no alternative.
             foreach (DataRowView lin in Linhas(frm, "bdsTransicao"))
                 if (lin["IDEstagioO"].ToString() == "ES01" && lin["IDEstagioD"].ToString() == "ES02") lin["DomProibida"] = false;
-            Clica(frm, "btnAltT_Click");
+            InicioTests.Clica(frm, "btnAltT_Click");
             Assert.Equal(0, cmdBd.Excsel("PPSelEstaAlternativoPG", iCtrl.ToString()).Tables[0].Rows.Count);
             Assert.Equal("sim", Checa("PPSelEstagioAlternativo", "1"));
         }
@@ -152,7 +132,7 @@ namespace ProgramadorBBB.Tests
                 // GF01 (GV) and GF03 (GP) lose the green from ES01 to ES02 and to ES03; GF02 from ES02 and ES03 to ES01.
                 Assert.Equal(sTipo == "GV" ? 4 : 2, lin.Count);
                 foreach (DataRowView l in lin) { l["TAmarelo"] = 3; l["TVermelhoL"] = 2; }
-                Clica(frm, "btnAltV_Click");
+                InicioTests.Clica(frm, "btnAltV_Click");
                 Assert.Equal(sTipo == "GV" ? "não" : "sim", Checa("PPSelEntVdGrupos", "1"));
                 Assert.All(Linhas(frm, "bdsEntreVerdes"), l => Assert.Equal("3", l["TAmarelo"].ToString()));
             }

@@ -6,7 +6,7 @@ namespace ProgramadorBBB.Tests
     public class Crc16Tests
     {
         // Monta o pacote como os forms (enviaSK): "$" + payload + CRC (byte [1] e depois [0]) + "#$".
-        static string Pacote(Crc16Ccitt crc, string sDados)
+        internal static string Pacote(Crc16Ccitt crc, string sDados)
         {
             byte[] b = crc.ComputeChecksumBytes(Encoding.ASCII.GetBytes(sDados));
             return "$" + sDados + crc.ByteArrayToString(new[] { b[1] }) + crc.ByteArrayToString(new[] { b[0] }) + "#$";

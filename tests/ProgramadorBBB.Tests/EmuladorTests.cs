@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using UserSetasSemaforo;
@@ -16,7 +15,7 @@ namespace ProgramadorBBB.Tests
     // Visualizadores contra os stand-ins do controlador (stubs/Controlador) e do croqui (stubs/croqui.py).
     public class EmuladorTests : IDisposable
     {
-        static readonly string Raiz = AcharRaiz();
+        internal static readonly string Raiz = AcharRaiz();
         Process controlador, croqui;
 
         static string AcharRaiz()
@@ -35,15 +34,15 @@ namespace ProgramadorBBB.Tests
             return p;
         }
 
-        static bool Escuta(int porta)
+        internal static bool Escuta(int porta)
         {
             try { using (new TcpClient("127.0.0.1", porta)) return true; } catch { return false; }
         }
 
-        static Process Inicia(string arquivo, string args, int porta)
+        internal static Process Inicia(string arquivo, string args, int porta)
         {
             var p = Process.Start(new ProcessStartInfo(arquivo, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            for (int i = 0; i < 100 && !Escuta(porta); i++) Thread.Sleep(100);
+            Espera(() => Escuta(porta), 10000);
             return p;
         }
 
@@ -77,12 +76,6 @@ namespace ProgramadorBBB.Tests
             Espera(() => t.IsCompleted);
             return t.Result;
         }
-
-        static T Campo<T>(object o, string nome) =>
-            (T)o.GetType().GetField(nome, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-
-        static void Chama(object o, string nome, params object[] args) =>
-            o.GetType().GetMethod(nome, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
 
         static readonly Color CorMapa = Color.FromArgb(0, 128, 255);
 
@@ -129,21 +122,21 @@ namespace ProgramadorBBB.Tests
             {
                 f = f ?? Application.OpenForms.Cast<Form>().OfType<FrmEmuladorV2>().FirstOrDefault();
                 if (f == null) return;
-                var g1 = Campo<UserSetaSema>(f, "ugG01");
+                var g1 = InicioTests.Campo<UserSetaSema>(f, "ugG01");
                 if (g1.Visible && g1.sStatus != "000" && sTempo == null) sTempo = g1.sTempoF;
                 // o tempo do grupo acompanha o relógio do controlador
                 if ((sTempo != null && g1.sTempoF != sTempo) || sw.ElapsedMilliseconds > 20000)
                 {
                     t.Stop();
-                    sVisto = string.Join("|", g1.sTipo, Campo<UserSetaSema>(f, "ugG07").sTipo, Campo<UserSetaSema>(f, "ugG09").Visible,
-                        Campo<GroupBox>(f, "gpAN1").Visible, Campo<Label>(f, "lblIDEst1").Text.StartsWith("E"),
-                        Campo<ToolStripStatusLabel>(f, "lblHoraStatus").Text.Contains(DateTime.Now.ToString("yyyy-MM-dd")),
-                        Campo<TextBox>(f, "txtLog").Text.Contains("Conectado Servidor BBB"), sTempo != null && g1.sTempoF != sTempo);
+                    sVisto = string.Join("|", g1.sTipo, InicioTests.Campo<UserSetaSema>(f, "ugG07").sTipo, InicioTests.Campo<UserSetaSema>(f, "ugG09").Visible,
+                        InicioTests.Campo<GroupBox>(f, "gpAN1").Visible, InicioTests.Campo<Label>(f, "lblIDEst1").Text.StartsWith("E"),
+                        InicioTests.Campo<ToolStripStatusLabel>(f, "lblHoraStatus").Text.Contains(DateTime.Now.ToString("yyyy-MM-dd")),
+                        InicioTests.Campo<TextBox>(f, "txtLog").Text.Contains("Conectado Servidor BBB"), sTempo != null && g1.sTempoF != sTempo);
                     f.Close();
                 }
             };
             t.Start();
-            Chama(a, "button6_Click_1", a, EventArgs.Empty);
+            InicioTests.Clica(a, "button6_Click_1", a, EventArgs.Empty);
             Assert.Equal("V|P|False|True|True|True|True|True", sVisto);
         }
 
@@ -154,23 +147,23 @@ namespace ProgramadorBBB.Tests
             string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
             EnviaMapa(sNome);
             var f = AbreV2(sNome, porta);
-            var pbx = Campo<PictureBox>(f, "pbxMapa");
-            var gpA = Campo<TextBox>(f, "gpA");
+            var pbx = InicioTests.Campo<PictureBox>(f, "pbxMapa");
+            var gpA = InicioTests.Campo<TextBox>(f, "gpA");
             gpA.Text = "3b";
-            Chama(f, "gpA_KeyUp", gpA, new KeyEventArgs(Keys.Return));
-            Chama(f, "pbxMapa_MouseClick", pbx, new MouseEventArgs(MouseButtons.Left, 1, 200, 100, 0));
+            InicioTests.Clica(f, "gpA_KeyUp", gpA, new KeyEventArgs(Keys.Return));
+            InicioTests.Clica(f, "pbxMapa_MouseClick", pbx, new MouseEventArgs(MouseButtons.Left, 1, 200, 100, 0));
             var pos = new Point(200 + pbx.Left - 30, 70);
-            Assert.Equal(pos, Campo<UserSetaSema>(f, "ugG03B").Location);
+            Assert.Equal(pos, InicioTests.Campo<UserSetaSema>(f, "ugG03B").Location);
             var api = new ProjetoApi.ImagApi(System.Configuration.ConfigurationManager.AppSettings["croqui"]);
             Assert.True(Espera(() => System.Text.Encoding.UTF8.GetString(Resultado(api.ResgateImage("", sNome + ".xml"))).Contains(pos.X + "," + pos.Y)));
             f.Close();
-            File.Delete(Campo<string>(f, "sXMLArquivo"));
+            File.Delete(InicioTests.Campo<string>(f, "sXMLArquivo"));
 
             var f2 = AbreV2(sNome, porta);
             try
             {
-                Assert.Equal(pos, Campo<UserSetaSema>(f2, "ugG03B").Location);
-                Assert.Equal(400, Campo<PictureBox>(f2, "pbxMapa").Image.Width);
+                Assert.Equal(pos, InicioTests.Campo<UserSetaSema>(f2, "ugG03B").Location);
+                Assert.Equal(400, InicioTests.Campo<PictureBox>(f2, "pbxMapa").Image.Width);
             }
             finally { f2.Close(); }
         }
@@ -185,9 +178,9 @@ namespace ProgramadorBBB.Tests
             try
             {
                 foreach (var sCampo in new[] { "gpA", "btnMapa", "txtLog" })
-                    Assert.True(Campo<Control>(f, sCampo).Right <= f.ClientSize.Width, sCampo + " fora da janela");
+                    Assert.True(InicioTests.Campo<Control>(f, sCampo).Right <= f.ClientSize.Width, sCampo + " fora da janela");
                 Assert.True(f.ClientSize.Width <= 1320, "setas estacionadas à vista");
-                var pbx = Campo<PictureBox>(f, "pbxMapa");
+                var pbx = InicioTests.Campo<PictureBox>(f, "pbxMapa");
                 var tela = new Bitmap(1, 1);
                 Assert.True(Espera(() =>
                 {
@@ -207,9 +200,9 @@ namespace ProgramadorBBB.Tests
             try
             {
                 Assert.Single(msgs);
-                Assert.Null(Campo<PictureBox>(f, "pbxMapa").Image);
-                var g1 = Campo<UserSetaSema>(f, "ugG01");
-                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), Campo<TextBox>(f, "txtLog").Text);
+                Assert.Null(InicioTests.Campo<PictureBox>(f, "pbxMapa").Image);
+                var g1 = InicioTests.Campo<UserSetaSema>(f, "ugG01");
+                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), InicioTests.Campo<TextBox>(f, "txtLog").Text);
             }
             finally { f.Close(); }
         }
@@ -226,11 +219,11 @@ namespace ProgramadorBBB.Tests
             var f = AbreV2(sNome, ((IPEndPoint)reservada.LocalEndPoint).Port);
             try
             {
-                var txtLog = Campo<TextBox>(f, "txtLog");
+                var txtLog = InicioTests.Campo<TextBox>(f, "txtLog");
                 Assert.True(Espera(() => txtLog.Text.Contains("Desconectado Servidor")), txtLog.Text);
                 Assert.Contains("Erro:", txtLog.Text);
                 Assert.DoesNotContain("Conectado Servidor BBB", txtLog.Text);
-                Assert.False(Campo<UserSetaSema>(f, "ugG01").Visible);
+                Assert.False(InicioTests.Campo<UserSetaSema>(f, "ugG01").Visible);
             }
             finally { f.Close(); reservada.Close(); }
         }
@@ -244,17 +237,17 @@ namespace ProgramadorBBB.Tests
             f.Show();
             try
             {
-                var g1 = Campo<UserSetaSema>(f, "ugG01");
-                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), Campo<TextBox>(f, "txtLog").Text);
-                var gpCC = Campo<TextBox>(f, "gpCC");
+                var g1 = InicioTests.Campo<UserSetaSema>(f, "ugG01");
+                Assert.True(Espera(() => g1.Visible && g1.sStatus != "000"), InicioTests.Campo<TextBox>(f, "txtLog").Text);
+                var gpCC = InicioTests.Campo<TextBox>(f, "gpCC");
                 gpCC.Text = "3";
-                Chama(f, "gpA_KeyUp", gpCC, new KeyEventArgs(Keys.Return));
-                Assert.Equal(new Point(994, 129), Campo<UserSetaSema>(f, "ugG03").Location);
+                InicioTests.Clica(f, "gpA_KeyUp", gpCC, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new Point(994, 129), InicioTests.Campo<UserSetaSema>(f, "ugG03").Location);
             }
             finally { f.Close(); }
             var f2 = new FrmEmulador { sNomControlador = sNome, sPortaControlador = porta.ToString(), sIPControlador = "127.0.0.1" };
             f2.Show();
-            try { Assert.Equal(new Point(994, 129), Campo<UserSetaSema>(f2, "ugG03").Location); }
+            try { Assert.Equal(new Point(994, 129), InicioTests.Campo<UserSetaSema>(f2, "ugG03").Location); }
             finally { f2.Close(); }
         }
     }

@@ -6,9 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
-using System.Threading;
 using System.Windows.Forms;
-using MySqlConnector;
 using Xunit;
 
 namespace ProgramadorBBB.Tests
@@ -19,12 +17,11 @@ namespace ProgramadorBBB.Tests
     /// </summary>
     public class ExportaTests : IDisposable
     {
-        const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=DB_USER_PLACEHOLDER;Password=DB_PASSWORD_PLACEHOLDER";
         // The FTP tests' controller is on an address of this machine of their own (the serial unit only on 127.0.0.1).
         static readonly string sIp = "127.0." + (Process.GetCurrentProcess().Id % 240 + 10) + ".1";
         static readonly string sDisco = "/tmp/programadorbbb-ctl/" + sIp + "/disco/Hard Disk/RenraRex2017/";
         const string sPortatil = "/tmp/programadorbbb-ctl/127.0.0.1/portatil/";
-        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
+        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = ClasseDmlTests.sConn };
         readonly List<string> lMsgs = new List<string>();
         readonly System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
         readonly string sNome = "EX" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
@@ -33,25 +30,14 @@ namespace ProgramadorBBB.Tests
         readonly FrmExportaDados frm;
         string sControlador;
 
-        static object Sql(string sSql, params object[] p)
-        {
-            using (var cn = new MySqlConnection(sConn))
-            using (var cmd = new MySqlCommand(sSql + "; SELECT LAST_INSERT_ID();", cn))
-            {
-                cn.Open();
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
-
         public ExportaTests()
         {
             cmdBd.abreConn();
-            iCtrl = Convert.ToInt32(Sql("INSERT INTO Controladores (NomControlador, Localizacao) VALUES (@p0, 'teste export')", sNome));
-            Sql("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1')", iCtrl);
+            iCtrl = ClasseDmlTests.Ins("INSERT INTO Controladores (NomControlador, Localizacao) VALUES (@p0, 'teste export')", sNome);
+            ClasseDmlTests.Sql("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1')", iCtrl);
             sLogin = "u" + sNome.ToLower();
             sSenha = "s" + sNome;
-            iUsr = Convert.ToInt32(Sql("INSERT INTO Usuarios (NomUsuario, TxtLogin, TxtSenha) VALUES ('Teste Export', @p0, @p1)", sLogin, sSenha));
+            iUsr = ClasseDmlTests.Ins("INSERT INTO Usuarios (NomUsuario, TxtLogin, TxtSenha) VALUES ('Teste Export', @p0, @p1)", sLogin, sSenha);
             // Answers every dialog (Messagens and MessageBox) and keeps "<title>: <text>".
             tmr.Tick += (s, e) =>
             {
@@ -83,16 +69,14 @@ namespace ProgramadorBBB.Tests
             frm.Dispose();
             if (sControlador != null) Standin(sControlador, "stop");
             try { Directory.Delete(Local, true); } catch { }
-            Sql("DELETE FROM Aneis WHERE CodControlador = @p0; DELETE FROM Controladores WHERE CodControlador = @p0; DELETE FROM Usuarios WHERE CodUsuario = @p1", iCtrl, iUsr);
+            ClasseDmlTests.Sql("DELETE FROM Aneis WHERE CodControlador = @p0; DELETE FROM Controladores WHERE CodControlador = @p0; DELETE FROM Usuarios WHERE CodUsuario = @p1", iCtrl, iUsr);
             cmdBd.fechaConn();
         }
 
         static void Standin(string sEndereco, params string[] args)
         {
-            string sDir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(sDir, "stubs"))) sDir = Path.GetDirectoryName(sDir.TrimEnd('/'));
             var p = Process.Start(new ProcessStartInfo("bash", "stubs/ControladorExporta/controlador.sh " + string.Join(" ", args))
-            { WorkingDirectory = sDir, UseShellExecute = false, EnvironmentVariables = { ["BBB_IP"] = sEndereco } });
+            { WorkingDirectory = EmuladorTests.Raiz, UseShellExecute = false, EnvironmentVariables = { ["BBB_IP"] = sEndereco } });
             p.WaitForExit();
             Assert.Equal(0, p.ExitCode);
         }
@@ -108,11 +92,10 @@ namespace ProgramadorBBB.Tests
         // The export folder .\Xml\<controller>\ (the download writes .\XML\<controller>\, the same folder with MONO_IOMAP).
         string Local => Path.Combine(Environment.CurrentDirectory, "Xml", sNome);
 
-        T Campo<T>(string sNome) => (T)typeof(FrmExportaDados).GetField(sNome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        T Campo<T>(string sNome) => InicioTests.Campo<T>(frm, sNome);
 
-        void Clica(string sHandler, string sBotao) =>
-            typeof(FrmExportaDados).GetMethod(sHandler, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(frm, new object[] { Campo<Control>(sBotao), EventArgs.Empty });
+        // The handler run as a click on its button (btnExp_Click reads the sender's name).
+        void Clica(string sHandler, string sBotao) => InicioTests.Clica(frm, sHandler, Campo<Control>(sBotao), EventArgs.Empty);
 
         static string Md5(string sArq) => Convert.ToBase64String(MD5.Create().ComputeHash(File.ReadAllBytes(sArq)));
 
@@ -196,7 +179,7 @@ namespace ProgramadorBBB.Tests
             Controlador(false, "127.0.0.1");
             Campo<CheckBox>("ckESP").Checked = true;
             Clica("btnHora_Click", "btnHora");
-            for (int i = 0; i < 50 && !File.Exists(sPortatil + "comandos.txt"); i++) Thread.Sleep(100);
+            EmuladorTests.Espera(() => File.Exists(sPortatil + "comandos.txt"), 5000);
 
             Assert.Empty(lMsgs);
             Assert.Equal(File.ReadAllBytes("Lista.usr"), File.ReadAllBytes(sPortatil + "Lista.usr"));
@@ -218,8 +201,7 @@ namespace ProgramadorBBB.Tests
             {
                 Clica("btnExp_Click", "btnExp");
                 lMsgs.Clear();
-                frm.GetType().GetMethod("FrmExportaDados_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(frm, new object[] { frm, new KeyEventArgs(Keys.F10) });
+                InicioTests.Clica(frm, "FrmExportaDados_KeyUp", frm, new KeyEventArgs(Keys.F10));
                 Clica("button1_Click", "btnUPLoad");
                 Assert.Equal("A", File.ReadAllText(sDisco + "../StartUp/a.exe"));
                 Assert.Equal("B", File.ReadAllText(sDisco + "b.exe"));

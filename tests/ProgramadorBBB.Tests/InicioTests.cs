@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -18,20 +17,21 @@ namespace ProgramadorBBB.Tests
     // The start and the main screens (issue 5): login, XML import, areas, Assistente checks, XLSX.
     public class InicioTests
     {
-        const BindingFlags BF = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        const BindingFlags BF = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 
-        static ClasseDml Conexao()
+        // A field or handler of the object's class or of a base class (FrmAneisPlanosEspecial keeps FrmAneisPlanos' private ones there).
+        static M Membro<M>(object o, string n, Func<Type, M> busca) where M : MemberInfo
         {
-            var c = new ClasseDml();
-            c.sqlConnectionString = "Data Source=" + ConfigurationManager.AppSettings["Servidor-Sql"] + ";Initial Catalog=" +
-                ConfigurationManager.AppSettings["Banco-SQL"] + ";Password=YOUR_DB_PASSWORD;User ID=NWT46";
-            c.abreConn();
-            Assert.Null(c.SError);
-            return c;
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+                if (busca(t) is M m) return m;
+            throw new MissingMemberException(o.GetType().Name, n);
         }
 
-        internal static T Campo<T>(object o, string n) => (T)o.GetType().GetField(n, BF).GetValue(o);
-        internal static void Clica(object o, string metodo) => o.GetType().GetMethod(metodo, BF).Invoke(o, new object[] { null, EventArgs.Empty });
+        internal static T Campo<T>(object o, string n) => (T)Membro(o, n, t => t.GetField(n, BF)).GetValue(o);
+
+        // Runs a handler with the given arguments, by default (null, EventArgs.Empty).
+        internal static void Clica(object o, string metodo, params object[] args) =>
+            Membro(o, metodo, t => t.GetMethod(metodo, BF)).Invoke(o, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
 
         // Runs act and answers every dialog it opens (Messagens' FrmAviso: Sim/OK or Não; any
         // other modal form is closed); returns the texts they showed.
@@ -57,7 +57,7 @@ namespace ProgramadorBBB.Tests
             return msgs;
         }
 
-        static void Xml(string pasta, string proc, string colunas, params object[][] linhas)
+        internal static void Xml(string pasta, string proc, string colunas, params object[][] linhas)
         {
             var ds = new DataSet();
             var dt = ds.Tables.Add("Table");
@@ -148,7 +148,7 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void ImportaPastaXmlEReimportaControladorExistente()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "IMP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             string pasta = Pasta(nome);
 
@@ -171,7 +171,7 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void ImportacaoQueFalhaNoMeioDesfazTudo()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "IMP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             string pasta = Pasta(nome);
             File.Delete(Path.Combine(pasta, "PPSelPlanosPG.xml"));
@@ -180,13 +180,13 @@ namespace ProgramadorBBB.Tests
             Assert.Equal("0", CodControlador(cmdBd, nome));
             // the connection is out of the transaction: what runs next is kept
             Importa(cmdBd, Pasta(nome + "B"));
-            Assert.NotEqual("0", Conexao().Exevalue("PPSelChecaControladorXML", "'" + nome + "B'"));
+            Assert.NotEqual("0", ClasseDmlTests.Conecta().Exevalue("PPSelChecaControladorXML", "'" + nome + "B'"));
         }
 
         [Fact]
         public void AreaSalvaAlteraEExclui()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "AREA " + Guid.NewGuid().ToString("N").Substring(0, 8);
             Func<int> conta = () => cmdBd.Excsel("PPSelAreas", "").Tables[0].Select("NomArea LIKE '" + nome + "%'").Length;
             using (var frm = new FrmAreaControlador { cmdBd = cmdBd })
@@ -215,14 +215,14 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void AreaRecebeERetiraControladorELimpaPoligono()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "ARC" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Importa(cmdBd, Pasta(nome));
             string cod = CodControlador(cmdBd, nome);
             cmdBd.ExecmdProc("PPInsAreas", "'" + nome + "','AG','0'");
             string area = cmdBd.Excsel("PPSelAreas", "").Tables[0].Select("NomArea = '" + nome + "'")[0]["CodArea"].ToString();
             // the map editor that draws the polygon is not in the tree
-            Poligono(cmdBd, "INSERT INTO Poligono (CodArea, NumSeq) VALUES (@a, 1), (@a, 2)", area);
+            ClasseDmlTests.Valor("INSERT INTO Poligono (CodArea, NumSeq) VALUES (@p0, 1), (@p0, 2)", area);
             using (var frm = new FrmAreaControlador { cmdBd = cmdBd })
             {
                 frm.Show();
@@ -244,7 +244,7 @@ namespace ProgramadorBBB.Tests
                 Assert.Contains(disp.Items.Cast<DataRowView>(), r => r["NomControlador"].ToString() == nome);
 
                 Assert.Equal(new[] { "Limpar Area Mapa??" }, Responde(() => Clica(frm, "button1_Click")));
-                Assert.Equal("0", Poligono(cmdBd, "SELECT COUNT(*) FROM Poligono WHERE CodArea = @a", area));
+                Assert.Equal("0", ClasseDmlTests.Valor("SELECT COUNT(*) FROM Poligono WHERE CodArea = @p0", area));
             }
         }
 
@@ -252,7 +252,7 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void SelecionarDeQualquerLinhaDeixaOControladorNaFaixa()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             foreach (var n in new[] { "SEL", "SEM" }) Importa(cmdBd, Pasta(n + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper()));
             using (var frm = new FrmPrincipal { cmdBd = cmdBd })
             {
@@ -272,7 +272,7 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void AreaTrocaDeTipoDeQualquerLinha()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "TIP" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             foreach (var t in new[] { "SA", "SA", "AG" }) cmdBd.ExecmdProc("PPInsAreas", "'" + nome + "','" + t + "','0'");
             using (var frm = new FrmAreaControlador { cmdBd = cmdBd })
@@ -289,21 +289,10 @@ namespace ProgramadorBBB.Tests
             }
         }
 
-        static string Poligono(ClasseDml cmdBd, string sql, string area)
-        {
-            using (var cn = new MySqlConnector.MySqlConnection(cmdBd.sqlConnectionString))
-            using (var cmd = new MySqlConnector.MySqlCommand(sql, cn))
-            {
-                cn.Open();
-                cmd.Parameters.AddWithValue("@a", area);
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         [Fact]
         public void VerificacaoQueDizNaoBloqueiaExportacao()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "ASS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Importa(cmdBd, Pasta(nome));
             Importa(cmdBd, Pasta(nome + "N", false));
@@ -328,7 +317,7 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void ProgramacaoGravaXlsxComOsDadosDoAssistente()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "XLS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Importa(cmdBd, Pasta(nome));
             using (var frm = Assistente(cmdBd, CodControlador(cmdBd, nome), nome))
@@ -349,7 +338,7 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void ProgramacaoFechaOAguardeNoAssistenteModal()
         {
-            var cmdBd = Conexao();
+            var cmdBd = ClasseDmlTests.Conecta();
             string nome = "XLM" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Importa(cmdBd, Pasta(nome));
             var frm = new FrmAssistente { cmdBd = cmdBd, frm = new FrmPrincipal { cmdBd = cmdBd }, sIDControlador = CodControlador(cmdBd, nome), sNomControlador = nome, sGrupoUsr = "15" };

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ClassRotinaSema;
@@ -286,16 +285,6 @@ namespace ProgramadorBBB.Tests
             }
         }
 
-        static T Campo<T>(object o, string sNome)
-        {
-            return (T)o.GetType().GetField(sNome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Clica(Form f, string sMetodo)
-        {
-            f.GetType().GetMethod(sMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
-        }
-
         [Fact]
         public void EmuladorRodaUmMotorPorAnelComSeusGruposFocais()
         {
@@ -307,23 +296,18 @@ namespace ProgramadorBBB.Tests
             using (FrmEmuladorNT f = new FrmEmuladorNT { sNomeControlador = p.sNome, bSimulacaoXml = true })
             {
                 f.Show();
-                Clica(f, "btnIniciar_Click");
-                ListBox lbx = Campo<ListBox>(f, "lbxEventos");
-                DateTime dLimite = DateTime.Now.AddSeconds(10);
+                InicioTests.Clica(f, "btnIniciar_Click");
+                ListBox lbx = InicioTests.Campo<ListBox>(f, "lbxEventos");
                 Func<string, bool> bTem = s => lbx.Items.Cast<string>().Any(i => i.EndsWith(s));
-                while (!(bTem("Anel 1: Sequência de Start: 1") && bTem("Anel 2: Sequência de Start: 2")) && DateTime.Now < dLimite)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
+                EmuladorTests.Espera(() => bTem("Anel 1: Sequência de Start: 1") && bTem("Anel 2: Sequência de Start: 2"), 10000);
                 Thread.Sleep(200);
                 Application.DoEvents();
-                Control[] aAneis = Campo<FlowLayoutPanel>(f, "pnlAneis").Controls.Cast<Control>().ToArray();
+                Control[] aAneis = InicioTests.Campo<FlowLayoutPanel>(f, "pnlAneis").Controls.Cast<Control>().ToArray();
                 Assert.Equal(2, aAneis.Length);
                 Assert.Equal(new[] { "GF01:010", "GF02:010" }, aAneis[0].Controls.OfType<UGFocal>().Select(g => g.sIDGrupo + ":" + g.sStatus));
                 Assert.Equal(new[] { "GF03:010", "GF04:010" }, aAneis[1].Controls.OfType<UGFocal>().Select(g => g.sIDGrupo + ":" + g.sStatus));
                 Assert.True(bTem("Anel 1: Sequência de Start: 1") && bTem("Anel 2: Sequência de Start: 2"));
-                Clica(f, "btnParar_Click");
+                InicioTests.Clica(f, "btnParar_Click");
                 Assert.EndsWith("Emulação parada", (string)lbx.Items[0]);
                 f.Close();
             }
@@ -337,10 +321,10 @@ namespace ProgramadorBBB.Tests
             using (FrmEmuladorNT f = new FrmEmuladorNT { sNomeControlador = p.sNome, bSimulacaoXml = true })
             {
                 f.Show();
-                Clica(f, "btnIniciar_Click");
-                Assert.Contains("Erro: arquivo de programação faltando em .\\Xml\\" + p.sNome, (string)Campo<ListBox>(f, "lbxEventos").Items[0]);
-                Assert.Empty(Campo<FlowLayoutPanel>(f, "pnlAneis").Controls);
-                Assert.False(Campo<Button>(f, "btnParar").Enabled);
+                InicioTests.Clica(f, "btnIniciar_Click");
+                Assert.Contains("Erro: arquivo de programação faltando em .\\Xml\\" + p.sNome, (string)InicioTests.Campo<ListBox>(f, "lbxEventos").Items[0]);
+                Assert.Empty(InicioTests.Campo<FlowLayoutPanel>(f, "pnlAneis").Controls);
+                Assert.False(InicioTests.Campo<Button>(f, "btnParar").Enabled);
                 f.Close();
             }
         }

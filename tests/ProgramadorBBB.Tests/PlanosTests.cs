@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using MySqlConnector;
 using Xunit;
 
 namespace ProgramadorBBB.Tests
@@ -14,8 +12,7 @@ namespace ProgramadorBBB.Tests
     /// </summary>
     public class PlanosTests : IDisposable
     {
-        const string sConn = "Data Source=127.0.0.1;Initial Catalog=ProgramadorBBB;User ID=DB_USER_PLACEHOLDER;Password=DB_PASSWORD_PLACEHOLDER";
-        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = sConn };
+        readonly ClassDados.ClasseDml cmdBd = new ClassDados.ClasseDml { sqlConnectionString = ClasseDmlTests.sConn };
         readonly List<string> lMsgs = new List<string>();
         readonly Timer tmr = new Timer { Interval = 50 };
         Form frm;
@@ -44,9 +41,9 @@ namespace ProgramadorBBB.Tests
             };
             tmr.Start();
             string sNome = "TPL" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            iCtrl = Ins("INSERT INTO Controladores (NomControlador, Localizacao) VALUES (@p0, 'teste')", sNome);
-            iAnel1 = Ins("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1')", iCtrl);
-            iAnel2 = Ins("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN02', 'a2')", iCtrl);
+            iCtrl = ClasseDmlTests.Ins("INSERT INTO Controladores (NomControlador, Localizacao) VALUES (@p0, 'teste')", sNome);
+            iAnel1 = ClasseDmlTests.Ins("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN01', 'a1')", iCtrl);
+            iAnel2 = ClasseDmlTests.Ins("INSERT INTO Aneis (CodControlador, IDAnel, Localizacao) VALUES (@p0, 'AN02', 'a2')", iCtrl);
         }
 
         public void Dispose()
@@ -56,58 +53,21 @@ namespace ProgramadorBBB.Tests
             cmdBd.fechaConn();
         }
 
-        static object Sql(string sSql, params object[] p)
-        {
-            using (var cn = new MySqlConnection(sConn))
-            using (var cmd = new MySqlCommand(sSql + "; SELECT LAST_INSERT_ID();", cn))
-            {
-                cn.Open();
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        static int Ins(string sSql, params object[] p) => Convert.ToInt32(Sql(sSql, p));
-
-        static string Valor(string sSql, params object[] p)
-        {
-            using (var cn = new MySqlConnection(sConn))
-            using (var cmd = new MySqlCommand(sSql, cn))
-            {
-                cn.Open();
-                for (int i = 0; i < p.Length; i++) cmd.Parameters.AddWithValue("@p" + i, p[i]);
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
-        }
-
         T Abre<T>(T f) where T : Form
         {
             frm = f;
             f.GetType().GetField("cmdBd").SetValue(f, cmdBd);
-            ((Label)f.GetType().GetField("lblId").GetValue(f)).Text = iCtrl.ToString();
+            InicioTests.Campo<Label>(f, "lblId").Text = iCtrl.ToString();
             f.Show();
             Application.DoEvents();
             return f;
         }
 
-        static FieldInfo Campo(Type t, string sNome)
-        {
-            for (; t != null; t = t.BaseType)
-            {
-                FieldInfo fi = t.GetField(sNome, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (fi != null) return fi;
-            }
-            throw new ArgumentException(sNome);
-        }
-
-        T C<T>(string sNome) => (T)Campo(frm.GetType(), sNome).GetValue(frm);
+        T C<T>(string sNome) => InicioTests.Campo<T>(frm, sNome);
 
         void Clique(string sBotao)
         {
-            MethodInfo mi = null;
-            for (Type t = frm.GetType(); mi == null; t = t.BaseType)
-                mi = t.GetMethod(sBotao + "_Click", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-            mi.Invoke(frm, new object[] { null, EventArgs.Empty });
+            InicioTests.Clica(frm, sBotao + "_Click");
             Application.DoEvents();
         }
 
@@ -130,8 +90,8 @@ namespace ProgramadorBBB.Tests
         [Fact]
         public void PlanoNormalComEstagioEGrupoAtivo()
         {
-            int iEst = Ins("INSERT INTO Estagios (CodAnel, IDEstagio, DPrioritaria, TMPE) VALUES (@p0, 'ES01', 0, 5)", iAnel2);
-            int iGrp = Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01')", iAnel2);
+            int iEst = ClasseDmlTests.Ins("INSERT INTO Estagios (CodAnel, IDEstagio, DPrioritaria, TMPE) VALUES (@p0, 'ES01', 0, 5)", iAnel2);
+            int iGrp = ClasseDmlTests.Ins("INSERT INTO Grupos (CodAnel, CodComponente, IDComponente) VALUES (@p0, 1, 'GF01')", iAnel2);
             Abre(new FrmAneisPlanos());
             Anel2();
             Clique("btnAddP");
@@ -139,7 +99,7 @@ namespace ProgramadorBBB.Tests
             C<TextBox>("txtNumCiclo").Text = "60"; C<TextBox>("txtNumDefasagem").Text = "5"; C<ComboBox>("cboTbEntreVerdes").Text = "2";
             Clique("btnAltP");
             SemFalha();
-            Assert.Equal("TFCO|60|5|2", Valor("SELECT CONCAT_WS('|', DomModo, NumCiclo, NumDefasagem, TbEntreVerdes) FROM Planos WHERE CodAnel = @p0 AND IDPlano = 'PN05'", iAnel2));
+            Assert.Equal("TFCO|60|5|2", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', DomModo, NumCiclo, NumDefasagem, TbEntreVerdes) FROM Planos WHERE CodAnel = @p0 AND IDPlano = 'PN05'", iAnel2));
 
             Clique("btnAddPE");
             Escolhe("CboEstagio", iEst);
@@ -147,7 +107,7 @@ namespace ProgramadorBBB.Tests
             C<CheckBox>("ckDispensavel").Checked = true; C<ComboBox>("cboEstagioAlter").Text = "A";
             Clique("btnAltPE");
             SemFalha();
-            Assert.Equal("1|25|3|1|A", Valor("SELECT CONCAT_WS('|', NumSeq, TempoVD, TempoETV, DomDispensavel, DomEstagioAlter) FROM PlanoEstagio pe JOIN Planos p ON p.CodPlano = pe.CodPlano WHERE p.CodAnel = @p0 AND pe.CodEstagio = @p1", iAnel2, iEst));
+            Assert.Equal("1|25|3|1|A", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', NumSeq, TempoVD, TempoETV, DomDispensavel, DomEstagioAlter) FROM PlanoEstagio pe JOIN Planos p ON p.CodPlano = pe.CodPlano WHERE p.CodAnel = @p0 AND pe.CodEstagio = @p1", iAnel2, iEst));
             // The Assistente's checks of ring 2 see the plan, and a cycle of 60 s that the 28 s stage does not fill.
             Assert.Equal("1", cmdBd.Exevalue("PPSelQtPlanos", iCtrl + ",2"));
             Assert.Equal("não", cmdBd.Exevalue("PPSelPlanosEstagiosTempo", iCtrl + ",2"));
@@ -155,7 +115,7 @@ namespace ProgramadorBBB.Tests
             C<CheckBox>("ckAtivo").Checked = true;
             Clique("btnAltG");
             SemFalha();
-            Assert.Equal("True", Valor("SELECT DomAtivo FROM PlanoGrupos pg JOIN Planos p ON p.CodPlano = pg.CodPlano WHERE p.CodAnel = @p0 AND pg.CodGrupo = @p1", iAnel2, iGrp));
+            Assert.Equal("True", ClasseDmlTests.Valor("SELECT DomAtivo FROM PlanoGrupos pg JOIN Planos p ON p.CodPlano = pg.CodPlano WHERE p.CodAnel = @p0 AND pg.CodGrupo = @p1", iAnel2, iGrp));
             Assert.True(C<CheckBox>("ckAtivo").Checked);
         }
 
@@ -169,12 +129,12 @@ namespace ProgramadorBBB.Tests
             Assert.Contains("Atenção: Plano Inválido!", lMsgs);
             C<TextBox>("txtIDPlano").Text = "PN97";
             Clique("btnAltP");
-            Assert.Equal("TFIS|40", Valor("SELECT CONCAT_WS('|', DomModo, NumCiclo) FROM Planos WHERE CodAnel = @p0 AND IDPlano = 'PN97'", iAnel1));
+            Assert.Equal("TFIS|40", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', DomModo, NumCiclo) FROM Planos WHERE CodAnel = @p0 AND IDPlano = 'PN97'", iAnel1));
         }
 
         int Evento(bool bDataEspecial, DateTime dData, params string[] sDias)
         {
-            int iPlano = Ins("INSERT INTO Planos (CodAnel, IDPlano, DomModo, NumCiclo, NumDefasagem, TbEntreVerdes) VALUES (@p0, 'PN01', 'TFIS', 60, 0, 1)", iAnel2);
+            int iPlano = ClasseDmlTests.Ins("INSERT INTO Planos (CodAnel, IDPlano, DomModo, NumCiclo, NumDefasagem, TbEntreVerdes) VALUES (@p0, 'PN01', 'TFIS', 60, 0, 1)", iAnel2);
             Abre(new FrmAneisEventos());
             Anel2();
             C<CheckBox>("ckDatasEspecial").Checked = bDataEspecial;
@@ -192,7 +152,7 @@ namespace ProgramadorBBB.Tests
         public void TabelaHorariaGravaNoAnelEscolhido()
         {
             int iPlano = Evento(false, DateTime.Today, "ck2a", "ck6a");
-            Assert.Equal(iAnel2 + "|S___S__|06:30:00|" + iPlano, Valor("SELECT CONCAT_WS('|', e.CodAnel, DiaSemana, HorInicio, CodPlano) FROM Eventos e JOIN Aneis a ON a.CodAnel = e.CodAnel WHERE a.CodControlador = @p0", iCtrl));
+            Assert.Equal(iAnel2 + "|S___S__|06:30:00|" + iPlano, ClasseDmlTests.Valor("SELECT CONCAT_WS('|', e.CodAnel, DiaSemana, HorInicio, CodPlano) FROM Eventos e JOIN Aneis a ON a.CodAnel = e.CodAnel WHERE a.CodControlador = @p0", iCtrl));
             Assert.Equal(1, C<BindingSource>("bdsEventos").Count);
         }
 
@@ -201,14 +161,14 @@ namespace ProgramadorBBB.Tests
         {
             // 2026-12-19 is a Saturday: the day ticked by hand (Monday) gives way to it.
             Evento(true, new DateTime(2026, 12, 19), "ck2a");
-            Assert.Equal("_____S_|2026-12-19", Valor("SELECT CONCAT_WS('|', DiaSemana, DATE(DatEvento)) FROM Eventos WHERE CodAnel = @p0", iAnel2));
+            Assert.Equal("_____S_|2026-12-19", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', DiaSemana, DATE(DatEvento)) FROM Eventos WHERE CodAnel = @p0", iAnel2));
         }
 
         [Fact]
         public void DetetorGravaEExclui()
         {
-            int iComp = Convert.ToInt32(Valor("SELECT CodComponente FROM Componentes WHERE DomTipo = 'DV' LIMIT 1"));
-            int iEst = Ins("INSERT INTO Estagios (CodAnel, IDEstagio, DPrioritaria, TMPE) VALUES (@p0, 'ES01', 1, 5)", iAnel1);
+            int iComp = Convert.ToInt32(ClasseDmlTests.Valor("SELECT CodComponente FROM Componentes WHERE DomTipo = 'DV' LIMIT 1"));
+            int iEst = ClasseDmlTests.Ins("INSERT INTO Estagios (CodAnel, IDEstagio, DPrioritaria, TMPE) VALUES (@p0, 'ES01', 1, 5)", iAnel1);
             Abre(new FrmAneisDetetores());
             Clique("btnAddD");
             Escolhe("cboComponente", iComp);
@@ -217,30 +177,30 @@ namespace ProgramadorBBB.Tests
             C<TextBox>("NumTempoFalhaSim").Text = "15"; C<TextBox>("NumTempoFalhaNao").Text = "3";
             Clique("btnAltD");
             SemFalha();
-            Assert.Equal("DT01|" + iComp + "|1|15|3", Valor("SELECT CONCAT_WS('|', IDDetetor, CodComponente, DomFalha, NumTempoFalhaSim, NumTempoFalhaNao) FROM Detetores WHERE CodAnel = @p0", iAnel1));
+            Assert.Equal("DT01|" + iComp + "|1|15|3", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', IDDetetor, CodComponente, DomFalha, NumTempoFalhaSim, NumTempoFalhaNao) FROM Detetores WHERE CodAnel = @p0", iAnel1));
             Clique("btnDeD");
             SemFalha();
-            Assert.Equal("0", Valor("SELECT COUNT(*) FROM Detetores WHERE CodAnel = @p0", iAnel1));
+            Assert.Equal("0", ClasseDmlTests.Valor("SELECT COUNT(*) FROM Detetores WHERE CodAnel = @p0", iAnel1));
         }
 
         [Fact]
         public void GrupoDetetoresComDetetor()
         {
-            int iEst = Ins("INSERT INTO Estagios (CodAnel, IDEstagio, DPrioritaria, TMPE) VALUES (@p0, 'ES01', 1, 5)", iAnel1);
-            int iDet = Ins("INSERT INTO Detetores (CodAnel, IDDetetor, CodComponente, CodEstagio) VALUES (@p0, 'DT01', 3, @p1)", iAnel1, iEst);
+            int iEst = ClasseDmlTests.Ins("INSERT INTO Estagios (CodAnel, IDEstagio, DPrioritaria, TMPE) VALUES (@p0, 'ES01', 1, 5)", iAnel1);
+            int iDet = ClasseDmlTests.Ins("INSERT INTO Detetores (CodAnel, IDDetetor, CodComponente, CodEstagio) VALUES (@p0, 'DT01', 3, @p1)", iAnel1, iEst);
             Abre(new FrmAneisDetetoresGrupos());
             Clique("btnAddGD");
             Escolhe("CboEstagio", iEst);
             C<TextBox>("txtPesoGD").Text = "2";
             Clique("btnAltGD");
             SemFalha();
-            Assert.Equal("GD001|" + iEst + "|2", Valor("SELECT CONCAT_WS('|', IDGrupoDet, CodEstagio, NumPesoG) FROM GrupoDet WHERE CodAnel = @p0", iAnel1));
+            Assert.Equal("GD001|" + iEst + "|2", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', IDGrupoDet, CodEstagio, NumPesoG) FROM GrupoDet WHERE CodAnel = @p0", iAnel1));
 
             C<ListBox>("lbxDetDisp").SelectedValue = iDet;
             C<TextBox>("txtNumHWDet").Text = "1,5"; C<TextBox>("txtPesoDet").Text = "1";
             Clique("btnInsD");
             SemFalha();
-            Assert.Equal("1", Valor("SELECT dg.NumHW = 1.5 FROM DetetoresGrupo dg JOIN GrupoDet g ON g.CodGrupoDet = dg.CodGrupoDet WHERE g.CodAnel = @p0 AND dg.CodDetetor = @p1", iAnel1, iDet));
+            Assert.Equal("1", ClasseDmlTests.Valor("SELECT dg.NumHW = 1.5 FROM DetetoresGrupo dg JOIN GrupoDet g ON g.CodGrupoDet = dg.CodGrupoDet WHERE g.CodAnel = @p0 AND dg.CodDetetor = @p1", iAnel1, iDet));
         }
     }
 }
