@@ -363,7 +363,7 @@ namespace ClassRotinaSema
                 // counting from the first day.
                 if (Data24h == DataUnix)
                     Data24h = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0, DateTimeKind.Local);
-                return (long)(DateTime.UtcNow - Data24h).TotalSeconds;
+                return (long)(DateTime.Now - Data24h).TotalSeconds;
             }
         }
 
@@ -757,7 +757,7 @@ namespace ClassRotinaSema
                         // the Unix epoch, then shifted by the offset, so controllers sharing the
                         // clock fall on the same cycle boundaries.
                         int iRestoC = (int)(iSegundos % dCiclos);
-                        iRestoC = iRestoC + iComp;
+                        iRestoC = iComp - iRestoC;
                         dtPlano = dtPlano.AddSeconds(iRestoC);
                     }
 
