@@ -30,6 +30,7 @@ namespace ClassRotinaSema
             // receives the binding source itself, not the loop index.
             for (Int32 I = 0; I < bdsPlanoEstagiosF.Count; I++)
             {
+                bdsPlanoEstagiosF.Position = I;
                 iValorRetorno += getiValor(ref bdsPlanoEstagiosF, "TempoVD");
                 iTempoTravs+=5;
             }
