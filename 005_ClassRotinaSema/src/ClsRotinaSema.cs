@@ -850,6 +850,8 @@ namespace ClassRotinaSema
                         // iTAm and iTVm come back from the last row read, not from the row with
                         // the largest sum. Only the returned value is the maximum, and it is not
                         // used further here.
+                        iTAm = 0;
+                        iTVm = 0;
                         iTOAm = TMaxEntVerdes(sUEstagioOld, sUltEstObj, ref iTAm, ref iTVm);
                         // Total ticks for the stage are its green time plus amber plus red
                         // clearance. For example, TempoVD 20, amber 3 and red 2 give 25 ticks, 5
