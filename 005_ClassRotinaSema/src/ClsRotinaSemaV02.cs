@@ -270,9 +270,9 @@ namespace ClassRotinaSema
 		{
 			iErroCountInterno++;
 			sErro="Erro ("+sSource+"): "+sErro;
-			// bErro is assigned, not OR-ed, so a call made while the count is 3 or less clears an
-			// error set elsewhere.
-			bErro=(iErroCountInterno>3);
+			// bErro is OR-ed, so a call made while the count is 3 or less keeps an error set
+			// elsewhere.
+			bErro=bErro || (iErroCountInterno>3);
 			AddLog(sErro);
 			if(OnErro!=null)
 				OnErro(sErro,iIDAnel);
@@ -329,16 +329,16 @@ namespace ClassRotinaSema
 					DataSet ds2=new DataSet();
 					DataSet ds3=new DataSet();
 					DataSet ds4=new DataSet();
-					if(binds1!=null) binds1.Dispose();
-					if(binds2!=null) binds2.Dispose();
-					if(binds3!=null) binds3.Dispose();
-					if(binds4!=null) binds4.Dispose();
-					// All four sets are read before any new BindingSource is assigned. If a read
-					// throws, the references keep the already disposed sources.
+					// All four sets are read before the old sources are disposed. If a read
+					// throws, the references keep the old sources.
 					lerXml(ds1,sXML);
 					lerXml(ds2,sXML);
 					lerXml(ds3,sXML);
 					lerXml(ds4,sXML);
+					if(binds1!=null) binds1.Dispose();
+					if(binds2!=null) binds2.Dispose();
+					if(binds3!=null) binds3.Dispose();
+					if(binds4!=null) binds4.Dispose();
 					binds1=new BindingSource();
 					binds2=new BindingSource();
 					binds3=new BindingSource();
@@ -2814,12 +2814,11 @@ namespace ClassRotinaSema
 					string sOrigem=sEstagioAnterior;
 					string sIDEstagio=sEstagio;
 					int iTbEntreVerdes=getiValor(ref bdsPlanoEstagiosF,"TbEntreVerdes");
-					// In actuated mode the minimum green is read from the running cursor, not from
-					// the row being summed.
+					// In actuated mode the minimum green is read from the row being summed.
 					if(sDomModoPlano!="ATUA")
 						iTotalVerdes+=getiValor(ref bdsPlanoEstagiosF,"TempoVD");
 					else
-						iTotalVerdes+=getiValor(ref bdsPlanoEstagios,"TempoMinVD");
+						iTotalVerdes+=getiValor(ref bdsPlanoEstagiosF,"TempoMinVD");
 					iTotalEntreVerdes+=setEntreverdes(iNAnel,0,iTbEntreVerdes,sOrigem,sIDEstagio,true);
 				}
 				else
