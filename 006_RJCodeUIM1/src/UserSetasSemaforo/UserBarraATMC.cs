@@ -100,6 +100,7 @@ namespace UserSetasSemaforo {
                     if ((pgb.Width + pgb.Left) >= this.Width) {
                         iPn = 0;
                         iLeft = 0;
+                        for (int i = this.Controls.Count - 1; i >= 0; i--) this.Controls[i].Dispose();
                         this.Controls.Clear();
                         createLabel();
                         Panel newP = new Panel();
