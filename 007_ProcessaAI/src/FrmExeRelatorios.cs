@@ -442,13 +442,13 @@ namespace ProcessaAI
             string sParams = "";
             for (int x = 0; x < 7; x++)
             {
-                if (param[x] != "")
+                if (x <= j)
                 {
                     if (sParams != "") sParams = sParams + ",";
                     // Each non-empty value is quoted and its single quotes doubled, so O'Neil
-                    // becomes 'O''Neil'. Empty values are dropped entirely, which shifts every
-                    // later value one place left in the procedure call.
-                    sParams = sParams + "'" + param[x].Replace("'", "''") + "'";
+                    // becomes 'O''Neil'. Empty values are passed as NULL so every later value
+                    // keeps its place in the procedure call.
+                    sParams = sParams + (param[x] == "" ? "NULL" : "'" + param[x].Replace("'", "''") + "'");
                 }
             }
             //Consulta
