@@ -143,14 +143,14 @@ namespace PlanosNTWeb.Services
             foreach (var est in estSorted)
             {
                 if (row > 36) break;
-                // Only as many phase columns as there are groups are written, at most thirteen.
-                // Columns past the group count keep whatever the template holds, and groups beyond
+                // Only as many phase columns as there are groups are marked, at most thirteen.
+                // Columns past the group count are cleared, and groups beyond
                 // thirteen are dropped.
-                for (int c = 0; c < FaseCols.Length && c < gruposFaseCommand.Count; c++)
+                for (int c = 0; c < FaseCols.Length; c++)
                 {
                     var col = FaseCols[c];
-                    var codGrupo = gruposFaseCommand[c];
-                    var marca = pares.Contains((est.CodEstagio, codGrupo));
+                    var marca = c < gruposFaseCommand.Count
+                        && pares.Contains((est.CodEstagio, gruposFaseCommand[c]));
                     var cell = ws.Cell($"{col}{row}");
                     if (marca) cell.Value = "X";
                     else cell.Clear(XLClearOptions.Contents);
@@ -216,6 +216,9 @@ namespace PlanosNTWeb.Services
             if (plano == null)
             {
                 ws.Cell($"{colAA}{banda.LinhaTitulo}").Clear(XLClearOptions.Contents);
+                ws.Cell($"{colAM}{banda.LinhaTitulo}").Clear(XLClearOptions.Contents);
+                ws.Cell($"{colVE}{banda.LinhaTitulo}").Clear(XLClearOptions.Contents);
+                ws.Cell($"{colVD}{banda.LinhaSeq}").Clear(XLClearOptions.Contents);
                 for (int slot = 0; slot < 8; slot++)
                 {
                     int row = banda.LinhaDadoInicial + slot;
