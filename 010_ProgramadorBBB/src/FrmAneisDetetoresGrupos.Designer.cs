@@ -1086,7 +1086,7 @@ namespace ProgramadorBBB
         private void btnAltGD_Click(object sender, EventArgs e)
         {
              
-            if (CboEstagio.SelectedValue.ToString() == "")
+            if (CboEstagio.SelectedValue == null || CboEstagio.SelectedValue.ToString() == "")
                 Clmsg.frmA.sMsg = "Selecione Estágio!";
             
             else
