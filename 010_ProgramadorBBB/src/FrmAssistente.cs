@@ -564,7 +564,7 @@ namespace ProgramadorBBB
                 BindingSource binds = new BindingSource();
                 updatBds(ref binds, sProc, sIDControlador);
                 DataSet dss = (DataSet)binds.DataSource;
-                if (dss.Tables.Count > 0)
+                if (dss != null && dss.Tables.Count > 0)
                     abas[sProc] = dss.Tables[0];
                 // Keeps the message form responsive while the procedures run one after another.
                 Application.DoEvents();
