@@ -85,7 +85,7 @@ namespace ProgramadorBBB
             this.lbxContrDisp.DataSource = ds.Tables[0];
             this.lbxContrDisp.DisplayMember = "NomControlador";
             this.lbxContrDisp.ValueMember = "CodControlador";
-            lbxContrDisp.SelectedIndex = iPos;
+            lbxContrDisp.SelectedIndex = Math.Min(iPos, lbxContrDisp.Items.Count - 1);
 
             DataSet ds1 = cmdBd.Excsel("PPSelAreaControladorArea", "'" + iArea.ToString() + "','" + sDomTipo + "'");
             this.lbxContArea.DataSource = ds1.Tables[0];
@@ -99,9 +99,6 @@ namespace ProgramadorBBB
         {
             cliLog("Iniciando Sistema Controle por Área..");
 
-            string strParam = sIDControlador + "," + sCodUsuario + ",'MODULO FORÇAMENTO PLANOS AREA', 'CM'";
-            cmdBd.ExecmdProc("PPRegAuditoriaComandoCental", strParam);
-
             if (cmdBd == null)
             {
                 cmdBd = new ClassDados.ClasseDml();
@@ -114,6 +111,9 @@ namespace ProgramadorBBB
                     MessageBox.Show(cmdBd.SError, "Erro BD", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
             }
+
+            string strParam = sIDControlador + "," + sCodUsuario + ",'MODULO FORÇAMENTO PLANOS AREA', 'CM'";
+            cmdBd.ExecmdProc("PPRegAuditoriaComandoCental", strParam);
 
             updatBds(ref bdsAneis, "PPSelAreas", "");
             if (bdsAneis != null)
