@@ -104,7 +104,13 @@ namespace ProgramadorBBB
             // packets.
             string sMsg = Encoding.ASCII.GetString(cliSk.ReceivedBytes);
 
-            atualizaGrupos(sMsg);
+            try
+            {
+                this.BeginInvoke(new LogDeleg(atualizaGrupos), sMsg);
+            }
+            catch
+            {
+            }
         }
 
         private void cliSk_OnConnect(System.Net.Sockets.Socket soc)
