@@ -536,7 +536,10 @@ namespace ProgramadorBBB {
                 for (int c = 0; c < dsXml.Tables[0].Rows.Count; c++) {
                     sProc = dsXml.Tables[0].Rows[c]["NomProcedure"].ToString();
 
-                    updatBds(ref bdsDados, sProc, sIDControlador);
+                    if (!updatBds(ref bdsDados, sProc, sIDControlador)) {
+                        sFileHash.Close();
+                        throw new Exception("Falha: " + sProc);
+                    }
                     ds = (DataSet)bdsDados.DataSource;
 
                     sNomArquivo = @".\Xml\" + sNomControlador + @"\" + sProc + ".xml";
