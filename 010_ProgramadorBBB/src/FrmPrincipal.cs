@@ -73,7 +73,8 @@ namespace ProgramadorBBB {
         /// failed open is only reported through SError.
         /// </summary>
         void iniBD() {
-            cmdBd.fechaConn();
+            if (cmdBd == null) cmdBd = new ClassDados.ClasseDml();
+            else cmdBd.fechaConn();
 
             string sip = ConfigurationManager.AppSettings["Servidor-Sql"].ToString();
             string sbanco = ConfigurationManager.AppSettings["Banco-SQL"].ToString();
@@ -145,11 +146,11 @@ namespace ProgramadorBBB {
         /// audit entry is written; the data binding on lblId is set further down.
         /// </summary>
         private void FrmPrincipal_Load(object sender, EventArgs e) {
-            regMenu("ABRINDO PROGRAMADOR");
             lblLogin.Text = "Usuário: " + sNome + "-" + sGrupoUsr;
             // A connection handed in by the caller is reused. Only when none was given is one
             // opened from the configuration.
             if (cmdBd == null) iniBD();
+            regMenu("ABRINDO PROGRAMADOR");
             // sGrupoUsr is read as a decimal number and turned into eight binary digits. A
             // non-numeric value such as the default "U" gives "00000000", which hides every item
             // below.
