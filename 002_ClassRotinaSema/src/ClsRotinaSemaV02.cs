@@ -392,16 +392,16 @@ namespace ClassRotinaSema
 						DataSet dset2 = new DataSet(); 
 						DataSet dset3 = new DataSet(); 
 						DataSet dset4 = new DataSet();
-						// Old sources are disposed before being replaced through ref, so the
-						// caller's field always points at the new source.
-						if (binds1 != null) binds1.Dispose(); 
-						if (binds2 != null) binds2.Dispose(); 
-						if (binds3 != null) binds3.Dispose(); 
-						if (binds4 != null) binds4.Dispose(); 
 						dset1.ReadXml(sXML); 
 						dset2.ReadXml(sXML); 
 						dset3.ReadXml(sXML); 
 						dset4.ReadXml(sXML); 
+						// Old sources are disposed only after all four reads, then replaced through
+						// ref, so a failed read leaves the caller's fields on live sources.
+						if (binds1 != null) binds1.Dispose(); 
+						if (binds2 != null) binds2.Dispose(); 
+						if (binds3 != null) binds3.Dispose(); 
+						if (binds4 != null) binds4.Dispose(); 
 						binds1 = new BindingSource(); 
 						binds2 = new BindingSource(); 
 						binds3 = new BindingSource(); 
