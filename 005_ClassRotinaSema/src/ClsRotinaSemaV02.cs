@@ -2448,11 +2448,11 @@ namespace ClassRotinaSema
 					// The offset ties the plan start to absolute time, so every controller sharing
 					// a cycle length lands on the same cycle grid no matter when it booted. For a
 					// cycle of 90 s and a start at Unix second 1000, 1000 % 90 = 10; with a
-					// configured offset of 5 the start moves 15 s later.
+					// configured offset of 5 the start moves 5 s earlier, to Unix second 995.
 					int iDesloc=(int)(dUnix%dCiclo);
 					// The offset is added after the modulo, so an offset larger than the cycle
 					// pushes the reference start more than one cycle ahead.
-					iDesloc+=iDefasagem;
+					iDesloc=iDefasagem-iDesloc;
 					dtPlano=dtPlano.AddSeconds(iDesloc);
 					if(b1oCicloSemETV)
 						AddLog("Inicio de Plano Start Inicial");
