@@ -109,7 +109,13 @@ namespace ProgramadorBBB
         void cliSk_OnRead(System.Net.Sockets.Socket soc)
         {
             String Resp = Encoding.ASCII.GetString(cliSk.ReceivedBytes);
-            atualizaGrupos(Resp);
+            try
+            {
+                this.BeginInvoke(new LogDeleg(atualizaGrupos), Resp);
+            }
+            catch
+            {
+            }
         }
         void cliSk_OnConnect(System.Net.Sockets.Socket soc)
         {
@@ -171,8 +177,7 @@ namespace ProgramadorBBB
             {
             }
             // The flag "I" hides the group. Any other flag shows it. Visibility goes through
-            // BeginInvoke because this method runs on the socket read path as well as on the
-            // timer.
+            // BeginInvoke, after the rest of the packet is drawn.
             this.BeginInvoke(new GrupoDeleg(LigaGrupo), new object[] { Grupo , sPV == "I" ? false : true }); 
             if (sPV == "P")
             {
