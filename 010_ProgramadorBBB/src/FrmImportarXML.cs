@@ -760,7 +760,11 @@ namespace ProgramadorBBB
                 {
                     proced = ds.Tables[0].Rows[b]["NomProcedure"].ToString();
                     //gera xml
-                    this.updatBds(ref bdsDados, proced, sIDControlador);
+                    if (!this.updatBds(ref bdsDados, proced, sIDControlador))
+                    {
+                        f.Close();
+                        throw new Exception("Falha: " + proced);
+                    }
                     // updatBds leaves the DataSet it loaded as the binding source, and that
                     // DataSet is what gets written out.
                     dsEnvia = (DataSet)bdsDados.DataSource;
