@@ -199,6 +199,20 @@ namespace ProgramadorBBB.Tests
         }
 
         [Fact]
+        public void AreaRecebeOUltimoControladorDaLista()
+        {
+            string sArea = Area();
+            AbreArea(sArea);
+            var disp = C<ListBox>("lbxContrDisp");
+            disp.SelectedIndex = disp.Items.Count - 1;
+            string sCod = disp.SelectedValue.ToString();
+            try { InicioTests.Clica(frm, "btnInsC_Click"); }
+            finally { ClasseDmlTests.Sql("DELETE FROM AreaControlador WHERE CodArea = @p0", sArea); }
+            Assert.Equal(new[] { sCod }, C<ListBox>("lbxContArea").Items.Cast<System.Data.DataRowView>().Select(r => r["CodControlador"].ToString()));
+            Assert.Equal(disp.Items.Count - 1, disp.SelectedIndex);
+        }
+
+        [Fact]
         public void ControladorQueNaoRespondeEReportado()
         {
             string sNome = sBase + "D";

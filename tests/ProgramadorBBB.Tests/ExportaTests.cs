@@ -130,6 +130,17 @@ namespace ProgramadorBBB.Tests
         }
 
         [Fact]
+        public void ProcedimentoQueFalhaEncerraAExportacaoSemGravarDadosDeOutro()
+        {
+            ClasseDmlTests.Sql("INSERT INTO ProcExportacao (NomProcedure, NumOrdem) VALUES ('PPSelFaltandoPG', 99)");
+            try { Clica("btnExp_Click", "btnExp"); }
+            finally { ClasseDmlTests.Sql("DELETE FROM ProcExportacao WHERE NomProcedure = 'PPSelFaltandoPG'"); }
+            Assert.False(File.Exists(Path.Combine(Local, "PPSelFaltandoPG.xml")));
+            Assert.DoesNotContain("PPSelFaltandoPG,", File.ReadAllText(Path.Combine(Local, "Hash.txt")));
+            Assert.Contains("Falha: PPSelFaltandoPG", lMsgs.Last());
+        }
+
+        [Fact]
         public void UploadPelaPorta21SemLogin()
         {
             Controlador(true);

@@ -190,8 +190,13 @@ namespace ProgramadorBBB.Tests
             int iDet = ClasseDmlTests.Ins("INSERT INTO Detetores (CodAnel, IDDetetor, CodComponente, CodEstagio) VALUES (@p0, 'DT01', 3, @p1)", iAnel1, iEst);
             Abre(new FrmAneisDetetoresGrupos());
             Clique("btnAddGD");
-            Escolhe("CboEstagio", iEst);
             C<TextBox>("txtPesoGD").Text = "2";
+            // Saving with no stage chosen asks for one.
+            C<ListControl>("CboEstagio").SelectedIndex = -1;
+            Clique("btnAltGD");
+            Assert.Equal(new[] { "Atenção: Selecione Estágio!" }, lMsgs);
+            lMsgs.Clear();
+            Escolhe("CboEstagio", iEst);
             Clique("btnAltGD");
             SemFalha();
             Assert.Equal("GD001|" + iEst + "|2", ClasseDmlTests.Valor("SELECT CONCAT_WS('|', IDGrupoDet, CodEstagio, NumPesoG) FROM GrupoDet WHERE CodAnel = @p0", iAnel1));
