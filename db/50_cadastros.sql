@@ -1,4 +1,4 @@
--- Registration screens: controllers, rings, stages, groups, stages x groups (issue 6).
+-- Registration screens: controllers, rings, stages, groups, stages x groups.
 -- Inserts reuse the import's procedures (PPInsControladores, PPInsAneis, PPInsEstagiosXML,
 -- PPInsGruposXML, PPInsEstagioGruposXML).
 DELIMITER //

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ProgramadorBBB.Tests
 {
-    // The library parts (issue 13): report runner and its catalogue, loop dashboard, older engine.
+    // The library parts: report runner and its catalogue, loop dashboard, older engine.
     public class BibliotecaTests
     {
         [Fact]

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ProgramadorBBB.Tests
 {
-    // The start and the main screens (issue 5): login, XML import, areas, Assistente checks, XLSX.
+    // The start and the main screens: login, XML import, areas, Assistente checks, XLSX.
     public class InicioTests
     {
         const BindingFlags BF = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly;
@@ -248,7 +248,7 @@ namespace ProgramadorBBB.Tests
             }
         }
 
-        // issue 16: the list narrowed from a row past the first keeps that row current (Mono kept the old position)
+        // the list narrowed from a row past the first keeps that row current (Mono kept the old position)
         [Fact]
         public void SelecionarDeQualquerLinhaDeixaOControladorNaFaixa()
         {
