@@ -23,7 +23,7 @@ case "${1:-test}" in
   test)
     xvfb-run -a dotnet test tests/ProgramadorBBB.Tests ;;
   start)
-    dotnet build 010_ProgramadorBBB/ProgramadorBBB.csproj -nologo -v q
+    dotnet build ProgramadorBBB/ProgramadorBBB.csproj -nologo -v q
     # stand-ins: croqui HTTP server (port of the croqui setting) and one controller per port in the database
     dotnet build stubs/Controlador/Controlador.csproj -nologo -v q
     python3 stubs/croqui.py 8089 >/dev/null 2>&1 & pids="$!"
@@ -36,7 +36,7 @@ case "${1:-test}" in
     trap 'kill $pids 2>/dev/null' EXIT
     bash stubs/ControladorExporta/controlador.sh start "$CONTROLADOR" 21
     trap "bash '$PWD/stubs/ControladorExporta/controlador.sh' stop; kill \$pids 2>/dev/null" EXIT
-    cd 010_ProgramadorBBB/bin/Debug/net48
+    cd ProgramadorBBB/bin/Debug/net48
     if [ -n "$DISPLAY" ]; then mono ProgramadorBBB.exe; else xvfb-run -a mono ProgramadorBBB.exe; fi ;;
   example)
     dotnet build example/Exemplo.csproj -nologo -v q

@@ -1,4 +1,4 @@
--- Library parts: the report runner's catalogue (007) and the loop dashboard's data (006).
+-- Library parts: the report runner's catalogue (ProcessaAI) and the loop dashboard's data (RJCodeUI_M1).
 DELIMITER //
 
 CREATE TABLE IF NOT EXISTS Relatorios (

@@ -8,9 +8,9 @@ using System.Windows.Forms;
 namespace Exemplo
 {
     /// <summary>
-    /// Exemplo das partes de biblioteca (001, 003, 005, 006, 007, 008): cada uma é chamada como o seu chamador faria.
+    /// Exemplo das partes de biblioteca (ClsHashMd5F40, ClassSMSDaruma, ClsRotinaSema, RJCodeUI_M1, ProcessaAI, HL): cada uma é chamada como o seu chamador faria.
     /// Sem argumento (ou com um texto): MD5 do texto, código do fornecedor, SMS pelo modem e ClsRotinaSema num plano XML.
-    /// "painel": o painel de laços (006); "relatorios": o executor de relatórios (007).
+    /// "painel": o painel de laços (RJCodeUI_M1); "relatorios": o executor de relatórios (ProcessaAI).
     /// </summary>
     static class Program
     {
@@ -29,15 +29,15 @@ namespace Exemplo
                 return;
             }
 
-            // 001 e 008
+            // ClsHashMd5F40 e HL
             byte[] hash = ClsHashMd5F40.clsHasjMd5.ComputeHash(Encoding.ASCII.GetBytes(sArg));
             Console.WriteLine("MD5(\"" + sArg + "\") = " + BitConverter.ToString(hash).Replace("-", ""));
             Console.WriteLine("VendorCode = " + HL.VendorCode.Code);
 
-            // 003: duas mensagens na fila do modem e uma sem número
+            // ClassSMSDaruma: duas mensagens na fila do modem e uma sem número
             Sms(sArg == "modem");
 
-            // 005: um plano de dois estágios escrito em .\Xml\ e simulado uma vez
+            // ClsRotinaSema: um plano de dois estágios escrito em .\Xml\ e simulado uma vez
             RotinaSema();
         }
 
