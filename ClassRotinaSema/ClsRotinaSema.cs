@@ -659,7 +659,7 @@ namespace ClassRotinaSema
                 String sGf = "";
                 for (Int32 i = 0; i < EstagiosMin.Length; i++)
                 { 
-                    sNomObj = ((Control)EstagiosMin[i]).Name;
+                    sNomObj = EstagiosMin[i].Name;
                     if (sNomObj == sNomEst)
                     {
                         sNomObj = sNomObj.Substring(sNomObj.Length - 3, 3);
@@ -671,7 +671,7 @@ namespace ClassRotinaSema
 
                         for (Int32 l = 0; l < GFocal.Length; l++)
                         { 
-                            sGf = ((Control)GFocal[l]).Name; 
+                            sGf = GFocal[l].Name; 
                             sGf = sGf.Substring(sGf.Length - 3, 3);
                             if (sNomObj == sGf) uEtaMin.gfControle = GFocal[l];
                         }
@@ -700,7 +700,7 @@ namespace ClassRotinaSema
                 Int32 iLenEst = bdsPlanoEsta.Count;
                 bdsPlanoEsta.MoveFirst();
                 String sEstagio = "";
-                String sGrupoFocal = "";
+                String sIDEstagio = "";
                 // Upper bound on the entries: every plan row times the rows of both composition
                 // tables. Only the first c slots get filled. The rest keep default values with
                 // null Estagio, so no stage-name match ever selects them.
@@ -718,8 +718,8 @@ namespace ClassRotinaSema
                     for (Int32 j = 0; j < bdsEsCo1.Count; j++)
                     { 
                         gEst = new GruposF();
-                        sGrupoFocal = getsValor(ref bdsEsCo1, "IDEstagio");
-                        gEst.Estagio = sGrupoFocal;
+                        sIDEstagio = getsValor(ref bdsEsCo1, "IDEstagio");
+                        gEst.Estagio = sIDEstagio;
                         gEst.GrupoF = getsValor(ref bdsEsCo1, "IDComponente");
                         // The control name is built as "u" plus the stage id without "S" plus the
                         // group id without "F". getEstag looks up a control with exactly this
@@ -747,12 +747,12 @@ namespace ClassRotinaSema
                         for (Int32 j = 0; j < bdsEsCo2.Count; j++)
                         { 
                             gEst = new GruposF();
-                            // sGrupoFocal still holds the IDEstagio of the last row read in the
+                            // sIDEstagio still holds the IDEstagio of the last row read in the
                             // first inner loop. That is why this block only runs when the loop
                             // above produced at least one row.
-                            gEst.Estagio = sGrupoFocal;
+                            gEst.Estagio = sIDEstagio;
                             gEst.GrupoF = getsValor(ref bdsEsCo2, "IDComponente");
-                            gEst.NomObj = "u" + sGrupoFocal.Replace("S", "") + gEst.GrupoF.Replace("F", "");
+                            gEst.NomObj = "u" + sIDEstagio.Replace("S", "") + gEst.GrupoF.Replace("F", "");
                             gEst.iTVd = getiValor(ref bdsPlanoEsta, "TempoVD");
                             gEst.sDomTipoC = getsValor(ref bdsEsCo2, "DomTipoC");
                             gEst.bGrupoV = gEst.sDomTipoC == "GF";
@@ -770,8 +770,8 @@ namespace ClassRotinaSema
 
                 #region "2º loop: Controla Ciclo de Semáforo"
  
-                clearEstagios(true, sGrupoFocal);
-                clearEstagios(false, sGrupoFocal);
+                clearEstagios(true, sIDEstagio);
+                clearEstagios(false, sIDEstagio);
                 String sResultSimulador = "";
                 do
                 {
@@ -808,7 +808,7 @@ namespace ClassRotinaSema
             String sEstRetorno = "";
             try
             {
-                String sEstagio = "";
+                String sCiclo = "";
                 String sTot = "";
                 Int32 iT = 0;
                 Int32 iTAm = 0;
@@ -888,8 +888,8 @@ namespace ClassRotinaSema
                             // Shown as "total/remaining". For example, 25 ticks at j = 0 shows
                             // "25/25", and the last tick shows "25/1".
                             sTot = iTotMaise.ToString() + "/" + (iTotMaise - j).ToString();
-                            sEstagio = iTVd.ToString();
-                            exibeTempos(sTot, sEstagio);
+                            sCiclo = iTVd.ToString();
+                            exibeTempos(sTot, sCiclo);
                             Application.DoEvents();
                             Thread.Sleep(iTesteTempo / iDiv);
                         }

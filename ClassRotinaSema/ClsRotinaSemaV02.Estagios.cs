@@ -560,9 +560,9 @@ namespace ClassRotinaSema
         {
             int iPercorrido = 0;
             DateTime dHoraAtual = DateTime.Now;
-            DateTime dHoraParala = DateTime.Now;
+            DateTime dHoraAnterior = DateTime.Now;
 
-            string sPlanoAchado = "";
+            string sHoraEvento = "";
             string sHoraAchada = "";
             
             try
@@ -571,22 +571,22 @@ namespace ClassRotinaSema
                 int iSomaCiclo = iCicloTotal;
                 while(!bAchou)
                 {
-                    dHoraParala = dHoraAtual;
+                    dHoraAnterior = dHoraAtual;
                     // Each step is iCicloTotal + 1 seconds. For example, a 89 s cycle checks now +
                     // 90 s, now + 180 s, and so on.
                     dHoraAtual = dHoraAtual.AddSeconds(iCicloTotal + 1);
 
                     sHoraAchada = string.Format("{0:HH:mm:ss}", dHoraAtual);
-                    sPlanoAchado = selHoraEventoProxPlano(sHoraAchada, iNAnel, sIDPlano);
+                    sHoraEvento = selHoraEventoProxPlano(sHoraAchada, iNAnel, sIDPlano);
 
-                    if (sPlanoAchado != "")
+                    if (sHoraEvento != "")
                     {
                         // Both values are parsed as clock times of day. When the step reaches the
                         // event time exactly, the loop keeps going until the step lands strictly
                         // after it.
-                        if (Convert.ToDateTime(sHoraAchada) > Convert.ToDateTime(sPlanoAchado))
+                        if (Convert.ToDateTime(sHoraAchada) > Convert.ToDateTime(sHoraEvento))
                         {
-                            DateTime dHoraFinal = Convert.ToDateTime(sPlanoAchado);
+                            DateTime dHoraFinal = Convert.ToDateTime(sHoraEvento);
  
 
                             dHoraAtual = Convert.ToDateTime(sHoraAchada);
@@ -595,7 +595,7 @@ namespace ClassRotinaSema
                             // 07:00:25 against an event at 07:00:00 gives 25.
                             iPercorrido = (int)dHoraAtual.Subtract(dHoraFinal).TotalSeconds;
 
-                            sHoraDesconto = string.Format("{0:HH:mm:ss}", dHoraParala);
+                            sHoraDesconto = string.Format("{0:HH:mm:ss}", dHoraAnterior);
 
                             bAchou = true;
                         }
@@ -689,7 +689,7 @@ namespace ClassRotinaSema
             try
             {
                 int iVerdeAcrescimoOld = iVerdeAcrescimo;
-                bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "'";
+                bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
                 bool bSai = true;
                 iTotalAcre = 0;
                 for (int iCont = 0; iCont < myEstagios.Length; iCont++)
@@ -809,7 +809,7 @@ namespace ClassRotinaSema
         {
             string sEstagioPlano = "";
 
-            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "'";
+            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
 
             int iTotal = 0;
             int iTVD = 0;
@@ -865,7 +865,7 @@ namespace ClassRotinaSema
             bool bOk = true;
             string sEstagioPlano = "";
 
-            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "'";
+            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
 
 
             bdsPlanoEstagiosF.MoveFirst();
@@ -909,8 +909,7 @@ namespace ClassRotinaSema
 
             bdsEstagios.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDEstagio = '" + sEstagio + "'";
 
-            int iTMPE = getiValor(ref bdsEstagios, "TMPE");
-            return iTMPE;
+            return getiValor(ref bdsEstagios, "TMPE");
         }
 
         /// <summary>
@@ -922,7 +921,7 @@ namespace ClassRotinaSema
         {
             string sEstagioPlano = "";
 
-            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "'";
+            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
 
             int iTotal = 0;
 
@@ -967,7 +966,7 @@ namespace ClassRotinaSema
             {
                
                 int iVerdeDescontoOld = iVerdeDesconto;
-                bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "'";
+                bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
 
  
                 bool bSai = true;

@@ -58,7 +58,7 @@ namespace ClassRotinaSema
 
    
     private static readonly DateTime DataUnix = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-    private static DateTime Data24h = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+    private static DateTime Data24h = DataUnix;
 
     public delegate void PlanoHandler(String sPlano,Int32 iAnel);
 
@@ -111,14 +111,14 @@ namespace ClassRotinaSema
         /// </summary>
         public Boolean bVerdeProximoEstagio;        // Indica se o próximoestágio do destino esta em verde (demandado)
 
-        public String bEstagioOrigem;
+        public String sEstagioOrigem;
     }
     #region Eventos
 
         
 
 
-    public delegate void FimEstagioAtmc(Int32 iAnel, String sPlano,String sEstagio, Int32 sMaxima, Int32 iTempoVd);
+    public delegate void FimEstagioAtmc(Int32 iAnel, String sPlano,String sEstagio, Int32 iTempoMaxVd, Int32 iTempoVd);
 
 
 

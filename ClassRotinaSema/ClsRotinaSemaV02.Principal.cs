@@ -12,17 +12,17 @@ namespace ClassRotinaSema
     #region Principal
         private void RunPrincipal(int oNAnel)
         {
-            const int iDebug = 1000;  //milisec
+            const int iPeriodo = 1000;  //milisec
             string sPlano = "PN00";
             sDomModoPlano = "";
             sIDPlano = "PN00";
             sEstagioOrg = "";
             sEstagioDes = "";
 
-            int iNumGrupo = 0, iIndiceEstagio = 0, iContaEntero = 1;
+            int iTabela = 0, iIndiceEstagio = 0, iQtdEstagios = 1;
             string sEstAnterior = "";
             int oAnel = oNAnel; 
-            bool bFalso = false;
+            bool bDispensavel = false;
             bool bVerifica = false, bSaltouEstagio = false;
             string sValorChk = "", sEstagioAlter = "", sVariavelEstagio = "", sProxEstagio = "";
             string sHoraPlano = System.DateTime.Now.ToLongTimeString();
@@ -299,7 +299,7 @@ namespace ClassRotinaSema
                                 AddLog("Plano para Execução: " + sIDPlano + "/" + sDomModoPlano);
                                 sPlano = sIDPlano;
 
-                                iNumGrupo = resetGruposParaPlanos(oAnel, sIDPlano);
+                                iTabela = resetGruposParaPlanos(oAnel, sIDPlano);
 
                                 setGrupoDesativado(sIDPlano);
 
@@ -307,7 +307,7 @@ namespace ClassRotinaSema
                                 // goes to the flash or all-off branch.
                                 if ((sDomModoPlano == "TFCO") || (sDomModoPlano == "TFIS") || (sDomModoPlano == "ATUA") || (sDomModoPlano == "ATCO") || (sDomModoPlano == "ATMC"))
                                 {
-                                    bdsPlanoEstagios.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "'";
+                                    bdsPlanoEstagios.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
 
                                     bdsPlanoEstagios.MoveFirst();
                                     sUltimoEstagioCiclo = "";
@@ -321,7 +321,7 @@ namespace ClassRotinaSema
                                         bdsPlanoEstagios.MoveNext();
                                         sUltimoEstagio = getsValor(ref bdsPlanoEstagios, "IDEstagio");
                                         bdsPlanoEstagios.MoveFirst();
-                                        iEvReservado = getUlttEntreverdes(oAnel, iNumGrupo, sUltimoEstagio, ultimoEstagioAnt);
+                                        iEvReservado = getUlttEntreverdes(oAnel, iTabela, sUltimoEstagio, ultimoEstagioAnt);
                                         // Searching for an intergreen applies only to two-stage
                                         // plans in modes that are not coordinated.
                                         bBuscaEV = sDomModoPlano != "TFCO" && sDomModoPlano != "ATCO" && sDomModoPlano != "ATMC";
@@ -357,7 +357,7 @@ namespace ClassRotinaSema
 
                                     if ((sDomModoPlano == "TFCO") || (sDomModoPlano == "ATCO") || (sDomModoPlano == "ATMC"))
                                     {
-                                        iContaEntero = bdsPlanoEstagios.Count;
+                                        iQtdEstagios = bdsPlanoEstagios.Count;
                                         if (bdsPlanoEstagios.Count == 0)
                                         {
                                             AddLog("Programação Inexistente: " + sIDPlano);
@@ -376,7 +376,7 @@ namespace ClassRotinaSema
                                             bdsPlanoEstagios.MoveFirst();
                                             sEstagioDes = getsValor(ref bdsPlanoEstagios, "IDEstagio");
                                             sSeqAtual = getsValor(ref bdsPlanoEstagios, "NumSeq");
-                                            iTempoEV = getUlttEntreverdes(oAnel, iNumGrupo, sEstagioOrg, sEstagioDes);
+                                            iTempoEV = getUlttEntreverdes(oAnel, iTabela, sEstagioOrg, sEstagioDes);
                                         }
                                         else
                                         {
@@ -386,14 +386,14 @@ namespace ClassRotinaSema
                                             string inicio = getsValor(ref bdsPlanoEstagios, "IDEstagio");
                                             bdsPlanoEstagios.MoveFirst();
                                             string fim = getsValor(ref bdsPlanoEstagios, "IDEstagio");
-                                            iTempoEV1 = getUlttEntreverdes(oAnel, iNumGrupo, inicio, fim);
+                                            iTempoEV1 = getUlttEntreverdes(oAnel, iTabela, inicio, fim);
                                             // The intergreen into the first stage is measured from
                                             // the stage actually showing (sEstagioAnt). When that
                                             // stage differs from the plan's last stage, the two
                                             // intergreens can differ, and bAcionamentoSalto
                                             // records that.
                                             if (sEstagioAnt != fim)
-                                                iTempoEV = getUlttEntreverdes(oAnel, iNumGrupo, sEstagioAnt, fim);
+                                                iTempoEV = getUlttEntreverdes(oAnel, iTabela, sEstagioAnt, fim);
                                             else
                                                 iTempoEV = iTempoEV1;
 
@@ -403,15 +403,15 @@ namespace ClassRotinaSema
 
                                         if (bLogFull)
                                             AddLog("Verificando Posição Atual: ");
-                                        bool bBlock = false;
+                                        bool bSoma = false;
                                         DateTime DataPosicao = DateTime.Now;
                                         iTotalSeg = 0;
                                         // definePosicaoAtual returns the seconds of misalignment,
-                                        // and bBlock chooses the direction. When bBlock is false
+                                        // and bSoma chooses the direction. When bSoma is false
                                         // the cycle is shortened (discount); when it is true it is
                                         // lengthened (increase). Zero seconds means the plan
                                         // starts in step.
-                                        iTotalSeg = definePosicaoAtual(oAnel, ref bBlock, iTempoEV, bprimeiroCicloPlano, iNumGrupo, iTempoEV1, (sDomModoPlano == "TFCO") || (sDomModoPlano == "ATCO") || (sDomModoPlano == "ATMC"));
+                                        iTotalSeg = definePosicaoAtual(oAnel, ref bSoma, iTempoEV, bprimeiroCicloPlano, iTabela, iTempoEV1, (sDomModoPlano == "TFCO") || (sDomModoPlano == "ATCO") || (sDomModoPlano == "ATMC"));
                                         
                                         // This recomputes the value set inside the else branch
                                         // above. The flag is set only when both intergreens are
@@ -420,7 +420,7 @@ namespace ClassRotinaSema
                                         bAcionamentoSalto = iTempoEV1 != iTempoEV && iTempoEV1 > 0;
 
                                         bprimeiroCicloPlano = false;
-                                        if (!bBlock && iTotalSeg > 0)
+                                        if (!bSoma && iTotalSeg > 0)
                                         {
                                             iTempoFaltaCiclo = 0;
                                             // Time spent inside definePosicaoAtual is added to the
@@ -437,7 +437,7 @@ namespace ClassRotinaSema
                                             AddLog("Descontros por Ciclo: " + iAjustePorCiclo.ToString());
                                         }
                                         else
-                                            if (bBlock && iTotalSeg > 0)
+                                            if (bSoma && iTotalSeg > 0)
                                             {
                                                 iTempoFaltaCiclo = 0;
                                                 // On the increase path the same elapsed time is
@@ -498,7 +498,7 @@ namespace ClassRotinaSema
                                 #region Modo Fixo Atuado
                                 // Running with no stage rows is treated as a fault, because the
                                 // cursor reads below would have no data.
-                                iContaEntero = bdsPlanoEstagios.Count;
+                                iQtdEstagios = bdsPlanoEstagios.Count;
                                 if (bdsPlanoEstagios.Count == 0)
                                 {
                                     AddLog("Programação Inexistente: " + sIDPlano);
@@ -550,7 +550,7 @@ namespace ClassRotinaSema
                                     // ATUA uses the minimum, increment and maximum for every
                                     // stage. ATCO and ATMC use them for every stage except the
                                     // last, which takes up what is left of the cycle.
-                                    if (sDomModoPlano == "ATUA" || ((sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && iIndiceEstagio < iContaEntero - 1))
+                                    if (sDomModoPlano == "ATUA" || ((sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && iIndiceEstagio < iQtdEstagios - 1))
                                     {
                                         // Any vehicle detector fault (bDemandaGLFalha1 to 8) fixes
                                         // the green at TempoVD with no extension, because TempoVD
@@ -587,7 +587,7 @@ namespace ClassRotinaSema
                                             iTempoMaxVD = getiValor(ref bdsPlanoEstagios, "TempoVD");
                                         }
                                     }
-                                    else if ((sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && iIndiceEstagio == iContaEntero - 1)
+                                    else if ((sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && iIndiceEstagio == iQtdEstagios - 1)
                                     {
                                         if (!bDescontandoTempo && !bAcrescentandoTempo)
                                         {
@@ -622,7 +622,7 @@ namespace ClassRotinaSema
                                 // A stage counts as skippable unless DomDispensavel reads exactly
                                 // "false", ignoring case and spaces. An empty field therefore
                                 // counts as skippable.
-                                bFalso = (sValorChk.Trim().ToLower() != "false");
+                                bDispensavel = (sValorChk.Trim().ToLower() != "false");
                                 bool bDueDate1 = (sValorChk.Trim().ToLower() != "false");
 
                                 if (!bDescontandoTempo && !bAcrescentandoTempo)
@@ -630,40 +630,40 @@ namespace ClassRotinaSema
                                     // A skippable stage loses that status when any active demand
                                     // lists it. The chain stops at the first demand that matches,
                                     // so the stage runs.
-                                    if (bFalso)
-                                        bFalso = (!bDemandaG1 || !(sEstagioPrioB1.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaG2 || !(sEstagioPrioB2.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaG3 || !(sEstagioPrioB3.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaG4 || !(sEstagioPrioB4.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL1 || !(sEstagioPrioL1.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL2 || !(sEstagioPrioL2.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL3 || !(sEstagioPrioL3.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL4 || !(sEstagioPrioL4.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL5 || !(sEstagioPrioL5.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL6 || !(sEstagioPrioL6.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL7 || !(sEstagioPrioL7.Contains(sEstagioPlano)));
-                                    if (bFalso)
-                                        bFalso = (!bDemandaGL8 || !(sEstagioPrioL8.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaG1 || !(sEstagioPrioB1.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaG2 || !(sEstagioPrioB2.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaG3 || !(sEstagioPrioB3.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaG4 || !(sEstagioPrioB4.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL1 || !(sEstagioPrioL1.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL2 || !(sEstagioPrioL2.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL3 || !(sEstagioPrioL3.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL4 || !(sEstagioPrioL4.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL5 || !(sEstagioPrioL5.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL6 || !(sEstagioPrioL6.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL7 || !(sEstagioPrioL7.Contains(sEstagioPlano)));
+                                    if (bDispensavel)
+                                        bDispensavel = (!bDemandaGL8 || !(sEstagioPrioL8.Contains(sEstagioPlano)));
                                 }
                                 else
                                 {
                                     // During a discount or increase this always gives false:
                                     // skippable stages run normally so the correction arithmetic
                                     // holds.
-                                    bFalso = !bDescontandoTempo && !bAcrescentandoTempo;
+                                    bDispensavel = !bDescontandoTempo && !bAcrescentandoTempo;
                                 }
                                 bEV = false;
-                                if (bFalso)
+                                if (bDispensavel)
                                 {
                                     bAlteradoPrioridade = true;
                                 }
@@ -774,7 +774,7 @@ namespace ClassRotinaSema
 
                                 #region Executa EV
                                 int iTempoInicioPlano = 0;
-                                if (bFalso)
+                                if (bDispensavel)
                                 {
                                     if ((sDomModoPlano == "TFCO") || (sDomModoPlano == "ATCO") || (sDomModoPlano == "ATMC"))
                                     {
@@ -793,10 +793,10 @@ namespace ClassRotinaSema
                                                 // skip are passed on, so that the stage after the
                                                 // skip absorbs the skipped time. Both sums are
                                                 // cleared so the time is passed on only once.
-                                                int iTempoDicnampaVerde = iSomaEntreverde + iSomaVerde;
+                                                int iTempoPassou = iSomaEntreverde + iSomaVerde;
                                                 iSomaEntreverde = 0;
                                                 iSomaVerde = 0;
-                                                iTempo = getTotalVerdesAposDispensavel(oAnel, sIDPlano, sEstagioOrg, sEstagioDes, iTempoDicnampaVerde, sDomModoPlano, aProxEstagio, bDescontandoTempo || bAcrescentandoTempo);
+                                                iTempo = getTotalVerdesAposDispensavel(oAnel, sIDPlano, sEstagioOrg, sEstagioDes, iTempoPassou, sDomModoPlano, aProxEstagio, bDescontandoTempo || bAcrescentandoTempo);
                                             }
                                             else
                                                 iTempo = getTotalVerdesAposDispensavel(oAnel, sIDPlano, sEstagioOrg, sEstagioDes, iSegCiclo, sDomModoPlano, aProxEstagio, bDescontandoTempo || bAcrescentandoTempo);
@@ -805,17 +805,17 @@ namespace ClassRotinaSema
                                             bDvazio = true;
 
                                             sEstagioDes = sEstagioOrg;
-                                            iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iNumGrupo, sEstagioOrg, sEstagioDes, true, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
+                                            iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iTabela, sEstagioOrg, sEstagioDes, true, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
                                             bSaltarEV = true;
                                         }
                                         else
                                         {
                                             if (sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC")
                                             {
-                                                int iTtempoalvezDC = iSomaEntreverde + iSomaVerde; 
+                                                int iTempoPassou = iSomaEntreverde + iSomaVerde; 
                                                 iSomaEntreverde = 0;
                                                 iSomaVerde = 0;
-                                                iTempo = getTotalVerdesAposDispensavel(oAnel, sIDPlano, sEstagioOrg, sEstagioDes, iTtempoalvezDC, sDomModoPlano, aProxEstagio, bDescontandoTempo || bAcrescentandoTempo);
+                                                iTempo = getTotalVerdesAposDispensavel(oAnel, sIDPlano, sEstagioOrg, sEstagioDes, iTempoPassou, sDomModoPlano, aProxEstagio, bDescontandoTempo || bAcrescentandoTempo);
                                             }
                                             else
                                                 iTempo = getTotalVerdesAposDispensavel(oAnel, sIDPlano, sEstagioOrg, sEstagioDes, iSegCiclo, sDomModoPlano, aProxEstagio, bDescontandoTempo || bAcrescentandoTempo);
@@ -861,15 +861,15 @@ namespace ClassRotinaSema
                                                 sEstagioDes = TransicaoProibidaPrio;
                                                 sIDPlanoEstPrioritario = sIDPlano;
                                                 if (!bDemandaPrioritariaLigado)
-                                                    bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "' and IDEstagio = '" + TransicaoProibidaPrio + "'";
+                                                    bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano + "' and IDEstagio = '" + TransicaoProibidaPrio + "'";
                                                 else
-                                                    bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlanoEstPrioritario.ToString() + "' and IDEstagio = '" + TransicaoProibidaPrio + "'";
+                                                    bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlanoEstPrioritario + "' and IDEstagio = '" + TransicaoProibidaPrio + "'";
 
                                                 iTempo = getiValor(ref bdsPlanoEstagiosF, "TempoVD");
                                                 bdsPlanoEstagiosF.Filter = null;
 
                                                 #region EV de preemption
-                                                iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iNumGrupo, sEstagioOrg, sEstagioDes, true, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
+                                                iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iTabela, sEstagioOrg, sEstagioDes, true, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
                                                 #endregion
 
                                                 itempoPre = 0;
@@ -896,7 +896,7 @@ namespace ClassRotinaSema
                                                         iIndiceEstagio = iIndiceEstagio + 1;
                                                         bdsPlanoEstagios.MoveNext();
                                                     }
-                                                    iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iNumGrupo, sEstagioOrg, sEstagioDes, false, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
+                                                    iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iTabela, sEstagioOrg, sEstagioDes, false, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
                                                 }
                                                 else
                                                 {
@@ -928,33 +928,33 @@ namespace ClassRotinaSema
                                     bDispensouPrioritariaLigado = false;
                                     bDvazio = false;
 
-                                    string prioridade = checaTransicoesProibidas(sEstagioOrg, sEstagioDes, ref iIndiceEstagio, oAnel.ToString(), bDemandaPrioritariaLigado); //Valida Estagios Proibidos
+                                    string sEstagioAlternativo = checaTransicoesProibidas(sEstagioOrg, sEstagioDes, ref iIndiceEstagio, oAnel.ToString(), bDemandaPrioritariaLigado); //Valida Estagios Proibidos
 
                                     // A forbidden transition replaces the destination with the
                                     // alternative stage that checaTransicoesProibidas returns.
                                     // bTransicaoProibida then makes the plan reload at the end of
                                     // the cycle.
-                                    if (prioridade != sEstagioDes)
+                                    if (sEstagioAlternativo != sEstagioDes)
                                     {
                                         bDispensouPrioritariaLigado = bDemandaPrioritariaLigado;
-                                        AddLog("Transição Proibida: " + sEstagioDes + " / Estágio Alternativo: " + prioridade);
-                                        sEstagioDes = prioridade;
+                                        AddLog("Transição Proibida: " + sEstagioDes + " / Estágio Alternativo: " + sEstagioAlternativo);
+                                        sEstagioDes = sEstagioAlternativo;
 
                                         // When a priority demand is on, the green of the
                                         // alternative stage is read from the plan saved in
                                         // sIDPlanoEstPrioritario. Otherwise it is read from the
                                         // current plan.
                                         if (!bDemandaPrioritariaLigado)
-                                            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "' and IDEstagio = '" + prioridade + "'";
+                                            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano + "' and IDEstagio = '" + sEstagioAlternativo + "'";
                                         else
-                                            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlanoEstPrioritario.ToString() + "' and IDEstagio = '" + prioridade + "'";
+                                            bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlanoEstPrioritario + "' and IDEstagio = '" + sEstagioAlternativo + "'";
 
                                         iTempo = getiValor(ref bdsPlanoEstagiosF, "TempoVD");
                                         bdsPlanoEstagiosF.Filter = null;
 
-                                        sEstagioDes = prioridade;
+                                        sEstagioDes = sEstagioAlternativo;
 
-                                        iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iNumGrupo, sEstagioOrg, sEstagioDes, true,
+                                        iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iTabela, sEstagioOrg, sEstagioDes, true,
                                             bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
 
                                         bTransicaoProibida = true;
@@ -985,7 +985,7 @@ namespace ClassRotinaSema
                                             }
                                         }
 
-                                        iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iNumGrupo, sEstagioOrg, sEstagioDes, true, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
+                                        iTempoInicioPlano = setEntreverdes(oAnel, iTempo, iTabela, sEstagioOrg, sEstagioDes, true, bDescontandoTempo || bAcrescentandoTempo, ref bimpEntreverde, sIDPlano);
                                         #endregion
                                     }
                                 }
@@ -1119,7 +1119,7 @@ namespace ClassRotinaSema
                                             }
                                         }
                                         else
-                                            Thread.Sleep(iDebug / iDiv);
+                                            Thread.Sleep(iPeriodo / iDiv);
                                         iSegCiclo++;
                                         iTotalVerdes++;
                                     }
@@ -1135,11 +1135,11 @@ namespace ClassRotinaSema
 
                                 if (sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC")
                                     iSomaEntreverde = iSomaEntreverde + iTempoEntreverde;
-                                DateTime dt13 = System.DateTime.Now;
+                                DateTime dInicioSegETV = System.DateTime.Now;
                                 
                                 for (int xx = 0; xx < iTempoEntreverde; xx++)
                                 {
-                                    dt13 = System.DateTime.Now;
+                                    dInicioSegETV = System.DateTime.Now;
 
                                     dHAnel = System.DateTime.Now;
                                     if (bErro)
@@ -1148,11 +1148,11 @@ namespace ClassRotinaSema
                                     }
                                     iTotalSegAux++;
 
-                                    String setEstagio11 = "";
+                                    String sEstagioD = "";
                                     if (bimpEntreverde)
-                                        setEstagio11 = sEstagioDes;
+                                        sEstagioD = sEstagioDes;
 
-                                    runEstagioCor(oAnel, sEstagioOrg, setEstagio11, true, false, bDescontandoTempo, bAcrescentandoTempo);
+                                    runEstagioCor(oAnel, sEstagioOrg, sEstagioD, true, false, bDescontandoTempo, bAcrescentandoTempo);
 
                                     if (OnETV != null)
                                         OnETV(iTempoEntreverde - xx, oAnel);
@@ -1167,7 +1167,7 @@ namespace ClassRotinaSema
                                         }
                                     }
                                     else
-                                        Thread.Sleep(iDebug / iDiv);
+                                        Thread.Sleep(iPeriodo / iDiv);
                                     iSegCiclo++;
                                     iTotalVerdes++;
 
@@ -1179,7 +1179,7 @@ namespace ClassRotinaSema
 
                                     // An intergreen second that takes longer than 1 s is only
                                     // logged. The count is not corrected.
-                                    double dLentidaoETV = System.DateTime.Now.Subtract(dt13).TotalSeconds;
+                                    double dLentidaoETV = System.DateTime.Now.Subtract(dInicioSegETV).TotalSeconds;
                                     if (dLentidaoETV > 1)
                                         AddLog("Sistema com Lentidão ETV: " + dLentidaoETV.ToString() + " seg");
                                 }
@@ -1224,7 +1224,7 @@ namespace ClassRotinaSema
                                         int lTempo = iTempo;
                                         AddLog("Tempo de Verde Atual: " + sEstagioDes + " /  Tempo:" + iTempo.ToString());
 
-                                        iTempo = AjustaEstagioTempoAcres(oAnel, sEstagioOrg, sEstagioDes, iNumGrupo);
+                                        iTempo = AjustaEstagioTempoAcres(oAnel, sEstagioOrg, sEstagioDes, iTabela);
 
                                         lTempo = iTempo - lTempo;
                                         AddLog("Ajustado tempo de Verde: " + sEstagioDes + " /  Tempo:" + iTempo.ToString() + " / Acrescentado: " + lTempo.ToString());
@@ -1285,7 +1285,7 @@ namespace ClassRotinaSema
                                             // Each call clears the carry-over marks on every
                                             // stage. Only the match found below sets them again.
                                             myEstagios[x2].bVerdeProximoEstagio = false;
-                                            myEstagios[x2].bEstagioOrigem = "";
+                                            myEstagios[x2].sEstagioOrigem = "";
                                             if (myEstagios[x2].IDEstagio == sEstagioDes && myEstagios[x2].bOK)
                                             {
                                                 if (myEstagios[x2].iTempoVDLigado + iTempo < myEstagios[x2].iTVS)
@@ -1309,7 +1309,7 @@ namespace ClassRotinaSema
                                                                 {
                                                                     bVerific = false;
                                                                     myEstagios[x2].bVerdeProximoEstagio = true;
-                                                                    myEstagios[x2].bEstagioOrigem = sEstagioDes;
+                                                                    myEstagios[x2].sEstagioOrigem = sEstagioDes;
                                                                 }
                                                             }
                                                         }
@@ -1327,7 +1327,7 @@ namespace ClassRotinaSema
                                         // stage is checked against the green it had before. The
                                         // correction is applied only if both greens together still
                                         // fall short of TVD.
-                                        if (bFalso && sEstagioDes == sEstAnterior)
+                                        if (bDispensavel && sEstagioDes == sEstAnterior)
                                         {
                                             iErroTVS++;
                                             if (bLogFull)
@@ -1399,9 +1399,9 @@ namespace ClassRotinaSema
                                         break;
                                     }
 
-                                    int itset1 = getSimplesTMPE(oAnel, sEstagioDes);
+                                    int iTMPE = getSimplesTMPE(oAnel, sEstagioDes);
 
-                                    int iTMPEFalta = itset1 - iTotalVerdes;
+                                    int iTMPEFalta = iTMPE - iTotalVerdes;
 
                                     // With the manual key in, the green is raised to the time left
                                     // before TMPE when that time is at least TVD. In actuated
@@ -1453,7 +1453,7 @@ namespace ClassRotinaSema
                                     #region Fecha Ciclo
                                     if (!bDescontandoTempo && !bAcrescentandoTempo)
                                     {
-                                        if ((sDomModoPlano == "TFCO" || sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && sUltimoEstagioCiclo == sEstagioDes && iIndiceEstagio == iContaEntero - 1)
+                                        if ((sDomModoPlano == "TFCO" || sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && sUltimoEstagioCiclo == sEstagioDes && iIndiceEstagio == iQtdEstagios - 1)
                                         {
                                             // Final cycle balance: the programmed cycle minus the
                                             // seconds already spent and the planned green. For
@@ -1524,8 +1524,8 @@ namespace ClassRotinaSema
                                     }
                                     #endregion
 
-                                    if (itset1 < iTempo + iTotalVerdes)
-                                        AddLog("Aviso: TMPE " + itset1.ToString() + "seg será ultrapado, TV: " + iTempo.ToString() + " seg, ENTV: " + iTotalVerdes.ToString() + " seg");
+                                    if (iTMPE < iTempo + iTotalVerdes)
+                                        AddLog("Aviso: TMPE " + iTMPE.ToString() + "seg será ultrapado, TV: " + iTempo.ToString() + " seg, ENTV: " + iTotalVerdes.ToString() + " seg");
                                     iTotalTempoVD = iTempo;
                                     sEstAnterior = sEstagioDes;
 
@@ -1533,7 +1533,7 @@ namespace ClassRotinaSema
                                     // margin. A discount or increase in progress clears the
                                     // margin, because stage lengths are not normal during a
                                     // correction.
-                                    if (!bFalso && sDomModoPlano == "ATMC" && sAlterATMC == "" && !bDescontandoTempo && !bAcrescentandoTempo)
+                                    if (!bDispensavel && sDomModoPlano == "ATMC" && sAlterATMC == "" && !bDescontandoTempo && !bAcrescentandoTempo)
                                         iMargemAtuado = iMargemAtuado + getiValor(ref bdsPlanoEstagios, "TempoVD");
                                     else
                                     {
@@ -1543,7 +1543,7 @@ namespace ClassRotinaSema
                                     // The sum of programmed greens in ATCO and ATMC is combined
                                     // with the sum of intergreens when the next stage is skipped,
                                     // so the following green can absorb the time.
-                                    if (!bFalso && (sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && !bDescontandoTempo && !bAcrescentandoTempo)
+                                    if (!bDispensavel && (sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && !bDescontandoTempo && !bAcrescentandoTempo)
                                         iSomaVerde = iSomaVerde + getiValor(ref bdsPlanoEstagios, "TempoVD");
 
                                     double dLentidao = 0;
@@ -1581,7 +1581,7 @@ namespace ClassRotinaSema
                                             }
                                         }
                                         else
-                                            Thread.Sleep(iDebug / iDiv);
+                                            Thread.Sleep(iPeriodo / iDiv);
 
                                         // The maximum stage time is enforced only when the manual
                                         // switch is off and no loop break is pending. The first
@@ -1589,7 +1589,7 @@ namespace ClassRotinaSema
                                         // same run stops the ring through setFalha.
                                         if (!bChavedeManual && !bQuebraLoop)
                                         {
-                                            if (iTotalVerdes > itset1)
+                                            if (iTotalVerdes > iTMPE)
                                             {
                                                 AddLog("Tempo Máximo Permanência no Estágio ultrapassado: " + iTotalVerdes.ToString());
                                                 // bAbortouVerde is cleared only when the plan
@@ -1987,7 +1987,7 @@ namespace ClassRotinaSema
                                         // In ATMC stages without an alternative code, each second
                                         // run is counted so that a later variable stage ("V") can
                                         // be given back the unused margin.
-                                        if (!bFalso && sDomModoPlano == "ATMC" && sAlterATMC == "" && !bDescontandoTempo && !bAcrescentandoTempo)
+                                        if (!bDispensavel && sDomModoPlano == "ATMC" && sAlterATMC == "" && !bDescontandoTempo && !bAcrescentandoTempo)
                                             iContaMargem++;
 
                                         // An abrupt plan change is taken only during a green that
@@ -2150,20 +2150,20 @@ namespace ClassRotinaSema
 
                                 if ((sDomModoPlano != "TFCO") && (sDomModoPlano != "ATCO") && (sDomModoPlano != "ATMC") && !bDemandaPrioritariaLigado)
                                 {
-                                    string ueo1, Dd1;
+                                    string sEstagioSeguinte, sDispensavelSeguinte;
 
-                                    ueo1 = getsValor(ref bdsPlanoEstagios, "IDEstagio");
+                                    sEstagioSeguinte = getsValor(ref bdsPlanoEstagios, "IDEstagio");
 
-                                    Dd1 = getsValor(ref bdsPlanoEstagios, "DomDispensavel");
+                                    sDispensavelSeguinte = getsValor(ref bdsPlanoEstagios, "DomDispensavel");
 
-                                    bool bFalso1 = (Dd1.Trim().ToLower() != "false");
+                                    bool bDispensavelSeguinte = (sDispensavelSeguinte.Trim().ToLower() != "false");
                                     // In modes that are not coordinated, skippable stages after
                                     // this one are passed over while
                                     // validaEstagioDispensavelMomento accepts them. The index
                                     // limit keeps the scan inside the cycle.
-                                    while (iIndiceEstagio < iContaEntero && bFalso1 && validaEstagioDispensavelMomento(ueo1, bPedFalse1, bPedFalse2))
+                                    while (iIndiceEstagio < iQtdEstagios && bDispensavelSeguinte && validaEstagioDispensavelMomento(sEstagioSeguinte, bPedFalse1, bPedFalse2))
                                     {
-                                        if (bFalso1)
+                                        if (bDispensavelSeguinte)
                                         {
                                             bdsPlanoEstagios.MoveNext();
 
@@ -2174,31 +2174,31 @@ namespace ClassRotinaSema
                                         else
                                             bSaltouDispensavel = false;
 
-                                        ueo1 = getsValor(ref bdsPlanoEstagios, "IDEstagio");
-                                        Dd1 = getsValor(ref bdsPlanoEstagios, "DomDispensavel");
-                                        bFalso1 = (Dd1.Trim().ToLower() != "false");
+                                        sEstagioSeguinte = getsValor(ref bdsPlanoEstagios, "IDEstagio");
+                                        sDispensavelSeguinte = getsValor(ref bdsPlanoEstagios, "DomDispensavel");
+                                        bDispensavelSeguinte = (sDispensavelSeguinte.Trim().ToLower() != "false");
                                     }
                                 }
 
-                                if ((sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && (iIndiceEstagio == iContaEntero - 1 && !bDescontandoTempo) &&
+                                if ((sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && (iIndiceEstagio == iQtdEstagios - 1 && !bDescontandoTempo) &&
                                     !bAcrescentandoTempo)
                                 {
                                     double dTempoDecorrido = System.DateTime.Now.Subtract(dIniCiclo).TotalSeconds;
-                                    int SDData = getiValor(ref bdsPlanoEstagios, "TempoVD");
+                                    int iTempoVDUltimo = getiValor(ref bdsPlanoEstagios, "TempoVD");
                                     string sEstagioAux = getsValor(ref bdsPlanoEstagios, "IDEstagio");
-                                    int iEVex = getUlttEntreverdes(oAnel, iNumGrupo, sEstagioDes, sEstagioAux);
+                                    int iEVex = getUlttEntreverdes(oAnel, iTabela, sEstagioDes, sEstagioAux);
                                     // This estimates the length of the cycle if the last stage
                                     // runs its programmed green: elapsed time, plus the intergreen
                                     // into it, plus its TempoVD. For example, 70 s elapsed + 4 s +
                                     // 10 s = 84 s in a 90 s cycle leaves 6 s in iTempoFaltaCiclo.
-                                    int itempoPassadoMenosUltimoEstagio = (int)dTempoDecorrido + iEVex + SDData;
+                                    int iTempoCicloEstimado = (int)dTempoDecorrido + iEVex + iTempoVDUltimo;
                                     iTempoFaltaCiclo = 0;
-                                    if (itempoPassadoMenosUltimoEstagio < iCicloP)
+                                    if (iTempoCicloEstimado < iCicloP)
                                     {
-                                        iTempoFaltaCiclo = iCicloP - itempoPassadoMenosUltimoEstagio;
+                                        iTempoFaltaCiclo = iCicloP - iTempoCicloEstimado;
 
                                         if (bLogFull)
-                                            AddLog("ATCO - Tempo de Ciclo abaixo do anormal: " + itempoPassadoMenosUltimoEstagio.ToString() + "/ Correto: " + iCicloP.ToString());
+                                            AddLog("ATCO - Tempo de Ciclo abaixo do anormal: " + iTempoCicloEstimado.ToString() + "/ Correto: " + iCicloP.ToString());
                                     }
                                 }
 
@@ -2206,7 +2206,7 @@ namespace ClassRotinaSema
                                 // row and no priority demand is active. While a priority demand is
                                 // on, the index and the cursor are held, so the same cycle keeps
                                 // running until the demand is dropped.
-                                if (iIndiceEstagio >= iContaEntero && !bDemandaPrioritariaLigado)
+                                if (iIndiceEstagio >= iQtdEstagios && !bDemandaPrioritariaLigado)
                                 {
                                     iSegCiclo = 0;
                                     aProxEstagio.Clear();
@@ -2233,11 +2233,11 @@ namespace ClassRotinaSema
                                     // that started from a different stage.
                                     if (bDescontandoTempo & bAcionamentoSalto)
                                     {
-                                        int bTempoRestantePlano = 0;
+                                        int iTempoRestantePlano = 0;
                                         // checaTempoDesconto returns false once no seconds remain
                                         // to discount. Both modes are then turned off together and
                                         // bRecalcula skips the position check for this cycle.
-                                        bDescontandoTempo = checaTempoDesconto(oAnel, ref bTempoRestantePlano);
+                                        bDescontandoTempo = checaTempoDesconto(oAnel, ref iTempoRestantePlano);
                                         if (!bDescontandoTempo)
                                         {
                                             bAcrescentandoTempo = false;
@@ -2246,12 +2246,12 @@ namespace ClassRotinaSema
                                             bRecalcula = true;
                                         }
                                         else
-                                            AddLog("tempo para desconto ajuste Plano: " + bTempoRestantePlano.ToString());
+                                            AddLog("tempo para desconto ajuste Plano: " + iTempoRestantePlano.ToString());
                                     }
                                     if (bAcrescentandoTempo & bAcionamentoSalto)
                                     {
-                                        int bTempoRestantePlano = 0;
-                                        bAcrescentandoTempo = checaTempoAcrescimo(oAnel, ref bTempoRestantePlano);
+                                        int iTempoRestantePlano = 0;
+                                        bAcrescentandoTempo = checaTempoAcrescimo(oAnel, ref iTempoRestantePlano);
                                         if (!bAcrescentandoTempo)
                                         {
                                             bDescontandoTempo = false;
@@ -2259,7 +2259,7 @@ namespace ClassRotinaSema
                                             bRecalcula = true;
                                         }
                                         else
-                                            AddLog("tempo para acrescimo ajuste Plano: " + bTempoRestantePlano.ToString());
+                                            AddLog("tempo para acrescimo ajuste Plano: " + iTempoRestantePlano.ToString());
                                     }
 
                                     if (!bDescontandoTempo && !bAcrescentandoTempo)
@@ -2463,7 +2463,7 @@ namespace ClassRotinaSema
                                     {
                                         int iRelogioex = 0;
 
-                                        if (!checaPosicaoAtual(oAnel, iNumGrupo, ref iRelogioex))
+                                        if (!checaPosicaoAtual(oAnel, iTabela, ref iRelogioex))
                                         {
                                             AddLog("Correção Plano Detectado: " + sIDPlano);
                                             bAlteraTVD = false;
@@ -2494,8 +2494,8 @@ namespace ClassRotinaSema
                                     // the correction.
                                     if (bDescontandoTempo)
                                     {
-                                        int bTempoRestantePlano1 = 0;
-                                        bDescontandoTempo = checaTempoDesconto(oAnel, ref bTempoRestantePlano1);
+                                        int iTempoRestantePlano1 = 0;
+                                        bDescontandoTempo = checaTempoDesconto(oAnel, ref iTempoRestantePlano1);
                                         if (!bDescontandoTempo)
                                         {
                                             bAcrescentandoTempo = false;
@@ -2506,12 +2506,12 @@ namespace ClassRotinaSema
                                                 limpaSDN();
                                         }
                                         else
-                                            AddLog("tempo para desconto ajuste Plano: " + bTempoRestantePlano1.ToString());
+                                            AddLog("tempo para desconto ajuste Plano: " + iTempoRestantePlano1.ToString());
                                     }
                                     if (bAcrescentandoTempo)
                                     {
-                                        int bTempoRestantePlano1 = 0;
-                                        bAcrescentandoTempo = checaTempoAcrescimo(oAnel, ref bTempoRestantePlano1);
+                                        int iTempoRestantePlano1 = 0;
+                                        bAcrescentandoTempo = checaTempoAcrescimo(oAnel, ref iTempoRestantePlano1);
                                         if (!bAcrescentandoTempo)
                                         {
                                             bDescontandoTempo = false;
@@ -2521,7 +2521,7 @@ namespace ClassRotinaSema
                                                 limpaSDN();
                                         }
                                         else
-                                            AddLog("tempo para acrescimo ajuste Plano: " + bTempoRestantePlano1.ToString());
+                                            AddLog("tempo para acrescimo ajuste Plano: " + iTempoRestantePlano1.ToString());
                                     }
                                     
                                     double lAtualSeg = System.DateTime.Now.Subtract(dIniCiclo).TotalSeconds;
@@ -2699,10 +2699,10 @@ namespace ClassRotinaSema
 
                                 if (OnEstagio != null)
                                 {
-                                    bool bPedFalse11213 = bDemandaG1 || bDemandaG2 || bDemandaG3 || bDemandaG4;
+                                    bool bPedFalse = bDemandaG1 || bDemandaG2 || bDemandaG3 || bDemandaG4;
 
-                                    bool bVeicFalse12312 = bDemandaGL1 || bDemandaGL2 || bDemandaGL3 || bDemandaGL4;
-                                    OnEstagio(sDomModoPlano, 0, oAnel, bPedFalse11213, bVeicFalse12312);
+                                    bool bVeicFalse = bDemandaGL1 || bDemandaGL2 || bDemandaGL3 || bDemandaGL4;
+                                    OnEstagio(sDomModoPlano, 0, oAnel, bPedFalse, bVeicFalse);
                                     sTempoEstagioAtual = 0.ToString();
                                     sEstagioAtual = sEstagioDes;
                                 }
@@ -2719,7 +2719,7 @@ namespace ClassRotinaSema
                                     }
                                 }
                                 else
-                                    Thread.Sleep(iDebug / iDiv);
+                                    Thread.Sleep(iPeriodo / iDiv);
 
                                 if (bCarregaBDS)
                                 {
@@ -2746,10 +2746,10 @@ namespace ClassRotinaSema
                                     bDemandaGL2 = false;
                                     bDemandaGL3 = false;
                                     bDemandaGL4 = false;
-                                    bool verif = (bDemandaG1 || bDemandaG2 || bDemandaG3 || bDemandaG4);
+                                    bool bPedFalse = (bDemandaG1 || bDemandaG2 || bDemandaG3 || bDemandaG4);
 
-                                    bool reed = (bDemandaGL1 || bDemandaGL2 || bDemandaGL3 || bDemandaGL4);
-                                    if (OnEstagio != null) OnEstagio(sDomModoPlano, 0, oAnel, verif, reed);
+                                    bool bVeicFalse = (bDemandaGL1 || bDemandaGL2 || bDemandaGL3 || bDemandaGL4);
+                                    if (OnEstagio != null) OnEstagio(sDomModoPlano, 0, oAnel, bPedFalse, bVeicFalse);
                                     sIDPlanoF = sIDPlano;
                                 }
 

@@ -424,7 +424,7 @@ namespace ClassRotinaSema
         public int getTempoUltEntUnix(int iNAnel, string sIDPlano, int iTabela)
         {
             // Tempo da ultima posição antes da posição atual em segundos
-            this.bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano.ToString() + "'";
+            this.bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
             bdsPlanoEstagiosF.MoveFirst();
             string sEU = this.getsValor(ref bdsPlanoEstagiosF, "IDEstagio");
             bdsPlanoEstagiosF.MoveNext();
@@ -432,8 +432,7 @@ namespace ClassRotinaSema
             this.bdsPlanoEstagiosF.MoveFirst();
             // The intergreen is read from the second stage back to the first, which is the
             // transition that closes the plan's cycle. The cursor is left on the first row.
-            int iEntVerde = this.getUlttEntreverdes(iNAnel, iTabela, sEA, sEU);
-            return iEntVerde;
+            return this.getUlttEntreverdes(iNAnel, iTabela, sEA, sEU);
         }
         //
         private int definePosicaoAtual(int iNAnel, ref bool bSoma, int iTempoUltEnt, bool b1oCicloSemETV, int iTabela, int iTempoUltEntEst, bool bCoordenado)

@@ -351,7 +351,7 @@ namespace ClassRotinaSema
 				}
 		 } 
 		 
-		 // Carrega o BindingsSource 
+		 // Carrega o BindingSource 
 		 public bool updatBds(ref BindingSource binds, String sXML) 
 		 { 
 			try { 
@@ -678,7 +678,7 @@ namespace ClassRotinaSema
 		//Procedimento ------------------------------------------------------------------------ 
 		private void limpaSDN() 
 		{ 
-		  UGFocal myGF = new UGFocal(); 
+		  UGFocal myGF; 
 		  for (int x = 0; x < myGrupos.Count; x++) 
 		  { 
 			 myGF = ((UGFocal)myGrupos[x]); 
@@ -695,10 +695,10 @@ namespace ClassRotinaSema
 			{ 
 				string sGrupo = ""; 
 				string sControle = ""; 
-				string sGrupoFocal = ""; 
+				string sDomTipo = ""; 
 				int iTVS = 1; 
 				bdsGrupos.MoveFirst(); 
-				UGFocal myGF = new UGFocal(); 
+				UGFocal myGF; 
 				string bPiscante = "false"; 
 				// This filters to this ring's rows. For example, ring 2 gives IDAnel = 'AN02'.
 				bdsGrupos.Filter = "IDAnel = 'AN0" + iNAnel.ToString() + "'"; 
@@ -708,7 +708,7 @@ namespace ClassRotinaSema
 					// Two characters from position 2 of the component id pick the control. For
 					// example, "xx05" matches the control named "ugG05".
 					sGrupo = "ugG" + sGrupo.Substring(2, 2); 
-					sGrupoFocal = getsValor(ref bdsGrupos, "DomTipo"); 
+					sDomTipo = getsValor(ref bdsGrupos, "DomTipo"); 
 					bPiscante = getsValor(ref bdsGrupos, "DomPiscante");
 					iTVS = getiValor(ref bdsGrupos, "TVS"); 
 					for (int x = 0; x < this.myGrupos.Count; x++) 
@@ -717,7 +717,7 @@ namespace ClassRotinaSema
 						sControle = myGF.Name;
 						if (sControle == sGrupo) 
 						{ 
-							myGF.bGrupoF = sGrupoFocal.Contains("GV"); 
+							myGF.bGrupoF = sDomTipo.Contains("GV"); 
 							// Any value other than "false" in any case, including an empty one,
 							// turns flashing on.
 							myGF.bDomPiscante = bPiscante.ToLower() != "false";

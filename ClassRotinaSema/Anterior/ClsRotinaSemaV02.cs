@@ -1657,7 +1657,7 @@ namespace ClassRotinaSema
 			int result=0;
 			try
 			{
-				bdsPlanoGrupos.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"'";
+				bdsPlanoGrupos.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"'";
 				string sIDGrupo="";
 				string sIDComponente="";
 				result=getiValor(ref bdsPlanoGrupos,"TbEntreVerdes");
@@ -1904,7 +1904,7 @@ namespace ClassRotinaSema
 			try
 			{
 				int iVerdeAcrescimoOld=iVerdeAcrescimo;
-				bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"'";
+				bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"'";
 				bool bAlterou=true;
 				result=0;
 				for(int i=0;i<myEstagios.Length;i++)
@@ -2068,7 +2068,7 @@ namespace ClassRotinaSema
 		private int getTotalTVS(int iNAnel,string sIDPlano,int iTabela)
 		{
 			string sEstagio="";
-			bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"'";
+			bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"'";
 			int iTotal=0;
 			int iEntreVerde=0;
 			bdsPlanoEstagiosF.MoveLast();
@@ -2096,8 +2096,7 @@ namespace ClassRotinaSema
 		private int getSimplesTMPE(int iNAnel,string sEstagio)
 		{
 			bdsEstagios.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDEstagio = '"+sEstagio+"'";
-			int result=getiValor(ref bdsEstagios,"TMPE");
-			return result;
+			return getiValor(ref bdsEstagios,"TMPE");
 		}
 		/// <summary>
 		/// Sum of the largest maximum stage time of each stage, with intergreens subtracted.
@@ -2106,7 +2105,7 @@ namespace ClassRotinaSema
 		private int getTotalTMPE(int iNAnel,string sIDPlano,int iTabela)
 		{
 			string sEstagio="";
-			bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"'";
+			bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"'";
 			int iEntreVerde=0;
 			bdsPlanoEstagiosF.MoveLast();
 			string sEstagioAnterior=getsValor(ref bdsPlanoEstagiosF,"IDEstagio");
@@ -2144,7 +2143,7 @@ namespace ClassRotinaSema
 			try
 			{
 				int iVerdeDescontoOld=iVerdeDesconto;
-				bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"'";
+				bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"'";
 				bool bAlterou=true;
 				for(int i=0;i<myEstagios.Length;i++)
 				{
@@ -2798,7 +2797,7 @@ namespace ClassRotinaSema
 		private int getTotalVerdesAposDispensavel(int iNAnel,string sIDPlano,string sEstagioOrg,string sDestinoDispensavel,int iTempoPassou,string sDomModoPlano)
 		{
 			string sEstagio="";
-			bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"'";
+			bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+iNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"'";
 			int iTotalEntreVerdes=0;
 			int iTotalVerdes=0;
 			string sEstagioAnterior="";
@@ -3130,7 +3129,7 @@ namespace ClassRotinaSema
 								AddLog("Plano para Execução: "+sIDPlano+"/"+sDomModoPlano);
 								sPlanoAnterior=sIDPlano;
 								iTabela=resetGruposParaPlanos(oNAnel,sIDPlano);
-								bdsPlanoEstagios.Filter="IDAnel = 'AN0"+oNAnel+"' and IDPlano = '"+sIDPlano.ToString()+"'";
+								bdsPlanoEstagios.Filter="IDAnel = 'AN0"+oNAnel+"' and IDPlano = '"+sIDPlano+"'";
 								bdsPlanoEstagios.MoveFirst();
 								// In a two-stage plan the intergreen from the second stage back to
 								// the first is kept. If the second stage is skipped, that time is
@@ -3389,7 +3388,7 @@ namespace ClassRotinaSema
 										if(sEstagioAlternativo!=sEstagioDes)
 										{
 											sEstagioDes=sEstagioAlternativo;
-											bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+oNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"' and IDEstagio = '"+sEstagioAlternativo+"'";
+											bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+oNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"' and IDEstagio = '"+sEstagioAlternativo+"'";
 											iTempoVerde=getiValor(ref bdsPlanoEstagiosF,"TempoVD");
 											bdsPlanoEstagiosF.Filter=null;
 											iTempoTotal=setEntreverdes(oNAnel,iTempoVerde,iTabela,sEstagioOrg,sEstagioDes,true);
@@ -3427,7 +3426,7 @@ namespace ClassRotinaSema
 									{
 										AddLog("Transição Proibida: "+sEstagioDes+" / Estágio Alternativo: "+sEstagioAlternativo);
 										sEstagioDes=sEstagioAlternativo;
-										bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+oNAnel.ToString()+"' and IDPlano = '"+sIDPlano.ToString()+"' and IDEstagio = '"+sEstagioAlternativo+"'";
+										bdsPlanoEstagiosF.Filter="IDAnel = 'AN0"+oNAnel.ToString()+"' and IDPlano = '"+sIDPlano+"' and IDEstagio = '"+sEstagioAlternativo+"'";
 										iTempoVerde=getiValor(ref bdsPlanoEstagiosF,"TempoVD");
 										bdsPlanoEstagiosF.Filter=null;
 										sEstagioDes=sEstagioAlternativo;
