@@ -28,7 +28,7 @@ namespace ClassSMSDaruma
         public ArrayList mySMS = new ArrayList();
 
         public delegate void ErroSMS(string sNumero, string sErro);
-        public delegate void EnviadoSMS(string sMensagem, string sCodOCR);
+        public delegate void EnviadoSMS(string sMensagem, string sNumero);
         public delegate void EnviaSMSHTTP(string sUsuario, string sSenha, string sNumero, string sMensagem);
 
         public struct structSMS
@@ -216,8 +216,6 @@ namespace ClassSMSDaruma
                             }
 
                         }
-
-                        iRetorno = 0;
 
                         iRetorno = DarumaFramework_Declaracoes_CSharp.eInicializar_MODEM_DarumaFramework();
                         if (iRetorno != 1)

@@ -311,8 +311,7 @@ namespace ProcessaAI
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds = cmdBd.Excsel(sProc, sParam);
+                DataSet ds = cmdBd.Excsel(sProc, sParam);
                 // Success is judged by SError being null after the call; on failure the binding
                 // source keeps its earlier data.
                 if (cmdBd.SError == null)
@@ -412,7 +411,7 @@ namespace ProcessaAI
                     if (sTyp.Contains("ComboBox"))
                     {
                         if (((ComboBox)control).SelectedValue == null)
-                            sVal = ((ComboBox)control).Text.ToString();
+                            sVal = ((ComboBox)control).Text;
                         else
                             sVal = ((ComboBox)control).SelectedValue.ToString();
                     }

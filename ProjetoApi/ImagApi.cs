@@ -87,8 +87,7 @@ namespace ProjetoApi
                 // A fixed 99-byte zero array, distinct from null, is returned when the response
                 // text contains "found"; callers can tell it apart from a real image only by
                 // content.
-                byte[] bRet = new byte[99];
-                return bRet;
+                return new byte[99];
             }
 
             // Reached only after the message box, so null means a failed download other than the

@@ -139,9 +139,6 @@ namespace UserSetasSemaforo {
             lblTempo.Top = (this.Height - lblTempo.Height) / 2;
         }
         private void createLabel() {
-            // Only the reference is dropped here; the old label leaves the control when
-            // Controls.Clear runs.
-            if (lblTempo != null) lblTempo = null;
             lblTempo = new System.Windows.Forms.Label() {
                 AutoSize = true,
                 Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0))),

@@ -129,7 +129,7 @@ namespace PlanosNTWeb.Services
                 .OrderBy(e => e.IDEstagio, StringComparer.Ordinal)
                 .ToList();
 
-            var gruposFaseCommand = data.Grupos
+            var codGruposFase = data.Grupos
                 .OrderBy(g => g.IDComponente, StringComparer.Ordinal)
                 .Select(g => g.CodGrupo)
                 .ToList();
@@ -149,8 +149,8 @@ namespace PlanosNTWeb.Services
                 for (int c = 0; c < FaseCols.Length; c++)
                 {
                     var col = FaseCols[c];
-                    var marca = c < gruposFaseCommand.Count
-                        && pares.Contains((est.CodEstagio, gruposFaseCommand[c]));
+                    var marca = c < codGruposFase.Count
+                        && pares.Contains((est.CodEstagio, codGruposFase[c]));
                     var cell = ws.Cell($"{col}{row}");
                     if (marca) cell.Value = "X";
                     else cell.Clear(XLClearOptions.Contents);
@@ -427,13 +427,12 @@ namespace PlanosNTWeb.Services
         private static string FormatarDiaSemana(string diaSemana)
         {
             if (string.IsNullOrEmpty(diaSemana)) return "";
-            var arr = diaSemana;
             var dias = new List<int>();
             // Each position that is neither '_' nor a space marks a day, numbered from 1. For
             // example "_XXXXX_" gives days 2 to 6.
-            for (int i = 0; i < arr.Length; i++)
+            for (int i = 0; i < diaSemana.Length; i++)
             {
-                if (arr[i] != '_' && arr[i] != ' ')
+                if (diaSemana[i] != '_' && diaSemana[i] != ' ')
                     dias.Add(i + 1);
             }
             if (dias.Count == 0) return "";

@@ -66,8 +66,7 @@ namespace ProgramadorBBB
         {
             try
             {
-                DataSet Ds = new DataSet();
-                Ds = cmdBd.Excsel(sProc, sParam);
+                DataSet Ds = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null)
                 {
                     binds.Position = 0; // Mono keeps a position past the end of a shorter list

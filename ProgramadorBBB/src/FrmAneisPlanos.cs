@@ -29,8 +29,7 @@ namespace ProgramadorBBB
         {
             try
             {
-                DataSet tab = new DataSet();
-                tab = cmdBd.Excsel(sProc, sParam);
+                DataSet tab = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null)
                 {
                     binds.Position = 0; // Mono keeps a position past the end of a shorter list

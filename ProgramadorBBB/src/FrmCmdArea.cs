@@ -58,8 +58,7 @@ namespace ProgramadorBBB
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds = cmdBd.Excsel(sProc, sParam);
+                DataSet ds = cmdBd.Excsel(sProc, sParam);
                 if ((cmdBd.SError == null))
                 {
                     binds.DataSource = ds;

@@ -34,8 +34,7 @@ namespace ProgramadorBBB
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds = cmdBd.Excsel(sProc, sParam);
+                DataSet ds = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null)
                 {
                     binds.Position = 0; // Mono keeps a position past the end of a shorter list

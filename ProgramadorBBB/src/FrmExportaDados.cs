@@ -131,8 +131,7 @@ namespace ProgramadorBBB {
 
         public bool updatBds(ref BindingSource binds, string sProc, string sParam) {
             try {
-                DataSet ds = new DataSet();
-                ds = cmdBd.Excsel(sProc, sParam);
+                DataSet ds = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null) {
                     binds.DataSource = ds;
                     binds.DataMember = ds.Tables[0].TableName;
@@ -510,8 +509,7 @@ namespace ProgramadorBBB {
                 MD5 md5Hasher = new MD5CryptoServiceProvider();
                 string sProc = "";
                 string sNomArquivo = "";
-                DataSet dsXml = new DataSet();
-                dsXml = cmdBd.Excsel("PPSelProcExportacao", "");
+                DataSet dsXml = cmdBd.Excsel("PPSelProcExportacao", "");
                 DataSet ds = new DataSet();
                 pgb.Value = 0;
                 string sNomArqHash = @".\Xml\" + sNomControlador + @"\Hash.txt";

@@ -100,8 +100,7 @@ namespace ProgramadorBBB {
         /// </summary>
         public bool updatBds(ref BindingSource binds, string sProc, string sParam) {
             try {
-                DataSet ds = new DataSet();
-                ds = cmdBd.Excsel(sProc, sParam);
+                DataSet ds = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null) {
                     binds.DataSource = ds;
                     binds.DataMember = ds.Tables[0].TableName;

@@ -64,8 +64,8 @@ namespace RJCodeUI_M1.BrateRen {
         {
             // Both date arguments come from dataIni, so the query covers one day between the two
             // typed times.
-            string sInstrucao = "'" + sqlTexto(sControlador) + "','" + string.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(dataIni.Value))+ "'"+
-               "," + "'"+ string.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(dataIni.Value))
+            string sInstrucao = "'" + sqlTexto(sControlador) + "','" + string.Format("{0:yyyy-MM-dd}", dataIni.Value)+ "'"+
+               "," + "'"+ string.Format("{0:yyyy-MM-dd}", dataIni.Value)
                + "'"+",'"+ sqlTexto(this.txtHoraIni.Text) + "','" + sqlTexto(txtHoraFin.Text) +"'"
                + "," + iTipo.ToString();
 
@@ -83,8 +83,8 @@ namespace RJCodeUI_M1.BrateRen {
         private void setDts(ref DataSet dtsVel, ref BindingSource binds, string sLocal, int iTipo = 0)
         {
 
-            string sInstrucao = "'" + sqlTexto(sLocal) + "','" + string.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(dataIni.Value)) + "'" +
-                "," + "'" + string.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(dataIni.Value))
+            string sInstrucao = "'" + sqlTexto(sLocal) + "','" + string.Format("{0:yyyy-MM-dd}", dataIni.Value) + "'" +
+                "," + "'" + string.Format("{0:yyyy-MM-dd}", dataIni.Value)
                 + "'" + ",'" + sqlTexto(this.txtHoraIni.Text) + "','" + sqlTexto(txtHoraFin.Text) + "'"
                 + "," + iTipo.ToString();
           
@@ -128,8 +128,8 @@ namespace RJCodeUI_M1.BrateRen {
 
 
             // Shown as returned, with no number formatting.
-            string sInstrucao = "'" + sqlTexto(cboLocais.Text) + "','" + string.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(dataIni.Value)) + "'" +
-                "," + "'" + string.Format("{0:yyyy-MM-dd}", Convert.ToDateTime(dataIni.Value))
+            string sInstrucao = "'" + sqlTexto(cboLocais.Text) + "','" + string.Format("{0:yyyy-MM-dd}", dataIni.Value) + "'" +
+                "," + "'" + string.Format("{0:yyyy-MM-dd}", dataIni.Value)
                 + "'" + ",'" + sqlTexto(this.txtHoraIni.Text) + "','" + sqlTexto(txtHoraFin.Text) + "', 5";
             lblFluxo.Text = cmdBd.Exevalue("PPSelVolumetriaFluxo", sInstrucao);
 
