@@ -246,9 +246,9 @@ namespace ProgramadorBBB
                     return;
                 }
                 // With no stage selected, the stage is sent as 0.
-                var str1 = "0";
+                var sCodEstagio = "0";
                 if (CboEstagio.SelectedValue != null)
-                    str1 = CboEstagio.SelectedValue.ToString();
+                    sCodEstagio = CboEstagio.SelectedValue.ToString();
                 // A disabled Add button marks add mode, set in btnAddD_Click, so a new detector is
                 // inserted. Otherwise the current row is updated after confirmation.
                 if (!btnAddD.Enabled)
@@ -256,7 +256,7 @@ namespace ProgramadorBBB
                     // Each time is sent with a "0" in front, so an empty box still reaches the
                     // procedure as a number: "" becomes 0 and "15" becomes 015. Order of values:
                     // ring, component, DP flag, failure flag, both times, stage.
-                    cmdBd.ExecmdProc("PPInsDetetores", lblIDAnel.Text + "," + cboComponente.SelectedValue + ",'" + ckDP.Checked + "','" + ckFalha.Checked + "', 0" + NumTempoFalhaSim.Text + ", 0" + NumTempoFalhaNao.Text + "," + str1);
+                    cmdBd.ExecmdProc("PPInsDetetores", lblIDAnel.Text + "," + cboComponente.SelectedValue + ",'" + ckDP.Checked + "','" + ckFalha.Checked + "', 0" + NumTempoFalhaSim.Text + ", 0" + NumTempoFalhaNao.Text + "," + sCodEstagio);
                     if (Clmsg.exibResut(cmdBd.SError, true))
                     {
                         btnAddD.Enabled = true;
@@ -272,7 +272,7 @@ namespace ProgramadorBBB
                     {
                         // The current row is identified by lblIdDetetor, which is bound to
                         // CodDetetor, not by the ring.
-                        cmdBd.ExecmdProc("PPUpdDetetores", lblIdDetetor.Text + "," + cboComponente.SelectedValue + ",'" + ckDP.Checked + "','" + ckFalha.Checked + "', 0" + NumTempoFalhaSim.Text + ", 0" + NumTempoFalhaNao.Text + "," + str1);
+                        cmdBd.ExecmdProc("PPUpdDetetores", lblIdDetetor.Text + "," + cboComponente.SelectedValue + ",'" + ckDP.Checked + "','" + ckFalha.Checked + "', 0" + NumTempoFalhaSim.Text + ", 0" + NumTempoFalhaNao.Text + "," + sCodEstagio);
                         if (Clmsg.exibResut(cmdBd.SError, false))
                         {
                             btnAltD.Enabled = false;

@@ -945,8 +945,7 @@ namespace ProgramadorBBB
         {
             try
             {
-                 System.Data.DataSet ds = new System.Data.DataSet();
-                 ds  = cmdBd.Excsel(sProc , sParam);
+                 System.Data.DataSet ds = cmdBd.Excsel(sProc , sParam);
                  if (cmdBd.SError == null)
                  {
                     binds.Position = 0; // Mono keeps a position past the end of a shorter list
@@ -1094,8 +1093,7 @@ namespace ProgramadorBBB
                 Clmsg.frmA.sMsg = "Informe o Peso!";
             else
             {
-                System.Data.DataSet ds = new System.Data.DataSet();
-                  ds = cmdBd.Excsel("PPSelUltimoGrupoDet","'" + lblIDAnel.Text + "'");
+                System.Data.DataSet ds = cmdBd.Excsel("PPSelUltimoGrupoDet","'" + lblIDAnel.Text + "'");
 
                   if(ds.Tables[0].Rows.Count > 0)
                   {

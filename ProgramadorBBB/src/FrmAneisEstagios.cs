@@ -77,10 +77,10 @@ namespace ProgramadorBBB
 
         private void btnAltE_Click(object sender, EventArgs e)
         {
-            int x;
+            int iTMPE;
             if (IDEstagio.Text.Trim() == "") { Clmsg.frmA.sMsg = "Informe o Estagio!"; IDEstagio.Focus(); return; }
-            if (!int.TryParse(TMPE.Text, out x)) { Clmsg.frmA.sMsg = "Informe o TMPE!"; TMPE.Focus(); return; }
-            string sPar = "'" + IDEstagio.Text.Replace("'", "''") + "','" + ckDP.Checked + "','" + x + "'";
+            if (!int.TryParse(TMPE.Text, out iTMPE)) { Clmsg.frmA.sMsg = "Informe o TMPE!"; TMPE.Focus(); return; }
+            string sPar = "'" + IDEstagio.Text.Replace("'", "''") + "','" + ckDP.Checked + "','" + iTMPE + "'";
             bool bNovo = !btnAddE.Enabled;
             if (bNovo) cmdBd.ExecmdProc("PPInsEstagiosXML", lblIDAnel.Text + "," + sPar);
             else cmdBd.ExecmdProc("PPUpdEstagios", lblCodEstagio.Text + "," + sPar);

@@ -80,14 +80,14 @@ namespace ProgramadorBBB
             }
         }
 
-        private void atualizaLbx(string iArea = "0", int iPos = -1)
+        private void atualizaLbx(string sArea = "0", int iPos = -1)
         {
             DataSet dsC = cmdBd.Excsel("PPSelAreaControladorDisp", "0" + lblIDArea.Text + ",'" + sDomTipo + "'");
             lbxContrDisp.DataSource = dsC.Tables[0];
             lbxContrDisp.DisplayMember = "NomControlador";
             lbxContrDisp.ValueMember = "CodControlador";
             lbxContrDisp.SelectedIndex = Math.Min(iPos, lbxContrDisp.Items.Count - 1);
-            DataSet dsa = cmdBd.Excsel("PPSelAreaControladorArea", iArea.ToString() + ",'" + sDomTipo + "'");
+            DataSet dsa = cmdBd.Excsel("PPSelAreaControladorArea", sArea + ",'" + sDomTipo + "'");
             lbxContArea.DataSource = dsa.Tables[0];
             lbxContArea.DisplayMember = "NomControlador";
             lbxContArea.ValueMember = "CodControlador";
@@ -225,8 +225,7 @@ namespace ProgramadorBBB
         {
             string sPar = lblIDArea.Text + "," + lbxContrDisp.SelectedValue.ToString() + ",'" + sDomTipo + "'";
             string sMsg = cmdBd.ExecmdProc("PPInsAreaControlador", sPar);
-            int iPos = lbxContrDisp.SelectedIndex;
-            atualizaLbx("0" + lblIDArea.Text, iPos);        
+            atualizaLbx("0" + lblIDArea.Text, lbxContrDisp.SelectedIndex);        
         }
 
         private void btnDelC_Click(object sender, EventArgs e)

@@ -48,8 +48,7 @@ namespace ProgramadorBBB
         {
             try
             {
-                DataSet ds = new DataSet();
-                ds =  cmdBd.Excsel(sProc, sParam);
+                DataSet ds = cmdBd.Excsel(sProc, sParam);
                 if (cmdBd.SError == null)
                 {
                     binds.DataSource = ds;
@@ -573,7 +572,7 @@ namespace ProgramadorBBB
             string sArq = PlanosReport.GerarXlsxDeDataSet(
             sNomControlador,
             abas,
-            "ModeloPlanos.xlsx",
+            PlanosReport.TemplatePadrao,
             null,
             null);
             Clmsg.frmM.Close();

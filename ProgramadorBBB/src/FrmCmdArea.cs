@@ -78,7 +78,7 @@ namespace ProgramadorBBB
             }
         }
 
-        private void atualizaLbx(string iArea = "0", int iPos = -1)
+        private void atualizaLbx(string sArea = "0", int iPos = -1)
         {
             DataSet ds = cmdBd.Excsel("PPSelAreaControladorDisp", "'" + lblIDArea.Text + "','" + sDomTipo + "'");
             this.lbxContrDisp.DataSource = ds.Tables[0];
@@ -86,7 +86,7 @@ namespace ProgramadorBBB
             this.lbxContrDisp.ValueMember = "CodControlador";
             lbxContrDisp.SelectedIndex = Math.Min(iPos, lbxContrDisp.Items.Count - 1);
 
-            DataSet ds1 = cmdBd.Excsel("PPSelAreaControladorArea", "'" + iArea.ToString() + "','" + sDomTipo + "'");
+            DataSet ds1 = cmdBd.Excsel("PPSelAreaControladorArea", "'" + sArea + "','" + sDomTipo + "'");
             this.lbxContArea.DataSource = ds1.Tables[0];
             this.lbxContArea.DisplayMember = "NomControlador";
             this.lbxContArea.ValueMember = "CodControlador";

@@ -454,7 +454,7 @@ namespace ProgramadorBBB
 
         private void timerH_Tick(object sender, EventArgs e)
         {
-            String bMsg = "";
+            String sComando = "";
 
             if (bCancelado) return;
 
@@ -477,7 +477,7 @@ namespace ProgramadorBBB
 
                 if (bCliSk)
                 {
-                    String sCrc = string.Format("{0:yyyy-MM-dd}", DateTime.Now) + " " + DateTime.Now.ToLongTimeString() + "#" + sNomControlador;
+                    String strData = string.Format("{0:yyyy-MM-dd}", DateTime.Now) + " " + DateTime.Now.ToLongTimeString() + "#" + sNomControlador;
 
                     // iOnlIne starts at 240, so the first tick after connecting sends at once.
                     // After a send it is reset to 0 and then incremented to 1. The check passes
@@ -488,18 +488,18 @@ namespace ProgramadorBBB
                         // Three requests are sent in order: 2001, then 0001 (group states), then
                         // 0002 (ring states). Each starts with '#' so that, after splitting on
                         // '#', the code lands at index 1, which is where analisaPacote reads it.
-                        bMsg = "#2001#" + sCrc + "#";
-                        enviaSK(bMsg);
+                        sComando = "#2001#" + strData + "#";
+                        enviaSK(sComando);
 
                         // The 100 ms pauses space the frames apart on the wire. They run on the UI
                         // thread and freeze the form for their length.
                         System.Threading.Thread.Sleep(100);
-                        bMsg = bMsg = "#0001#" + sCrc + "#";
-                        enviaSK(bMsg);
+                        sComando = "#0001#" + strData + "#";
+                        enviaSK(sComando);
                         System.Threading.Thread.Sleep(100);
 
-                        bMsg = "#0002#" + sCrc + "#";
-                        enviaSK(bMsg);
+                        sComando = "#0002#" + strData + "#";
+                        enviaSK(sComando);
 
                         iOnlIne = 0;
                     }
@@ -542,9 +542,9 @@ namespace ProgramadorBBB
 
         void FrmEmulador_FormClosing(object sender, FormClosingEventArgs e)
         {
-            String sCrc = string.Format("{0:yyyy-MM-dd}", DateTime.Now) + " " + DateTime.Now.ToLongTimeString() + "#" + sNomControlador;
-            string bMsg = "#2002#" + sCrc + "#";
-            enviaSK(bMsg);
+            String strData = string.Format("{0:yyyy-MM-dd}", DateTime.Now) + " " + DateTime.Now.ToLongTimeString() + "#" + sNomControlador;
+            string sComando = "#2002#" + strData + "#";
+            enviaSK(sComando);
 
 
             timerH.Enabled = false;

@@ -616,8 +616,7 @@ namespace ProgramadorBBB
             xmlStr += @"</Parametros>";
             xmlStr += "</Modulo>";
             byte[] ArrBytes = UTF8Encoding.UTF8.GetBytes(xmlStr);
-            MemoryStream MEMR = new MemoryStream(ArrBytes);
-            return MEMR;
+            return new MemoryStream(ArrBytes);
         }
         /// <summary>
         /// Stores a key as a column of the single Parametros row and adds the column the first time

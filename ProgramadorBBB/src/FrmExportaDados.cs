@@ -71,8 +71,7 @@ namespace ProgramadorBBB {
             packet[1] = blockIdBytes[0];
             packet[2] = blockIdBytes[1];
 
-            byte[] b = new byte[2];
-            b = BitConverter.GetBytes(totalBlocks);
+            byte[] b = BitConverter.GetBytes(totalBlocks);
             packet[3] = b[0];
             packet[4] = b[1];
 
@@ -217,10 +216,10 @@ namespace ProgramadorBBB {
                     using (Stream resp = resposta.GetResponseStream()) {
                         using (FileStream fs = new FileStream(local, FileMode.Create)) {
                             byte[] dados = new byte[2048];
-                            Int32 totalDadosLidos = resp.Read(dados, 0, (Int32)dados.Length);
+                            Int32 totalDadosLidos = resp.Read(dados, 0, dados.Length);
                             while (totalDadosLidos > 0) {
                                 fs.Write(dados, 0, totalDadosLidos);
-                                totalDadosLidos = resp.Read(dados, 0, (Int32)dados.Length);
+                                totalDadosLidos = resp.Read(dados, 0, dados.Length);
                             }
                         }
                     }

@@ -738,9 +738,7 @@ namespace ProgramadorBBB
                 MD5 md5 = new MD5CryptoServiceProvider();
                 string proced = "";
                 string pasta = "";
-                DataSet ds = new DataSet();
-
-                ds = cmdBd.Excsel("PPSelProcExportacao", "");
+                DataSet ds = cmdBd.Excsel("PPSelProcExportacao", "");
                 DataSet dsEnvia = new DataSet();
 
                 pgb.Value = 0;
@@ -752,8 +750,7 @@ namespace ProgramadorBBB
                 // only this run's hashes.
                 try { File.Delete(nomArq); }
                 catch { ; }
-                string fileHash = nomArq;
-                StreamWriter f = new StreamWriter(fileHash, true);
+                StreamWriter f = new StreamWriter(nomArq, true);
                 pgb.Maximum = ds.Tables[0].Rows.Count;
                 for (int b = 0; b < ds.Tables[0].Rows.Count; b++)
                 {
