@@ -876,10 +876,10 @@ namespace ClassRotinaSema
                         valVd2(0, sUltEstObj, true);
                         valVd2(0, sUltEstObj, false);
 
-                        Int32 iTotMaise = iTOVd;
+                        Int32 iTotalVd = iTOVd;
                         // Each tick advances every group of this stage by one second of its
                         // amber/red/green countdown and updates the on-screen counters.
-                        for (Int32 j = 0; j < iTotMaise; j++)
+                        for (Int32 j = 0; j < iTotalVd; j++)
                         {
                             valVd2((j + 1) * 100, sUltEstObj, true);
                             valVd2((j + 1) * 100, sUltEstObj, false);
@@ -887,7 +887,7 @@ namespace ClassRotinaSema
                             iTOVd--;
                             // Shown as "total/remaining". For example, 25 ticks at j = 0 shows
                             // "25/25", and the last tick shows "25/1".
-                            sTot = iTotMaise.ToString() + "/" + (iTotMaise - j).ToString();
+                            sTot = iTotalVd.ToString() + "/" + (iTotalVd - j).ToString();
                             sCiclo = iTVd.ToString();
                             exibeTempos(sTot, sCiclo);
                             Application.DoEvents();

@@ -623,7 +623,7 @@ namespace ClassRotinaSema
                                 // "false", ignoring case and spaces. An empty field therefore
                                 // counts as skippable.
                                 bDispensavel = (sValorChk.Trim().ToLower() != "false");
-                                bool bDueDate1 = (sValorChk.Trim().ToLower() != "false");
+                                bool bDispensavelCfg = (sValorChk.Trim().ToLower() != "false");
 
                                 if (!bDescontandoTempo && !bAcrescentandoTempo)
                                 {
@@ -672,7 +672,7 @@ namespace ClassRotinaSema
                                     // A stage that would be skippable and is run because of a
                                     // demand clears the demands that asked for it, so they are not
                                     // served twice.
-                                    if (bDueDate1)
+                                    if (bDispensavelCfg)
                                     {
                                         if (bDemandaG1 && sEstagioPrioB1.Contains(sEstagioPlano))
                                         {
@@ -748,9 +748,9 @@ namespace ClassRotinaSema
                                     }
                                 }
                                 bVerifica = false;
-                                if (bDueDate1)
+                                if (bDispensavelCfg)
                                     bVerifica = true;
-                                bDueDate1 = false;
+                                bDispensavelCfg = false;
                                 #endregion
 
                                 #region Estágio de origem e destino
@@ -1243,10 +1243,10 @@ namespace ClassRotinaSema
                                     if (bATMCVariavel)
                                         TVD = iTempo;
 
-                                    int iTVDM1 = PegaTVSVerdesJaExecutados(sEstagioDes);
+                                    int iVerdeJaExecutado = PegaTVSVerdesJaExecutados(sEstagioDes);
                                     // The green is too short when the green already run for this
                                     // stage plus the planned green is below the minimum green TVD.
-                                    bool bVerific = iTVDM1 + iTempo < TVD;
+                                    bool bVerific = iVerdeJaExecutado + iTempo < TVD;
 
                                     // Before the green is extended, the code checks whether the
                                     // next stage in the plan keeps the same signal group green. If
@@ -1256,12 +1256,12 @@ namespace ClassRotinaSema
                                     {
                                         bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano + "'";
                                         bdsPlanoEstagiosF.MoveFirst();
-                                        string svar1 = getsValor(ref bdsPlanoEstagiosF, "IDEstagio");
+                                        string sPrimeiroEstagio = getsValor(ref bdsPlanoEstagiosF, "IDEstagio");
 
                                         for (int iPos = 0; iPos < bdsPlanoEstagiosF.Count; iPos++)
                                         {
-                                            string svar2 = getsValor(ref bdsPlanoEstagiosF, "IDEstagio");
-                                            if (svar2 == sEstagioDes)
+                                            string sEstagioLinha = getsValor(ref bdsPlanoEstagiosF, "IDEstagio");
+                                            if (sEstagioLinha == sEstagioDes)
                                             {
                                                 break;
                                             }
@@ -1273,10 +1273,10 @@ namespace ClassRotinaSema
                                         // the list), the first stage of the plan is used instead,
                                         // so the search wraps around.
                                         bdsPlanoEstagiosF.MoveNext();
-                                        string var2 = getsValor(ref bdsPlanoEstagiosF, "IDEstagio");
-                                        if (var2 == sEstagioDes)
-                                            var2 = svar1;
-                                        bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano + "' and IDEstagio = '" + var2 + "'";
+                                        string sEstagioSeguinte = getsValor(ref bdsPlanoEstagiosF, "IDEstagio");
+                                        if (sEstagioSeguinte == sEstagioDes)
+                                            sEstagioSeguinte = sPrimeiroEstagio;
+                                        bdsPlanoEstagiosF.Filter = "IDAnel = 'AN0" + oAnel.ToString() + "' and IDPlano = '" + sIDPlano + "' and IDEstagio = '" + sEstagioSeguinte + "'";
                                         int iVerde2 = getiValor(ref bdsPlanoEstagiosF, "TempoVD");
 
                                         bool bCheckVerde2 = false;
@@ -1292,7 +1292,7 @@ namespace ClassRotinaSema
                                                 {
                                                     for (int x3 = 0; x3 < myEstagios.Length; x3++)
                                                     {
-                                                        if (myEstagios[x3].IDEstagio == var2 && myEstagios[x3].bOK)
+                                                        if (myEstagios[x3].IDEstagio == sEstagioSeguinte && myEstagios[x3].bOK)
                                                         {
                                                             if (myEstagios[x2].IDGrupo == myEstagios[x3].IDGrupo)
                                                             {
@@ -2186,12 +2186,12 @@ namespace ClassRotinaSema
                                     double dTempoDecorrido = System.DateTime.Now.Subtract(dIniCiclo).TotalSeconds;
                                     int iTempoVDUltimo = getiValor(ref bdsPlanoEstagios, "TempoVD");
                                     string sEstagioAux = getsValor(ref bdsPlanoEstagios, "IDEstagio");
-                                    int iEVex = getUlttEntreverdes(oAnel, iTabela, sEstagioDes, sEstagioAux);
+                                    int iEntreVerde = getUlttEntreverdes(oAnel, iTabela, sEstagioDes, sEstagioAux);
                                     // This estimates the length of the cycle if the last stage
                                     // runs its programmed green: elapsed time, plus the intergreen
                                     // into it, plus its TempoVD. For example, 70 s elapsed + 4 s +
                                     // 10 s = 84 s in a 90 s cycle leaves 6 s in iTempoFaltaCiclo.
-                                    int iTempoCicloEstimado = (int)dTempoDecorrido + iEVex + iTempoVDUltimo;
+                                    int iTempoCicloEstimado = (int)dTempoDecorrido + iEntreVerde + iTempoVDUltimo;
                                     iTempoFaltaCiclo = 0;
                                     if (iTempoCicloEstimado < iCicloP)
                                     {
@@ -2461,9 +2461,9 @@ namespace ClassRotinaSema
                                     // realigns.
                                     if (!bRecalcula && (sDomModoPlano == "TFCO" || sDomModoPlano == "ATCO" || sDomModoPlano == "ATMC") && (!bDescontandoTempo && !bAcrescentandoTempo) && !bNaoTrocaPlano)
                                     {
-                                        int iRelogioex = 0;
+                                        int iRelogio = 0;
 
-                                        if (!checaPosicaoAtual(oAnel, iTabela, ref iRelogioex))
+                                        if (!checaPosicaoAtual(oAnel, iTabela, ref iRelogio))
                                         {
                                             AddLog("Correção Plano Detectado: " + sIDPlano);
                                             bAlteraTVD = false;

@@ -180,8 +180,8 @@ namespace ClassRotinaSema
                         {
                             if (myEstagios[i].iTVDesc > 0)
                             {
-                                int TVdD = myEstagios[i].iTVd - myEstagios[i].iTVDesc;
-                                if (TVdD < myEstagios[i].iTVS)
+                                int iTVdDescontado = myEstagios[i].iTVd - myEstagios[i].iTVDesc;
+                                if (iTVdDescontado < myEstagios[i].iTVS)
                                 {
                                     myEstagios[i].iTVDesc = myEstagios[i].iTVd - myEstagios[i].iTVS;
                                     myEstagios[i].iTVd -= myEstagios[i].iTVDesc;
@@ -484,11 +484,11 @@ namespace ClassRotinaSema
                 int iDiaSemanaAtual;
                 int iCiclo =0;
                 
-                DateTime Dago;
-                Dago = DateTime.Now;
+                DateTime dAgora;
+                dAgora = DateTime.Now;
                 // DayOfWeek has Sunday as 0. This shifts it to Monday as 0, and the next line
                 // wraps Sunday to 6.
-                iDiaSemanaAtual = Convert.ToInt32(Dago.DayOfWeek) - 1;
+                iDiaSemanaAtual = Convert.ToInt32(dAgora.DayOfWeek) - 1;
                 if (iDiaSemanaAtual == -1) iDiaSemanaAtual = 6;
                 sHoraP = "";
                 sDia = "";

@@ -634,7 +634,7 @@ namespace ProgramadorBBB
                 for (int i = 0; i < dtsXML.Tables[1].Columns.Count; i++)
                 {
 
-                    string sTestx = dtsXML.Tables[1].Columns[i].ColumnName.ToString();
+                    string sTestx = dtsXML.Tables[1].Columns[i].ColumnName;
                     if (sTestx == KeyName)
                     {
                         bAchou = true;
@@ -648,28 +648,28 @@ namespace ProgramadorBBB
                 }
                 dtsXML.Tables[1].Rows[0][KeyName] = Value;
                 bool bLocal = true;
-                string sTempDir = sXMLArquivo.Replace(".xml", ".tmp");
+                string sArqTemp = sXMLArquivo.Replace(".xml", ".tmp");
                 using (MemoryStream MEMS = new MemoryStream())
                 {
                     dtsXML.WriteXml(MEMS);
-                    File.WriteAllBytes(sTempDir, MEMS.ToArray());
+                    File.WriteAllBytes(sArqTemp, MEMS.ToArray());
                     Thread.Sleep(10);
-                    File.Copy(sTempDir, sXMLArquivo, true);
+                    File.Copy(sArqTemp, sXMLArquivo, true);
                     try
                     {
                         using (DataSet DATSl = new DataSet())
                         {
                             DATSl.ReadXml(sXMLArquivo);
                             DATSl.Clear();
-                            DATSl.ReadXml(sTempDir);
+                            DATSl.ReadXml(sArqTemp);
                             DATSl.Clear();
-                            File.Delete(sTempDir);
+                            File.Delete(sArqTemp);
                         }
                     }
                     catch
                     {
                         dtsXML.WriteXml(sXMLArquivo, XmlWriteMode.WriteSchema);
-                        File.Delete(sTempDir);
+                        File.Delete(sArqTemp);
                     }
                     MEMS.Close();
                     if (ApiMagem  != null)
