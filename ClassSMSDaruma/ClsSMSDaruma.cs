@@ -25,7 +25,7 @@ namespace ClassSMSDaruma
         public bool bSair = false;
         public bool bHTTP = false;
 
-        public ArrayList mySMS = new ArrayList();
+        public ArrayList mySMS = ArrayList.Synchronized(new ArrayList());
 
         public delegate void ErroSMS(string sNumero, string sErro);
         public delegate void EnviadoSMS(string sMensagem, string sNumero);
@@ -85,6 +85,7 @@ namespace ClassSMSDaruma
                     }
                     else
                     {
+                        mySMS.RemoveAt(0);
                         if (OnErroSMS != null)
                             OnErroSMS(istruct.sNumero, sErro);
                     }
@@ -268,21 +269,10 @@ namespace ClassSMSDaruma
             WebRequest req = WebRequest.Create(url);
             req.Method = "GET";
 
-            string postData = "This is a test that posts this string to a Web server.";
-
-            byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(postData);
-
-            req.ContentType = "application/x-www-form-urlencoded";
-
-            req.ContentLength = byteArray.Length;
-
-            System.IO.Stream dataStream = req.GetRequestStream();
-            dataStream.Write(byteArray, 0, byteArray.Length);
-            dataStream.Close();
             WebResponse response = req.GetResponse();
             System.Console.WriteLine(((HttpWebResponse)response).StatusDescription);
 
-            using (dataStream = response.GetResponseStream())
+            using (System.IO.Stream dataStream = response.GetResponseStream())
             {
 
                 System.IO.StreamReader reader = new System.IO.StreamReader(dataStream);
@@ -317,9 +307,7 @@ namespace ClassSMSDaruma
 
         public bool bEnviaSMSHTTP(string sUsuario, string sSenha, string sNumero, string sMensagem)
         {
-             string msg = "Mapa: https://maps.google.com.br/maps?q=-10.0000000000000,-40.000000000000";
-
-           string url = (System.Configuration.ConfigurationManager.AppSettings["SMSHTTP"] + "/painel/api.ashx?action=sendsms&lgn=11900000000&pwd=SENHA_API&msg="+msg+"&numbers=11900000000");
+           string url = (System.Configuration.ConfigurationManager.AppSettings["SMSHTTP"] + "/painel/api.ashx?action=sendsms&lgn=" + Uri.EscapeDataString(sUsuario ?? "") + "&pwd=" + Uri.EscapeDataString(sSenha ?? "") + "&msg=" + Uri.EscapeDataString(sMensagem ?? "") + "&numbers=" + Uri.EscapeDataString(sNumero ?? ""));
 
 
             return putSMS(url);
@@ -340,15 +328,7 @@ namespace ClassSMSDaruma
                 string sCMD = System.Configuration.ConfigurationManager.AppSettings["SMSHTTP"] + "/webservices/smslote.php?usuario=" + Uri.EscapeDataString(sUsuario ?? "") + "&senha=" + Uri.EscapeDataString(sSenha ?? "") + "&mensagem=" +
                     Uri.EscapeDataString(sMensagem ?? "") + "&celular=" + sTemp;
 
-                this.Invoke((EventHandler)delegate
-                {
-                    using (WebBrowser wb = new WebBrowser())
-                    {
-                        wb.Navigate(sCMD);
-                    }
-                });
-
-                return true;
+                return putSMS(sCMD);
             }
             catch (Exception ex)
             {
@@ -379,7 +359,7 @@ namespace ClassSMSDaruma
                     {
                         if (OnEnviaSMSHTTP != null)
                         {
-                            OnEnviaSMSHTTP("usuario.sms@mail.example", "SENHA_SMS", parts[0], sMensagem);
+                            OnEnviaSMSHTTP(System.Configuration.ConfigurationManager.AppSettings["SMSUsuario"], System.Configuration.ConfigurationManager.AppSettings["SMSSenha"], parts[0], sMensagem);
                             System.Threading.Thread.Sleep(2000);
 
                             bRetorno = true;

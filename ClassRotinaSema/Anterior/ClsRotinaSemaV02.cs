@@ -3384,7 +3384,7 @@ namespace ClassRotinaSema
 											iTempoIncVD=getiValor(ref bdsPlanoEstagios,"TempoIncVD");
 											iTempoMaxVD=getiValor(ref bdsPlanoEstagios,"TempoMaxVD");
 										}
-										string sEstagioAlternativo=checaTransicoesProibidas(sEstagioOrg,sEstagioDes,ref iPosEstagio,iAneis.ToString());
+										string sEstagioAlternativo=checaTransicoesProibidas(sEstagioOrg,sEstagioDes,ref iPosEstagio,oNAnel.ToString());
 										if(sEstagioAlternativo!=sEstagioDes)
 										{
 											sEstagioDes=sEstagioAlternativo;
@@ -3421,7 +3421,7 @@ namespace ClassRotinaSema
 								}
 								else
 								{
-									string sEstagioAlternativo=checaTransicoesProibidas(sEstagioOrg,sEstagioDes,ref iPosEstagio,iAneis.ToString());
+									string sEstagioAlternativo=checaTransicoesProibidas(sEstagioOrg,sEstagioDes,ref iPosEstagio,oNAnel.ToString());
 									if(sEstagioAlternativo!=sEstagioDes)
 									{
 										AddLog("Transição Proibida: "+sEstagioDes+" / Estágio Alternativo: "+sEstagioAlternativo);

@@ -840,15 +840,21 @@ namespace ProgramadorBBB
                 else
                 {
                     // Without the image service, the map path comes from the settings. A missing
-                    // or empty path makes the Bitmap constructor throw, and no handler here
-                    // catches it.
+                    // or empty path shows that the image is unavailable.
                     sImgMapa = Read("ImgMapa" + sNomControlador, "");
-                    pbxMapa.Image = new Bitmap(new Bitmap(sImgMapa));
-                    pbxMapa.Width = pbxMapa.Image.Width;
-                    pbxMapa.Height = pbxMapa.Image.Height;
-                    int iImgWidth = 1263 - pbxMapa.Image.Width;
-                    int iImgHeigth = 531 - pbxMapa.Image.Height;
-                    pbxMapa.Left = iImgWidth / 2;
+                    try
+                    {
+                        pbxMapa.Image = new Bitmap(new Bitmap(sImgMapa));
+                        pbxMapa.Width = pbxMapa.Image.Width;
+                        pbxMapa.Height = pbxMapa.Image.Height;
+                        int iImgWidth = 1263 - pbxMapa.Image.Width;
+                        int iImgHeigth = 531 - pbxMapa.Image.Height;
+                        pbxMapa.Left = iImgWidth / 2;
+                    }
+                    catch
+                    {
+                        MessageBox.Show("Imagem Indisponível!!");
+                    }
                 }
                 // Each of groups 1 to 8 gets the shared settings file and data set for all three
                 // markers before lerPosicao, so the positions are read from the same document that
@@ -1296,8 +1302,9 @@ namespace ProgramadorBBB
 
         /// <summary>
         /// If the dialog is cancelled, FileName keeps its last value, initially "*.*". The Bitmap
-        /// constructor then throws and the catch shows the error. The settings always record
-        /// "&lt;controller&gt;.png", which is the name under which the image is uploaded.
+        /// constructor then throws and the catch shows the error. The settings record
+        /// "&lt;controller&gt;.png", the name under which the image is uploaded, or without the
+        /// image service the chosen file.
         /// </summary>
         private async void btnMapa_Click(object sender, EventArgs e)
         {
@@ -1310,7 +1317,7 @@ namespace ProgramadorBBB
                 int iImgWidth = 1263 - pbxMapa.Image.Width;
                 int iImgHeigth = 531 - pbxMapa.Image.Height;
                 pbxMapa.Left = iImgWidth / 2;
-                Write("ImgMapa" + sNomControlador, sNomControlador + ".png");
+                Write("ImgMapa" + sNomControlador, ApiMagem != null ? sNomControlador + ".png" : openDLG.FileName);
                 if (ApiMagem != null)
                 {
                     byte[] imagemBytes = File.ReadAllBytes(openDLG.FileName);

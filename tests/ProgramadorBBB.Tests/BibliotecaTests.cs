@@ -222,6 +222,57 @@ namespace ProgramadorBBB.Tests
 
             Assert.False(sms.envioSMS("Teste 3", ""));
             Assert.Equal("Campo de mensagem ou de telefone em branco!", sms.sErro);
+
+            // A number the modem refuses is reported once and leaves the queue; the next message still goes.
+            var erros = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            sms.OnErroSMS += (sNum, sErro) => erros.Enqueue(sNum);
+            sms.bSair = false;
+            Assert.True(sms.iniModem());
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "11 9000A-0003", sMensagem = "Teste 4" });
+            sms.mySMS.Add(new ClassSMSDaruma.ClsSMSDaruma.structSMS { sNumero = "11 90000-0005", sMensagem = "Teste 5" });
+            EmuladorTests.Espera(() => enviados.Count >= 4, 5000);
+            sms.fimModem();
+            Assert.Equal(new[] { "Erro SMS: Modem retornou caractere(s) invalido(s)", "Sucesso SMS: 11900000005: Teste 5" }, enviados.Skip(2).ToArray());
+            Assert.Equal(new[] { "11 9000A-0003" }, erros.ToArray());
+        }
+
+        [Fact]
+        public void SmsPorHttpLevaMensagemENumerosAoGateway()
+        {
+            string sGateway = System.Configuration.ConfigurationManager.AppSettings["SMSHTTP"];
+            var pedidos = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            var http = new System.Net.HttpListener();
+            http.Prefixes.Add(sGateway + "/");
+            http.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var c = http.GetContext();
+                        pedidos.Enqueue(c.Request.HttpMethod + " " + c.Request.RawUrl);
+                        c.Response.Close();
+                    }
+                }
+                catch { }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                // HTTP mode: the account comes from the settings, the message and number from the queue.
+                var sms = new ClassSMSDaruma.ClsSMSDaruma { bHTTP = true };
+                sms.OnEnviaSMSHTTP += (sUsuario, sSenha, sNumero, sMensagem) => sms.bEnviaSMSHTTP(sUsuario, sSenha, sNumero, sMensagem);
+                Assert.True(sms.envioSMS("Plano PN02", "11900000001"));
+                Assert.True(ClassSMSDaruma.ClsSMSDaruma.resquestSMS(sGateway + "/status"));
+                Assert.True(sms.bEnviaSMSHTTP2("central", "s1", new[] { "11900000001", "11900000002" }, "Sem comunicação"));
+                Assert.Equal(new[]
+                {
+                    "GET /painel/api.ashx?action=sendsms&lgn=usuario.sms%40mail.example&pwd=SENHA_SMS&msg=Plano%20PN02&numbers=11900000001",
+                    "GET /status",
+                    "GET /webservices/smslote.php?usuario=central&senha=s1&mensagem=Sem%20comunica%C3%A7%C3%A3o&celular=11900000001,11900000002"
+                }, pedidos.ToArray());
+            }
+            finally { http.Stop(); }
         }
     }
 }

@@ -208,6 +208,34 @@ namespace ProgramadorBBB.Tests
         }
 
         [Fact]
+        public void V2SemCroquiLeOMapaEscolhidoNaProximaAbertura()
+        {
+            int porta = IniciaStandIns();
+            string sNome = "EMU" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string sPng = Path.Combine(Path.GetTempPath(), sNome + ".png");
+            using (var bmp = new Bitmap(400, 200)) bmp.Save(sPng, System.Drawing.Imaging.ImageFormat.Png);
+            // no image service: the setting croqui is empty in the configuration Mono has loaded
+            var cs = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var croqui = ((System.Configuration.Configuration)cs.GetType().GetField("cfg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(cs)).AppSettings.Settings["croqui"];
+            string sCroqui = croqui.Value;
+            croqui.Value = "";
+            try
+            {
+                FrmEmuladorV2 f = null;
+                Assert.Single(InicioTests.Responde(() => f = AbreV2(sNome, porta)));
+                Assert.Null(InicioTests.Campo<PictureBox>(f, "pbxMapa").Image);
+                InicioTests.Campo<OpenFileDialog>(f, "openDLG").FileName = sPng;
+                InicioTests.Responde(() => InicioTests.Clica(f, "btnMapa_Click"));
+                f.Close();
+                FrmEmuladorV2 f2 = null;
+                Assert.Empty(InicioTests.Responde(() => f2 = AbreV2(sNome, porta)));
+                Assert.Equal(400, InicioTests.Campo<PictureBox>(f2, "pbxMapa").Image.Width);
+                f2.Close();
+            }
+            finally { croqui.Value = sCroqui; }
+        }
+
+        [Fact]
         public void V2SemControladorMostraDesconectado()
         {
             IniciaStandIns(false);
